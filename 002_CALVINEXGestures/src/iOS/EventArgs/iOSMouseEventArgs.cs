@@ -1,0 +1,27 @@
+namespace CALVINEX.Gestures.iOS.EventArgs
+{
+    using UIKit;
+
+    /// <summary>
+    /// Contains the parameters used when an iOS mouse event is raised.
+    /// </summary>
+    public class iOSMouseEventArgs
+        : MouseEventArgs
+    {
+        /// <summary>
+        /// Readonly, so only a constructor can assign it, and it stays fixed for the life of these
+        /// event args.
+        /// </summary>
+        private readonly long Timestamp;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="iOSMouseEventArgs"/> class.
+        /// </summary>
+        /// <param name="gr">The gesture recognizer that triggered the event.</param>
+        /// <param name="previous">The previous mouse event arguments.</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public iOSMouseEventArgs(UIHoverGestureRecognizer gr, iOSMouseEventArgs previous)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace CALVINEX.Gestures.iOS.EventArgs
+{
+    using UIKit;
+
+    /// <summary>
+    /// Contains the parameters used when an iOS swipe event is raised.
+    /// </summary>
+    public class iOSSwipeEventArgs
+        : SwipeEventArgs
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="iOSSwipeEventArgs"/> class.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public iOSSwipeEventArgs(UIPanGestureRecognizer gr, Direction direction, PanEventArgs previous)
+            : base(previous, direction)
+        {
+        }
+    }
+}

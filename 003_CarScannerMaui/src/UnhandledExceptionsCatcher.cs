@@ -14,15 +14,19 @@ internal static class UnhandledExceptionsCatcher
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void Subscribe()
     {
+        Runtime.MarshalObjectiveCException += Runtime_MarshalObjectiveCException;
+        Runtime.MarshalManagedException += Runtime_MarshalManagedException;
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private static void Runtime_MarshalObjectiveCException(object? sender, MarshalObjectiveCExceptionEventArgs e)
     {
+        Console.Error.WriteLine($"Objective-C exception marshaled: {e.Exception}");
     }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private static void Runtime_MarshalManagedException(object? sender, MarshalManagedExceptionEventArgs e)
     {
+        Console.Error.WriteLine($"Managed exception marshaled: {e.Exception}");
     }
 }

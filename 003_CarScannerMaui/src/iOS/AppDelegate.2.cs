@@ -9,15 +9,15 @@ namespace CarScannerMaui.iOS
     /// The name registered here is the one the native app looks up as its application delegate.
     /// </summary>
     [Register("AppDelegate")]
-    public class AppDelegate : Microsoft.Maui.MauiUIApplicationDelegate
+    public partial class AppDelegate : Microsoft.Maui.MauiUIApplicationDelegate
     {
         /// <summary>
         /// The tokens AddObserver returns, kept so each observer can be removed later through them.
         /// </summary>
-        private NSObject _didBecomeActive;
-        private NSObject _willResignActive;
-        private NSObject _didEnterBackground;
-        private NSObject _willEnterForeground;
+        private NSObject? _didBecomeActive;
+        private NSObject? _willResignActive;
+        private NSObject? _didEnterBackground;
+        private NSObject? _willEnterForeground;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AttachResumeNotifications()

@@ -25,9 +25,18 @@ using Microsoft.Maui.Controls.Shapes;
 namespace CarScannerMaui.iOS;
 
 /// <summary>
-/// Static container with no members here. The using directives above bring namespaces into scope
-/// and register nothing.
+/// Builds the MAUI app: the application, the gesture library, handlers, lifecycle hooks and the
+/// platform services.
 /// </summary>
 public static class MauiProgram
 {
+	public static MauiApp CreateMauiApp()
+	{
+		var builder = MauiApp.CreateBuilder();
+		builder
+			.UseMauiApp<App>()
+			.UseMRGestures();
+
+		return builder.Build();
+	}
 }

@@ -17,6 +17,7 @@ public class Program
         // if you want to use a different Application Delegate class from "AppDelegate"
         // you can specify it here.
 
+        UnhandledExceptionsCatcher.Subscribe();
         UIApplication.Main(args, null, typeof(CarScannerMaui.iOS.AppDelegate));
     }
 }

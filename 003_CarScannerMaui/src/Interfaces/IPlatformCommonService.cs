@@ -1,0 +1,8 @@
+namespace CarScannerMaui.Interfaces;
+
+/// <summary>
+/// What the shared app asks of the platform.
+/// </summary>
+public interface IPlatformCommonService
+{
+}

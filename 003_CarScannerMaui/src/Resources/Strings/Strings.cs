@@ -1,0 +1,8 @@
+namespace CarScannerMaui.Resources.Strings;
+
+/// <summary>
+/// The app's texts.
+/// </summary>
+public static class Strings
+{
+}

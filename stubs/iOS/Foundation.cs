@@ -195,3 +195,31 @@ public class NSBundle : NSObject
 		return NSDictionary.FromPlist(XDocument.Load(path).Root!.Element("dict")!);
 	}
 }
+
+public class NSSet : NSObject
+{
+	readonly NSObject[] items;
+
+	public NSSet(params NSObject[] objs) { items = objs.Distinct().ToArray(); }
+
+	public nuint Count => (nuint)items.Length;
+
+	public NSObject? AnyObject => items.FirstOrDefault();
+
+	public bool Contains(NSObject obj) => items.Contains(obj);
+}
+
+public class NSAttributedString : NSObject
+{
+	public NSAttributedString(string str, UIKit.UIFont? font = null, UIKit.UIColor? foregroundColor = null) { Value = str; }
+
+	public string Value { get; }
+}
+
+public enum NSRunLoopMode { Default, Common, EventTracking }
+
+/// <summary>The main run loop is the main queue; the display links added to it fire there.</summary>
+public class NSRunLoop : NSObject
+{
+	public static NSRunLoop Main { get; } = new();
+}

@@ -97,3 +97,108 @@ namespace Microsoft.Maui.Dispatching
 		}
 	}
 }
+
+namespace Microsoft.Maui.Platform
+{
+	public class MauiTextField : UITextField { }
+
+	public class MauiPicker : UITextField { }
+
+	/// <summary>A layout's view. MAUI for iOS maps the layout's background onto it (the package's plain
+	/// net10.0 mapping throws), through the package's mapper, once the first LayoutView is made.</summary>
+	public class LayoutView : UIView
+	{
+		static LayoutView() => Handlers.LayoutHandler.Mapper.ReplaceMapping<ILayout, ILayoutHandler>(nameof(ILayout.Background), (handler, layout) =>
+			((UIView)handler.PlatformView).BackgroundColor = layout.Background is SolidPaint { Color: { } color } ? UIColor.FromRGBA(color.Red, color.Green, color.Blue, color.Alpha) : null);
+	}
+}
+
+namespace Microsoft.Maui.Controls.Platform.Compatibility
+{
+	using Microsoft.Maui.Controls.Internals;
+
+	public interface IShellContext
+	{
+		Shell Shell { get; }
+	}
+
+	public interface IShellSectionRenderer
+	{
+		ShellSection ShellSection { get; set; }
+	}
+
+	/// <summary>A shell section's navigation controller: it carries out the section's push and pop
+	/// requests, prints them, and hands the requester the task of the transition.</summary>
+	public class ShellSectionRenderer : UINavigationController, IShellSectionRenderer
+	{
+		ShellSection shellSection = null!;
+
+		public ShellSectionRenderer(IShellContext context) { }
+
+		public ShellSection ShellSection
+		{
+			get => shellSection;
+			set
+			{
+				shellSection = value;
+				((IShellSectionController)value).NavigationRequested += OnNavigationRequested;
+			}
+		}
+
+		void OnNavigationRequested(object? sender, NavigationRequestedEventArgs e)
+		{
+			if (e.RequestType == NavigationRequestType.Push)
+				OnPushRequested(e);
+			else if (e.RequestType == NavigationRequestType.Pop)
+				OnPopRequested(e);
+			else if (e.RequestType == NavigationRequestType.PopToRoot)
+				OnPopToRootRequested(e);
+		}
+
+		protected virtual void OnPushRequested(NavigationRequestedEventArgs e) => Show("pushes", e);
+
+		protected virtual void OnPopRequested(NavigationRequestedEventArgs e) => Show("pops", e);
+
+		protected virtual void OnPopToRootRequested(NavigationRequestedEventArgs e) => Show("pops to the root from", e);
+
+		static void Show(string what, NavigationRequestedEventArgs e)
+		{
+			Console.WriteLine($"[phone] shell {what} {e.Page?.GetType().Name} \"{e.Page?.Title}\"{(e.Animated ? " animated" : " without animation")}");
+			e.Task = Task.FromResult(true);
+		}
+	}
+}
+
+namespace Microsoft.Maui.Controls.Handlers.Compatibility
+{
+	using Microsoft.Maui.Controls.Platform.Compatibility;
+
+	/// <summary>Shell's handler on iOS: it gives each of the shell's sections a section renderer.</summary>
+	public class ShellRenderer : UIViewController, IShellContext, IElementHandler
+	{
+		public Shell Shell { get; private set; } = null!;
+
+		public object? PlatformView => this;
+
+		public IElement? VirtualView => Shell;
+
+		public IMauiContext? MauiContext { get; private set; }
+
+		public void SetMauiContext(IMauiContext mauiContext) => MauiContext = mauiContext;
+
+		public void SetVirtualView(IElement view)
+		{
+			Shell = (Shell)view;
+			foreach (var section in Shell.Items.SelectMany(item => item.Items))
+				CreateShellSectionRenderer(section).ShellSection = section;
+		}
+
+		protected virtual IShellSectionRenderer CreateShellSectionRenderer(ShellSection shellSection) => new ShellSectionRenderer(this);
+
+		public void UpdateValue(string property) { }
+
+		public void Invoke(string command, object? args = null) { }
+
+		public void DisconnectHandler() { }
+	}
+}

@@ -2,16 +2,20 @@
 // it creates the app delegate, finishes launching, connects the phone scene named in Info.plist,
 // posts the lifecycle notifications and serves the main queue. What the phone would show is printed.
 using System.Runtime.InteropServices;
+using CoreAnimation;
 using CoreFoundation;
+using CoreGraphics;
 using Foundation;
 
 namespace UIKit;
 
 public class UIResponder : NSObject
 {
-	public virtual bool ResignFirstResponder() => true;
+	public bool IsFirstResponder { get; private set; }
 
-	public virtual bool BecomeFirstResponder() => true;
+	public virtual bool ResignFirstResponder() { IsFirstResponder = false; return true; }
+
+	public virtual bool BecomeFirstResponder() { IsFirstResponder = true; return true; }
 }
 
 public interface IUIApplicationDelegate
@@ -124,7 +128,7 @@ public class UIWindowScene : UIScene
 	public UIWindowScene(UISceneSession session) : base(session) { }
 }
 
-public class UIGestureRecognizer : NSObject
+public partial class UIGestureRecognizer : NSObject
 {
 	public bool Enabled { get; set; } = true;
 }
@@ -136,4 +140,161 @@ public class UIViewController : UIResponder
 public class UINavigationController : UIViewController
 {
 	public UIGestureRecognizer? InteractivePopGestureRecognizer { get; } = new();
+}
+
+// Views, text fields, bars and touches. The host's part: a touch is made at a point in its view and
+// handed to a view's recognizers; a bar button item is tapped with Tap.
+public class UIView : UIResponder
+{
+	readonly List<UIGestureRecognizer> gestureRecognizers = new();
+
+	public CGRect Frame { get; set; }
+
+	public CGRect Bounds { get; set; }
+
+	public UIColor? BackgroundColor { get; set; }
+
+	public CALayer Layer { get; } = new();
+
+	public bool UserInteractionEnabled { get; set; } = true;
+
+	public UIGestureRecognizer[]? GestureRecognizers => gestureRecognizers.ToArray();
+
+	public void AddGestureRecognizer(UIGestureRecognizer gestureRecognizer)
+	{
+		gestureRecognizer.View = this;
+		gestureRecognizers.Add(gestureRecognizer);
+	}
+
+	public void RemoveGestureRecognizer(UIGestureRecognizer gestureRecognizer)
+	{
+		gestureRecognizers.Remove(gestureRecognizer);
+		gestureRecognizer.View = null;
+	}
+}
+
+public class UIColor : NSObject
+{
+	UIColor(NFloat red, NFloat green, NFloat blue, NFloat alpha) { Red = red; Green = green; Blue = blue; Alpha = alpha; }
+
+	public static UIColor FromRGBA(NFloat red, NFloat green, NFloat blue, NFloat alpha) => new(red, green, blue, alpha);
+
+	public static UIColor Clear { get; } = new(0, 0, 0, 0);
+
+	public static UIColor LabelColor { get; } = new(0, 0, 0, 1);
+
+	NFloat Red, Green, Blue, Alpha;
+
+	public override string ToString() => $"rgba({Red}, {Green}, {Blue}, {Alpha})";
+}
+
+public class UIFont : NSObject { }
+
+public class UIEvent : NSObject { }
+
+public class UITouch : NSObject
+{
+	readonly CGPoint location;
+
+	public UITouch(CGPoint location) { this.location = location; }
+
+	public CGPoint LocationInView(UIView? view) => location;
+}
+
+public partial class UIGestureRecognizer
+{
+	public UIView? View { get; internal set; }
+
+	public virtual void TouchesBegan(NSSet touches, UIEvent evt) { }
+
+	public virtual void TouchesMoved(NSSet touches, UIEvent evt) { }
+
+	public virtual void TouchesEnded(NSSet touches, UIEvent evt) { }
+
+	public virtual void TouchesCancelled(NSSet touches, UIEvent evt) { }
+
+	public virtual void Reset() { }
+}
+
+public enum UIControlEvent : ulong { EditingChanged = 1 << 17, EditingDidEnd = 1 << 18 }
+
+public class UIControl : UIView
+{
+	public event EventHandler? EditingChanged;
+
+	public event EventHandler? EditingDidEnd;
+
+	public void SendActionForControlEvents(UIControlEvent events)
+	{
+		if (events.HasFlag(UIControlEvent.EditingChanged))
+			EditingChanged?.Invoke(this, EventArgs.Empty);
+		if (events.HasFlag(UIControlEvent.EditingDidEnd))
+			EditingDidEnd?.Invoke(this, EventArgs.Empty);
+	}
+}
+
+public enum UITextBorderStyle : long { None, Line, Bezel, RoundedRect }
+
+public class UITextField : UIControl
+{
+	public string? Text { get; set; }
+
+	public UITextBorderStyle BorderStyle { get; set; }
+
+	public NSAttributedString? AttributedPlaceholder { get; set; }
+
+	public UIView? InputAccessoryView { get; set; }
+
+	/// <summary>Opens the keyboard or input view under the field, with its accessory view above it.</summary>
+	public override bool BecomeFirstResponder()
+	{
+		Console.WriteLine($"[phone] {GetType().Name} opens its input view{(InputAccessoryView is UIToolbar bar ? " under a bar: " + string.Join(" ", bar.Items?.Select(i => i.Title) ?? []) : "")}");
+		return base.BecomeFirstResponder();
+	}
+
+	public override bool ResignFirstResponder()
+	{
+		Console.WriteLine($"[phone] {GetType().Name} closes its input view");
+		return base.ResignFirstResponder();
+	}
+}
+
+public enum UIBarStyle : long { Default, Black }
+
+public class UIToolbar : UIView
+{
+	public UIToolbar(CGRect frame) { Frame = frame; }
+
+	public UIBarStyle BarStyle { get; set; }
+
+	public bool Translucent { get; set; } = true;
+
+	public UIBarButtonItem[]? Items { get; set; }
+}
+
+public enum UIBarButtonItemStyle : long { Plain, Bordered, Done }
+
+public enum UIBarButtonSystemItem : long { Done, Cancel, Edit, Save, Add, FlexibleSpace, FixedSpace }
+
+public class UIBarButtonItem : NSObject
+{
+	public UIBarButtonItem(string title, UIBarButtonItemStyle style, EventHandler handler) { Title = title; Style = style; Clicked += handler; }
+
+	public UIBarButtonItem(UIBarButtonSystemItem systemItem) { }
+
+	public string? Title { get; set; }
+
+	public UIBarButtonItemStyle Style { get; set; }
+
+	public event EventHandler? Clicked;
+
+	/// <summary>The host's part: the user taps the item.</summary>
+	public void Tap() => Clicked?.Invoke(this, EventArgs.Empty);
+}
+
+public class UIScreen : NSObject
+{
+	public static UIScreen MainScreen { get; } = new();
+
+	public CADisplayLink CreateDisplayLink(Action action) => CADisplayLink.Create(action);
 }

@@ -12,9 +12,14 @@ public class CustomPickerHandler : PickerHandler, ICustomPickerHandler
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public async void OpenDropdown()
 	{
+		// The picker's wheel is its input view, so taking the focus opens it.
+		PlatformView?.BecomeFirstResponder();
 	}
+	// MAUI's plain net10.0 handlers type the platform view as object; on iOS it is a MauiPicker.
+	new MauiPicker PlatformView => (MauiPicker)base.PlatformView;
+	protected override void ConnectHandler(object platformView) => ConnectHandler((MauiPicker)platformView);
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	protected override void ConnectHandler(MauiPicker platformView)
+	protected void ConnectHandler(MauiPicker platformView)
 	{
 		base.ConnectHandler(platformView);
 

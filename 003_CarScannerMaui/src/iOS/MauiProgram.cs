@@ -21,6 +21,11 @@ using Microsoft.Maui.Graphics;
 using CarScannerMaui.iOS.CarPlay;
 using Microsoft.Maui.Storage;
 using Microsoft.Maui.Controls.Shapes;
+using CarScannerMaui.Controls;
+using CarScannerMaui.Handlers;
+using CarScannerMaui.iOS.Handlers;
+using CarScannerMaui.iOS.PlatformExtentions;
+using CarScannerMaui.Platforms.iOS;
 
 namespace CarScannerMaui.iOS;
 
@@ -35,7 +40,16 @@ public static class MauiProgram
 		var builder = MauiApp.CreateBuilder();
 		builder
 			.UseMauiApp<App>()
-			.UseMRGestures();
+			.UseMRGestures()
+			.ConfigureMauiHandlers(handlers =>
+			{
+				handlers.AddHandler(typeof(Microsoft.Maui.Controls.Picker), typeof(CustomPickerHandler));
+				handlers.AddHandler(typeof(Microsoft.Maui.Controls.Entry), typeof(CustomEntryHandler));
+				handlers.AddHandler(typeof(SettingsGestureGrid), typeof(SettingsGestureGridHandler));
+				handlers.AddHandler(typeof(Shell), typeof(IosNoBackAnimationShellRenderer));
+			});
+		EntryExtensions.ConfigureEntryHandler();
+		builder.Services.AddTransient<IFrameTicker, IOSDisplayLinkTicker>();
 
 		return builder.Build();
 	}

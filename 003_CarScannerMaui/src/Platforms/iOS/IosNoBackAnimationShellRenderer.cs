@@ -9,11 +9,14 @@ using System.Runtime.CompilerServices;
 namespace CarScannerMaui.Platforms.iOS
 {
 	/// <summary>
-	/// Behaves exactly as ShellRenderer; it declares no overrides.
+	/// Behaves as ShellRenderer, but its shell sections pop without animation.
 	/// </summary>
 	public sealed class IosNoBackAnimationShellRenderer : ShellRenderer
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public IosNoBackAnimationShellRenderer() { }
+
+		protected override Microsoft.Maui.Controls.Platform.Compatibility.IShellSectionRenderer CreateShellSectionRenderer(ShellSection shellSection) =>
+			new IosNoBackAnimationShellSectionRenderer(this);
 	}
 }

@@ -20,12 +20,11 @@ public sealed class IosNoBackAnimationShellSectionRenderer : ShellSectionRendere
     /// </summary>
     protected override void OnPopRequested(Microsoft.Maui.Controls.Internals.NavigationRequestedEventArgs args)
     {
-        // An animated pop is sent again as non-animated for the same page; non-animated pops pass
-        // through unchanged.
+        // An animated pop is sent on as non-animated in the same args, which keep the Task the
+        // caller awaits; non-animated pops pass through unchanged.
         if (args.Animated)
         {
-            base.OnPopRequested(new Microsoft.Maui.Controls.Internals.NavigationRequestedEventArgs(args.Page, false));
-            return;
+            args.Animated = false;
         }
         base.OnPopRequested(args);
     }
@@ -39,8 +38,7 @@ public sealed class IosNoBackAnimationShellSectionRenderer : ShellSectionRendere
         // Same rule as for a single pop: the animated flag is dropped, and the page is kept.
         if (args.Animated)
         {
-            base.OnPopToRootRequested(new Microsoft.Maui.Controls.Internals.NavigationRequestedEventArgs(args.Page, false));
-            return;
+            args.Animated = false;
         }
         base.OnPopToRootRequested(args);
     }

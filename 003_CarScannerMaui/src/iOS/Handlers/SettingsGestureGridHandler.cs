@@ -12,6 +12,9 @@ namespace CarScannerMaui.iOS.Handlers;
 /// </summary>
 public class SettingsGestureGridHandler : LayoutHandler
 {
+    // MAUI's plain net10.0 handlers type the platform view as object; on iOS it is a LayoutView.
+    new LayoutView PlatformView => (LayoutView)base.PlatformView;
+
     public override void SetVirtualView(Microsoft.Maui.IView view)
     {
         base.SetVirtualView(view);
@@ -24,7 +27,9 @@ public class SettingsGestureGridHandler : LayoutHandler
         PlatformView.AddGestureRecognizer(new SettingsGestureRecognizer { GestureSink = view as ISettingsGestureSink });
     }
 
-    protected override void DisconnectHandler(Microsoft.Maui.Platform.LayoutView platformView)
+    protected override void DisconnectHandler(object platformView) => DisconnectHandler((LayoutView)platformView);
+
+    protected void DisconnectHandler(Microsoft.Maui.Platform.LayoutView platformView)
     {
         base.DisconnectHandler(platformView);
 

@@ -7,7 +7,10 @@ namespace CarScannerMaui.iOS.PlatformExtentions;
 
 public class CustomEntryHandler : EntryHandler
 {
-   protected override void ConnectHandler(MauiTextField platformView)
+   // MAUI's plain net10.0 handlers type the platform view as object; on iOS it is a MauiTextField.
+   protected override void ConnectHandler(object platformView) => ConnectHandler((MauiTextField)platformView);
+
+   protected void ConnectHandler(MauiTextField platformView)
 {
     base.ConnectHandler(platformView);
 
@@ -17,5 +20,8 @@ public class CustomEntryHandler : EntryHandler
     platformView.BackgroundColor = UIColor.Clear;
     platformView.Layer.BorderWidth = 0;
     platformView.Layer.BorderColor = null;
+        // Read only when the handler connects, so later changes to InputTransparent are not
+        // reapplied here.
+        platformView.UserInteractionEnabled = !VirtualView.InputTransparent;
     }
 }

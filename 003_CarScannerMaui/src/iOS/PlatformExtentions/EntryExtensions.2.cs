@@ -2,8 +2,6 @@ using CarScannerMaui.Controls;
 
 using CarScannerMaui.iOS.PlatformExtentions;
 
-using CarScannerMaui.PlatformExtentions;
-
 using Microsoft.Maui.Handlers;
 
 using System.Runtime.CompilerServices;
@@ -17,13 +15,29 @@ namespace CarScannerMaui.iOS.PlatformExtentions
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ConfigureEntryHandler()
         {
+            EntryHandler.Mapper.AppendToMapping("NoBorder", (handler, view) =>
+            {
+                UITextField textField = (UITextField)handler.PlatformView;
+
+                // Borderless styling is reapplied each time editing ends, so the field is borderless
+                // again once focus leaves.
+                textField.EditingDidEnd += (s, e) =>
+                {
+                    textField.BorderStyle = UITextBorderStyle.None;
+                    textField.BackgroundColor = UIColor.Clear;
+                    // The layer border is separate from BorderStyle, so both are cleared.
+                    textField.Layer.BorderWidth = 0;
+                    textField.Layer.BorderColor = null;
+                };
+            });
+
             // Appended under a named key, so it runs after the standard entry mapping for every
             // Entry handler.
             EntryHandler.Mapper.AppendToMapping("CustomizationsSetter", (IEntryHandler handler, IEntry view) =>
             {
                 // An empty accessory view replaces any toolbar shown above the keyboard for all
                 // entries, not only CustomEntry.
-                handler.PlatformView.InputAccessoryView = new UIView();                
+                ((UITextField)handler.PlatformView).InputAccessoryView = new UIView();                
 
                 if (handler.PlatformView is UITextField editText)
                 {
@@ -31,7 +45,7 @@ namespace CarScannerMaui.iOS.PlatformExtentions
                     {
                         // Placeholder is recolored only once, when this mapping runs; later
                         // Placeholder changes are not reapplied here.
-                        editText.AttributedPlaceholder = new Foundation.NSAttributedString(cview.Placeholder, null, UIColor.TextColor); 
+                        editText.AttributedPlaceholder = new Foundation.NSAttributedString(cview.Placeholder, null, UIColor.LabelColor); 
 
                         void textField_editingChanged(object? s, EventArgs e) 
                         {

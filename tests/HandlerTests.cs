@@ -1,0 +1,146 @@
+using System.Collections.Concurrent;
+using CarScannerMaui.Controls;
+using CarScannerMaui.Handlers;
+using CarScannerMaui.iOS.Handlers;
+using CarScannerMaui.iOS.PlatformExtentions;
+using CarScannerMaui.Platforms.iOS;
+using CoreGraphics;
+using Foundation;
+using Microsoft.Maui.Controls.Handlers.Compatibility;
+using Microsoft.Maui.Controls.Internals;
+using Microsoft.Maui.Handlers;
+using Microsoft.Maui.Platform;
+using UIKit;
+
+namespace Tests;
+
+/// <summary>
+/// The handlers and renderers the program registers, connected as MAUI for iOS does: the test makes
+/// the stand-in platform view and gives the view the handler from the app's handler collection.
+/// </summary>
+public class HandlerTests
+{
+	static THandler Connect<THandler>(Element view)
+	{
+		var handler = AppHost.Services.GetRequiredService<IMauiHandlersFactory>().GetHandler(view.GetType())!;
+		handler.SetMauiContext(new MauiContext(AppHost.Services));
+		AppHost.OnMain(() => handler.SetVirtualView(view));
+		return Assert.IsType<THandler>(handler);
+	}
+
+	[Fact]
+	public void PickerHasADoneBarThatClosesItAndOpenDropdownOpensIt()
+	{
+		var picker = new MauiPicker();
+		PickerHandler.PlatformViewFactory = _ => picker;
+		var handler = Connect<CustomPickerHandler>(new Picker());
+
+		var bar = Assert.IsType<UIToolbar>(picker.InputAccessoryView);
+		var done = bar.Items![^1];
+		Assert.Equal(UIBarButtonItemStyle.Done, done.Style);
+
+		AppHost.OnMain(((ICustomPickerHandler)handler).OpenDropdown);
+		Assert.True(picker.IsFirstResponder);
+		done.Tap();
+		Assert.False(picker.IsFirstResponder);
+	}
+
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void EntryIsBorderlessAndTakesInputUnlessInputTransparent(bool inputTransparent)
+	{
+		var field = new MauiTextField { BorderStyle = UITextBorderStyle.RoundedRect };
+		EntryHandler.PlatformViewFactory = _ => field;
+		Connect<CustomEntryHandler>(new Entry { InputTransparent = inputTransparent });
+
+		Assert.Equal(UITextBorderStyle.None, field.BorderStyle);
+		Assert.Same(UIColor.Clear, field.BackgroundColor);
+		Assert.Equal(!inputTransparent, field.UserInteractionEnabled);
+	}
+
+	[Fact]
+	public void CustomEntryShowsItsPlaceholderAndTakesTheTypedText()
+	{
+		var field = new MauiTextField();
+		EntryHandler.PlatformViewFactory = _ => field;
+		var entry = new CustomEntry { Placeholder = "VIN" };
+		Connect<CustomEntryHandler>(entry);
+
+		Assert.Equal("VIN", field.AttributedPlaceholder!.Value);
+		field.Text = "WVW";
+		field.SendActionForControlEvents(UIControlEvent.EditingChanged);
+		Assert.Equal("WVW", entry.Text);
+	}
+
+	[Fact]
+	public void NineTapsOnTheSettingsGridReachTheSinkAndEightDoNot()
+	{
+		var view = new LayoutView();
+		LayoutHandler.PlatformViewFactory = _ => view;
+		var grid = new SettingsGestureGrid();
+		var requests = 0;
+		grid.SettingsRequested += (_, _) => requests++;
+		Connect<SettingsGestureGridHandler>(grid);
+		var recognizer = Assert.Single(view.GestureRecognizers!);
+		void Taps(int count)
+		{
+			for (var i = 0; i < count; i++)
+			{
+				var touches = new NSSet(new UITouch(new CGPoint(3, 4)));
+				recognizer.TouchesBegan(touches, new UIEvent());
+				recognizer.TouchesEnded(touches, new UIEvent());
+			}
+		}
+
+		Taps(8);
+		Assert.Equal(0, requests);
+		Taps(1);
+		Assert.Equal(1, requests);
+
+		Taps(5);
+		recognizer.TouchesCancelled(new NSSet(), new UIEvent());
+		Taps(8);
+		Assert.Equal(1, requests);
+
+		AppHost.OnMain(() => grid.Handler = null);
+		Assert.Empty(view.GestureRecognizers!);
+	}
+
+	[Fact]
+	public async Task ShellPopsWithoutAnimationAndTheCallerAwaitsThePop()
+	{
+		var shell = new Shell { Items = { new ShellContent { Content = new ContentPage { Title = "root" } } } };
+		Connect<IosNoBackAnimationShellRenderer>(shell);
+		var requests = new List<NavigationRequestedEventArgs>();
+		((IShellSectionController)shell.CurrentItem.CurrentItem).NavigationRequested += (_, e) => requests.Add(e);
+
+		for (var i = 0; i < 3; i++)
+			await shell.Navigation.PushAsync(new ContentPage { Title = $"page {i}" });
+		await shell.Navigation.PopAsync();
+		await shell.Navigation.PopToRootAsync();
+
+		Assert.Equal(new[] { NavigationRequestType.Pop, NavigationRequestType.PopToRoot }, requests.Skip(3).Select(e => e.RequestType));
+		Assert.All(requests.Take(3), e => Assert.True(e.Animated));
+		Assert.All(requests.Skip(3), e => Assert.False(e.Animated));
+		Assert.All(requests, e => Assert.NotNull(e.Task));
+	}
+
+	[Fact]
+	public void FrameTickerTicksWhileStartedAndNotAfterStop()
+	{
+		var ticker = AppHost.Services.GetRequiredService<IFrameTicker>();
+		var deltas = new ConcurrentQueue<double>();
+		ticker.Tick += deltas.Enqueue;
+
+		ticker.Start();
+		Assert.True(SpinWait.SpinUntil(() => deltas.Count >= 3, 5000));
+		Assert.All(deltas, delta => Assert.True(delta > 0));
+
+		AppHost.OnMain(ticker.Stop);
+		deltas.Clear();
+		Thread.Sleep(200);
+		Assert.Empty(deltas);
+		Assert.False(ticker.IsRunning);
+	}
+}

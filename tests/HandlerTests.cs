@@ -143,4 +143,22 @@ public class HandlerTests
 		Assert.Empty(deltas);
 		Assert.False(ticker.IsRunning);
 	}
+
+	[Fact]
+	public void FrameTickerDisposedInsideATickTicksNoMore()
+	{
+		var ticker = AppHost.Services.GetRequiredService<IFrameTicker>();
+		var ticks = 0;
+		ticker.Tick += _ =>
+		{
+			ticks++;
+			((IDisposable)ticker).Dispose();
+		};
+
+		ticker.Start();
+		Assert.True(SpinWait.SpinUntil(() => ticks > 0, 5000));
+		Thread.Sleep(200);
+		Assert.Equal(1, ticks);
+		Assert.False(ticker.IsRunning);
+	}
 }

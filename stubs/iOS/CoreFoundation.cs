@@ -13,6 +13,8 @@ public class DispatchQueue
 
 	public static DispatchQueue DefaultGlobalQueue { get; } = new DispatchQueue("global");
 
+	public static DispatchQueue GetGlobalQueue(DispatchQueuePriority priority) => DefaultGlobalQueue;
+
 	readonly bool isMain;
 
 	public DispatchQueue(string label, bool concurrent = false) { Label = label; }
@@ -72,5 +74,49 @@ public class DispatchQueue
 	{
 		while (mainWork.TryTake(out var work))
 			work();
+	}
+}
+
+public enum DispatchQueuePriority { High = 2, Default = 0, Low = -2, Background = short.MinValue }
+
+/// <summary>Counts work entered and left; Notify runs its action on the queue once the count is back at zero.</summary>
+public class DispatchGroup
+{
+	readonly List<(DispatchQueue Queue, Action Action)> waiting = new();
+	int count;
+
+	public static DispatchGroup Create() => new();
+
+	public void Enter()
+	{
+		lock (waiting)
+			count++;
+	}
+
+	public void Leave()
+	{
+		(DispatchQueue Queue, Action Action)[] due;
+		lock (waiting)
+		{
+			if (--count > 0)
+				return;
+			due = waiting.ToArray();
+			waiting.Clear();
+		}
+		foreach (var (queue, action) in due)
+			queue.DispatchAsync(action);
+	}
+
+	public void Notify(DispatchQueue queue, Action action)
+	{
+		lock (waiting)
+		{
+			if (count > 0)
+			{
+				waiting.Add((queue, action));
+				return;
+			}
+		}
+		queue.DispatchAsync(action);
 	}
 }

@@ -51,7 +51,7 @@ public class NSString : NSObject
 	public static explicit operator NSString(string s) => new(s);
 }
 
-public class NSNumber : NSObject
+public partial class NSNumber : NSObject
 {
 	readonly double value;
 
@@ -72,6 +72,8 @@ public class NSDictionary : NSObject
 	protected readonly Dictionary<NSObject, NSObject> items = new();
 
 	public NSDictionary() { }
+
+	public NSDictionary(NSObject key, NSObject value) { items[key] = value; }
 
 	public NSObject? this[NSObject key] => items.TryGetValue(key, out var value) ? value : null;
 
@@ -131,6 +133,8 @@ public class NSNotification : NSObject
 	public string Name { get; }
 
 	public NSObject? Object { get; }
+
+	public NSDictionary? UserInfo { get; init; }
 }
 
 public class NSNotificationCenter : NSObject
@@ -161,12 +165,14 @@ public class NSNotificationCenter : NSObject
 	}
 
 	/// <summary>Delivers the notification to each observer of its name, on the posting thread.</summary>
-	public void PostNotificationName(string aName, NSObject? anObject)
+	public void PostNotificationName(string aName, NSObject? anObject) =>
+		PostNotification(new NSNotification(new NSString(aName), anObject));
+
+	public void PostNotification(NSNotification notification)
 	{
 		Observer[] matching;
 		lock (observers)
-			matching = observers.Where(o => o.Name == aName).ToArray();
-		var notification = new NSNotification(new NSString(aName), anObject);
+			matching = observers.Where(o => o.Name == notification.Name).ToArray();
 		foreach (var observer in matching)
 			observer.Handler(notification);
 	}
@@ -186,6 +192,13 @@ public class NSBundle : NSObject
 	public NSDictionary InfoDictionary => infoDictionary ??= ReadInfoPlist();
 
 	public NSObject? ObjectForInfoDictionary(string key) => InfoDictionary[new NSString(key)];
+
+	/// <summary>A resource shipped in the bundle's folder, or null.</summary>
+	public NSUrl? GetUrlForResource(string name, string? ext)
+	{
+		var path = Path.Combine(BundlePath, string.IsNullOrEmpty(ext) ? name : name + "." + ext);
+		return File.Exists(path) ? new NSUrl(path, false) : null;
+	}
 
 	NSDictionary ReadInfoPlist()
 	{
@@ -222,4 +235,153 @@ public enum NSRunLoopMode { Default, Common, EventTracking }
 public class NSRunLoop : NSObject
 {
 	public static NSRunLoop Main { get; } = new();
+}
+
+// --- Device services: URLs and data, user defaults, the iCloud key-value store, process info ---
+
+[AttributeUsage(AttributeTargets.All)]
+public sealed class PreserveAttribute : Attribute
+{
+	public bool AllMembers { get; set; }
+}
+
+public class NSUrl : NSObject
+{
+	public NSUrl(string urlString) { AbsoluteString = urlString; }
+
+	public NSUrl(string path, bool isDir) { AbsoluteString = "file://" + path; Path = path; }
+
+	public string AbsoluteString { get; }
+
+	public string? Path { get; }
+
+	public string PathExtension => System.IO.Path.GetExtension(Path ?? AbsoluteString).TrimStart('.');
+
+	public override string ToString() => AbsoluteString;
+}
+
+/// <summary>Bytes in memory.</summary>
+public class NSData : NSObject
+{
+	public NSData(byte[] bytes) { Bytes = bytes; }
+
+	public byte[] Bytes { get; }
+
+	public static NSData FromString(string s) => new(System.Text.Encoding.UTF8.GetBytes(s));
+
+	public static NSData? FromFile(string path) => File.Exists(path) ? new(File.ReadAllBytes(path)) : null;
+
+	public Stream AsStream() => new MemoryStream(Bytes, false);
+
+	public bool Save(NSUrl url, bool atomically)
+	{
+		File.WriteAllBytes(url.Path!, Bytes);
+		return true;
+	}
+
+	public override string ToString() => System.Text.Encoding.UTF8.GetString(Bytes);
+}
+
+public class NSDate : NSObject
+{
+	readonly DateTime utc;
+
+	NSDate(DateTime utc) { this.utc = utc; }
+
+	public static NSDate Now => new(DateTime.UtcNow);
+
+	public static explicit operator DateTime(NSDate d) => d.utc;
+
+	public static explicit operator NSDate(DateTime d) => new(d.ToUniversalTime());
+}
+
+public partial class NSNumber
+{
+	public static NSNumber FromBoolean(bool value) => new(value ? 1 : 0);
+
+	public static NSNumber FromInt64(long value) => new(value);
+
+	public static NSNumber FromDouble(double value) => new(value);
+}
+
+[Flags]
+public enum NSKeyValueObservingOptions { New = 1, Old = 2, OldNew = 3, Initial = 4, Prior = 8 }
+
+public class NSObservedChange
+{
+	public NSObservedChange(NSObject? newValue) { NewValue = newValue; }
+
+	public NSObject? NewValue { get; }
+}
+
+/// <summary>The app's user defaults, in memory; observers of a key hear each value set for it.</summary>
+public class NSUserDefaults : NSObject
+{
+	readonly Dictionary<string, NSObject> values = new();
+	readonly List<(string Key, Action<NSObservedChange> Handler)> observers = new();
+
+	public static NSUserDefaults StandardUserDefaults { get; } = new();
+
+	public IDisposable AddObserver(NSString key, NSKeyValueObservingOptions options, Action<NSObservedChange> observer)
+	{
+		var entry = (key.ToString(), observer);
+		lock (observers)
+			observers.Add(entry);
+		return new Observation(() => { lock (observers) observers.Remove(entry); });
+	}
+
+	public NSObject? this[string key]
+	{
+		get { lock (values) return values.TryGetValue(key, out var v) ? v : null; }
+		set
+		{
+			lock (values)
+				values[key] = value!;
+			Action<NSObservedChange>[] matching;
+			lock (observers)
+				matching = observers.Where(o => o.Key == key).Select(o => o.Handler).ToArray();
+			foreach (var handler in matching)
+				handler(new NSObservedChange(value));
+		}
+	}
+
+	sealed class Observation(Action remove) : IDisposable
+	{
+		public void Dispose() => remove();
+	}
+}
+
+/// <summary>The iCloud key-value store, in memory. ChangeExternally is the host's part: another device's edit.</summary>
+public class NSUbiquitousKeyValueStore : NSObject
+{
+	public static readonly NSString DidChangeExternallyNotification = new("NSUbiquitousKeyValueStoreDidChangeExternallyNotification");
+	public static readonly NSString ChangedKeysKey = new("NSUbiquitousKeyValueStoreChangedKeysKey");
+
+	readonly Dictionary<string, NSObject> values = new();
+
+	public static NSUbiquitousKeyValueStore DefaultStore { get; } = new();
+
+	public NSObject? this[string key]
+	{
+		get { lock (values) return values.TryGetValue(key, out var v) ? v : null; }
+		set { lock (values) values[key] = value!; }
+	}
+
+	public bool Synchronize() => true;
+
+	public void ChangeExternally(string key, NSObject value)
+	{
+		this[key] = value;
+		NSNotificationCenter.DefaultCenter.PostNotification(new NSNotification(DidChangeExternallyNotification, this)
+		{
+			UserInfo = new NSDictionary(ChangedKeysKey, new NSArray(new NSString(key))),
+		});
+	}
+}
+
+public class NSProcessInfo : NSObject
+{
+	public static NSProcessInfo ProcessInfo { get; } = new();
+
+	public bool IsiOSApplicationOnMac => OperatingSystem.IsMacOS();
 }

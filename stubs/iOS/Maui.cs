@@ -38,6 +38,7 @@ namespace Microsoft.Maui
 			var services = MauiUIApplicationDelegate.Current.Services;
 			var state = new ActivationState(new MauiContext(services));
 			Window = MauiUIApplicationDelegate.Current.Application.CreateWindow(state);
+			UIApplication.SharedApplication.KeyWindow ??= new UIWindow { RootViewController = new UIViewController() };
 			var page = (Window as Controls.Window)?.Page;
 			Console.WriteLine($"[phone] window shows {page?.GetType().Name} \"{page?.Title}\"");
 		}

@@ -28,7 +28,7 @@ public class UIApplicationDelegate : UIResponder, IUIApplicationDelegate
 	public virtual bool FinishedLaunching(UIApplication application, NSDictionary? launchOptions) => true;
 }
 
-public class UIApplication : UIResponder
+public partial class UIApplication : UIResponder
 {
 	public static readonly NSString DidBecomeActiveNotification = new("UIApplicationDidBecomeActiveNotification");
 	public static readonly NSString WillResignActiveNotification = new("UIApplicationWillResignActiveNotification");
@@ -135,6 +135,21 @@ public partial class UIGestureRecognizer : NSObject
 
 public class UIViewController : UIResponder
 {
+	public UIViewController? PresentedViewController { get; private set; }
+
+	/// <summary>Prints the controller the phone shows over this one.</summary>
+	public void PresentViewController(UIViewController controller, bool animated, Action? completionHandler)
+	{
+		PresentedViewController = controller;
+		Console.WriteLine($"[phone] shows {controller.GetType().Name}");
+		completionHandler?.Invoke();
+	}
+
+	public void DismissViewController(bool animated, Action? completionHandler)
+	{
+		Console.WriteLine($"[phone] closes {GetType().Name}");
+		completionHandler?.Invoke();
+	}
 }
 
 public class UINavigationController : UIViewController
@@ -147,6 +162,9 @@ public class UINavigationController : UIViewController
 public class UIView : UIResponder
 {
 	readonly List<UIGestureRecognizer> gestureRecognizers = new();
+
+	/// <summary>Ends editing in the view: the keyboard goes away.</summary>
+	public bool EndEditing(bool force) => true;
 
 	public CGRect Frame { get; set; }
 
@@ -297,4 +315,113 @@ public class UIScreen : NSObject
 	public static UIScreen MainScreen { get; } = new();
 
 	public CADisplayLink CreateDisplayLink(Action action) => CADisplayLink.Create(action);
+}
+
+// --- Device services: URLs, idle timer, status bar, key window, device, images, navigation bar ---
+
+public partial class UIApplication
+{
+	public const string OpenSettingsUrlString = "app-settings:";
+
+	public UIWindow? KeyWindow { get; set; }
+
+	public bool IdleTimerDisabled { get; set; }
+
+	public bool StatusBarHidden { get; private set; }
+
+	public UIStatusBarStyle StatusBarStyle { get; private set; }
+
+	public bool CanOpenUrl(NSUrl url) => true;
+
+	/// <summary>Prints the URL the phone opens.</summary>
+	public void OpenUrl(NSUrl url, NSDictionary options, Action<bool>? completion)
+	{
+		Console.WriteLine($"[phone] opens {url}");
+		completion?.Invoke(true);
+	}
+
+	public void SetStatusBarHidden(bool hidden, bool animated)
+	{
+		StatusBarHidden = hidden;
+		Console.WriteLine($"[phone] status bar {(hidden ? "hidden" : "shown")}");
+	}
+
+	public void SetStatusBarStyle(UIStatusBarStyle style, bool animated)
+	{
+		StatusBarStyle = style;
+		Console.WriteLine($"[phone] status bar style {style}");
+	}
+}
+
+public enum UIStatusBarStyle { Default, LightContent, BlackOpaque, DarkContent }
+
+
+public class UIWindow : UIView
+{
+	public UIViewController? RootViewController { get; set; }
+}
+
+public class UINavigationBar : UIView
+{
+	public static UINavigationBar Appearance { get; } = new();
+
+	public UIBarStyle BarStyle { get; set; }
+}
+
+public enum UIDeviceBatteryState { Unknown, Unplugged, Charging, Full }
+
+/// <summary>The phone. Its battery state is the host's; it reads Unknown while monitoring is off, as on iOS.</summary>
+public class UIDevice : NSObject
+{
+	UIDeviceBatteryState batteryState = UIDeviceBatteryState.Unplugged;
+
+	public static UIDevice CurrentDevice { get; } = new();
+
+	public string SystemVersion { get; set; } = "17.0";
+
+	public bool BatteryMonitoringEnabled { get; set; }
+
+	public UIDeviceBatteryState BatteryState
+	{
+		get => BatteryMonitoringEnabled ? batteryState : UIDeviceBatteryState.Unknown;
+		set => batteryState = value;
+	}
+
+	public bool CheckSystemVersion(int major, int minor) => Version.Parse(SystemVersion) >= new Version(major, minor);
+}
+
+/// <summary>An image held as its encoded bytes.</summary>
+public class UIImage : NSObject
+{
+	public UIImage(NSData data) { Data = data; }
+
+	public NSData Data { get; }
+
+	public NSData AsPNG() => Data;
+
+	public NSData AsJPEG() => Data;
+}
+
+public class UIImagePickerMediaPickedEventArgs : EventArgs
+{
+	public string? MediaType { get; init; }
+	public UIImage? EditedImage { get; init; }
+	public UIImage? OriginalImage { get; init; }
+	public NSUrl? ReferenceUrl { get; init; }
+}
+
+public class UIImagePickerController : UINavigationController
+{
+	public event EventHandler<UIImagePickerMediaPickedEventArgs>? FinishedPickingMedia;
+
+	public event EventHandler? Canceled;
+
+	/// <summary>The host's part: the user picks an image, or cancels with null.</summary>
+	public void Pick(UIImagePickerMediaPickedEventArgs? picked)
+	{
+		if (picked == null)
+			Canceled?.Invoke(this, EventArgs.Empty);
+		else
+			FinishedPickingMedia?.Invoke(this, picked);
+	}
 }

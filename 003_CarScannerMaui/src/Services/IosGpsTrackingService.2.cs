@@ -61,6 +61,17 @@ namespace CarScannerMaui.Services
         public event EventHandler<Exception>? ErrorOccurred;
 
         /// <summary>
+        /// Creates the location manager and asks for authorization; updates start once it is granted.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IosGpsTrackingService()
+        {
+            _locationManager = new CLLocationManager();
+            _locationManager.Delegate = new LocationManagerDelegate(this);
+            _locationManager.RequestWhenInUseAuthorization();
+        }
+
+        /// <summary>
         /// Throws before anything else so a start attempt fails fast when the device has location
         /// turned off.
         /// </summary>
@@ -93,7 +104,7 @@ namespace CarScannerMaui.Services
 
         /// <summary>
         /// Reads the status from the manager rather than an argument, so both delegate callbacks
-        /// share one path; granted or undetermined states raise nothing.
+        /// share one path; granted states start the updates, an undetermined one raises nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAuthorizationChanged(CLLocationManager manager)
@@ -116,6 +127,11 @@ namespace CarScannerMaui.Services
                         NotifyError(ex);
                     }
                     break;
+                case CLAuthorizationStatus.AuthorizedAlways:
+                case CLAuthorizationStatus.AuthorizedWhenInUse:
+                    manager.StartUpdatingLocation();
+                    SetCurrentStatus(ServiceRunningStates.Running);
+                    break;
                 default:
                     break;
             }
@@ -137,6 +153,11 @@ namespace CarScannerMaui.Services
             // CoreLocation orders a batch oldest first, so only the newest fix is published;
             // earlier ones in the batch are dropped.
             CLLocation location = locations[locations.Length - 1];
+            // A negative accuracy marks an invalid fix.
+            if (location.HorizontalAccuracy < 0)
+            {
+                return;
+            }
 
             try
             {
@@ -232,6 +253,19 @@ namespace CarScannerMaui.Services
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task SafeOnLocationChangedAsync(IGpsLocationConsumer consumer, GpsLocation location, CancellationToken cancellationToken)
+        {
+            try
+            {
+                await consumer.OnLocationChangedAsync(location, cancellationToken);
+            }
+            catch (Exception ex)
+            {
+                NotifyError(ex);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetCurrentStatus(ServiceRunningStates status)
         {
             lock (_sync)
@@ -244,6 +278,7 @@ namespace CarScannerMaui.Services
         /// Holds the service weakly so the native manager's delegate does not keep the service
         /// alive; callbacks that arrive after collection are dropped.
         /// </summary>
+        [Preserve(AllMembers = true)]
         internal sealed class LocationManagerDelegate : CLLocationManagerDelegate
         {
             private readonly WeakReference<IosGpsTrackingService> _ownerRef;

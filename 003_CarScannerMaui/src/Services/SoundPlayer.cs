@@ -5,10 +5,17 @@ using AudioToolbox;
 
 using Foundation;
 
+using Sounds.FormsPlugin.Abstractions;
+
 namespace CarScannerMaui.Services
 {
-	internal class SoundPlayer
+	internal class SoundPlayer : ISoundManager
 	{
+		/// <summary>
+		/// The app's sound manager: a player over the same shared cache.
+		/// </summary>
+		public static ISoundManager SoundManager { get; } = new SoundPlayer();
+
 		/// <summary>
 		/// Case-insensitive cache, so each resource is looked up in the bundle and loaded only
 		/// once.
@@ -29,10 +36,11 @@ namespace CarScannerMaui.Services
 				{
 					var bundle = NSBundle.MainBundle;
 					// Lookup order: the name as given, then the name split into base and
-					// extension, then the name plus ".wav". For "beep" the last try is "beep.wav".
+					// extension, then the name plus ".wav", then plus ".caf". For "beep" the last try is "beep.caf".
 					var url = bundle.GetUrlForResource(key, null)
 						?? bundle.GetUrlForResource(Path.GetFileNameWithoutExtension(key), Path.GetExtension(key.TrimStart('.')))
-						?? bundle.GetUrlForResource(key, "wav");
+						?? bundle.GetUrlForResource(key, "wav")
+						?? bundle.GetUrlForResource(key, "caf");
 					if (url is null)
 					{
 						throw new FileNotFoundException($"Sound resource was not found in the iOS bundle: {key}", key);

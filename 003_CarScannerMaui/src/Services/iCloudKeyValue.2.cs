@@ -70,4 +70,26 @@ partial class iCloudKeyValue : IKeyPairStorage
     {
         SetValue(key, NSNumber.FromDouble(d));
     }
+
+    void SetValue(string key, NSObject value)
+    {
+        NSUbiquitousKeyValueStore.DefaultStore[key] = value;
+        NSUbiquitousKeyValueStore.DefaultStore.Synchronize();
+    }
+
+    // The app marked its settings changed: they are sent to iCloud.
+    void OnDefaultChanged()
+    {
+        NSUbiquitousKeyValueStore.DefaultStore.Synchronize();
+    }
+
+    // Another device changed values: they are copied into this device's user defaults.
+    void OnExternalChanged(NSNotification notification)
+    {
+        if (notification.UserInfo?[NSUbiquitousKeyValueStore.ChangedKeysKey] is not NSArray keys)
+            return;
+
+        foreach (var key in keys.Items)
+            NSUserDefaults.StandardUserDefaults[key.ToString()] = NSUbiquitousKeyValueStore.DefaultStore[key.ToString()];
+    }
 }

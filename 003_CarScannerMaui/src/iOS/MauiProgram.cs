@@ -51,6 +51,15 @@ public static class MauiProgram
 		EntryExtensions.ConfigureEntryHandler();
 		builder.Services.AddTransient<IFrameTicker, IOSDisplayLinkTicker>();
 
+		// The platform services, and what they hand out.
+		PlatformCommonImplementationIOS.Instance = new PlatformCommonImplementationIOS();
+		builder.Services.AddSingleton<IPlatformCommonService>(PlatformCommonImplementationIOS.Instance);
+		builder.Services.AddSingleton<IPlatformSpecificServiceIOS>(new iOS.Services.PlatformSpecificServiceImplementationIOS());
+		builder.Services.AddSingleton(sp => sp.GetRequiredService<IPlatformCommonService>().GPSService);
+		builder.Services.AddSingleton(sp => sp.GetRequiredService<IPlatformCommonService>().SoundManager);
+		builder.Services.AddSingleton<IKeyPairStorage>(iCloudKeyValue.Instance);
+		builder.Services.AddTransient<Controls.IAdmobView, iOS.Common.AdMobView>();
+
 		return builder.Build();
 	}
 }

@@ -1,3 +1,4 @@
+using CarScannerMaui.Interfaces;
 using CarScannerMaui.Services;
 using Foundation;
 using Microsoft.Maui.Platform;
@@ -5,10 +6,8 @@ using Plugin.BLE;
 using Plugin.BLE.Abstractions.Contracts;
 using Security;
 using UIKit;
-using NotificationCenter;
 using CarScannerMaui.Resources.Strings;
 using CoreFoundation;
-using UserNotifications;
 using System.IO;
 using CarScannerMaui.iOS.Services;
 using CarScannerMaui.PlatformAdapters;
@@ -45,6 +44,12 @@ namespace CarScannerMaui.iOS
         const string KeychainService = "telmetra.Car-Scanner";
         const string KeychainAccount = "device-keychain-uuid";
 
+        public PlatformCommonImplementationIOS()
+        {
+            _soundPlayer = new CarScannerMaui.Services.SoundPlayer();
+            UIDevice.CurrentDevice.BatteryMonitoringEnabled = true;
+        }
+
         #region IPlatformCommonService
 
         public string AppVersion =>
@@ -57,6 +62,22 @@ namespace CarScannerMaui.iOS
                 .ToString();
 
         public string DeviceID => GetOrCreateDeviceID();
+
+        // Kept in the keychain, so the id outlives the app's own data.
+        static string GetOrCreateDeviceID()
+        {
+            var query = new SecRecord(SecKind.GenericPassword) { Service = KeychainService, Account = KeychainAccount };
+            var match = SecKeyChain.QueryAsRecord(query, out var status);
+            if (status == SecStatusCode.Success && match?.ValueData != null)
+            {
+                return match.ValueData.ToString();
+            }
+
+            var id = Guid.NewGuid().ToString();
+            query.ValueData = NSData.FromString(id);
+            SecKeyChain.Add(query);
+            return id;
+        }
 
         public void HideKeyboard() => UIApplication.SharedApplication.KeyWindow.EndEditing(true);
 
@@ -88,7 +109,7 @@ namespace CarScannerMaui.iOS
             {
                 if (_GPSService == null)
                 {
-                    _GPSService = new CarScannerMaui.iOS.GPSService();
+                    _GPSService = new CarScannerMaui.Services.IosGpsTrackingService();
                 }
 
                 return _GPSService;
@@ -132,6 +153,18 @@ namespace CarScannerMaui.iOS
         public void HideStatusBar() => UIKit.UIApplication.SharedApplication.SetStatusBarHidden(true, false);
 
         public void ShowStatusBar() => UIKit.UIApplication.SharedApplication.SetStatusBarHidden(false, false);
+
+        public Task<Stream> GetImageStreamAsync()
+        {
+            imagePicker = new UIImagePickerController();
+            imagePicker.FinishedPickingMedia += OnImagePickerFinishedPickingMedia;
+            imagePicker.Canceled += OnImagePickerCancelled;
+            isImagePickerRegistered = true;
+
+            taskCompletionSource = new TaskCompletionSource<Stream>();
+            UIApplication.SharedApplication.KeyWindow.RootViewController.PresentViewController(imagePicker, true, null);
+            return taskCompletionSource.Task;
+        }
 
         void OnImagePickerFinishedPickingMedia(object sender, UIImagePickerMediaPickedEventArgs args)
         {

@@ -2,6 +2,7 @@ using Foundation;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Platform.Compatibility;
 using UIKit;
+using CarScannerMaui.Services;
 
 
 namespace CarScannerMaui.Platforms.iOS;
@@ -12,6 +13,7 @@ public sealed class IosNoBackAnimationShellSectionRenderer : ShellSectionRendere
 {
     public IosNoBackAnimationShellSectionRenderer(IShellContext context) : base(context)
     {
+        ShellPopGestureController.Activate(this);
     }
 
     /// <summary>

@@ -26,6 +26,7 @@ namespace CarScannerMaui.iOS.Common
             // so order here is harmless.
             banner.AdsLoaded += Banner_AdsLoaded;
             banner.AdsFailedToLoad += Banner_AdsFailedToLoad;
+            BackgroundColor = Colors.White;
         }        
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -40,7 +41,7 @@ namespace CarScannerMaui.iOS.Common
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Banner_AdsFailedToLoad(object? sender, MTEventArgs e) =>
-            OnBannerAdFailedToLoad?.Invoke(sender, e.Message);
+            OnBannerAdFailedToLoad?.Invoke(sender, e.ErrorMessage);
 
         /// <summary>
         /// Not invoked automatically; the owner must call it to release the banner.

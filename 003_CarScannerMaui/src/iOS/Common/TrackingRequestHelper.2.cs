@@ -4,7 +4,7 @@ using AppTrackingTransparency;
 
 namespace CarScannerMaui.iOS.Common
 {
-    internal static class TrackingRequestHelper
+    internal static partial class TrackingRequestHelper
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static async Task<bool> RequestTrackingAsync()

@@ -8,7 +8,7 @@ namespace CarScannerMaui.iOS.Common;
 /// <summary>
 /// Manages ATT tracking-consent acquisition.
 /// </summary>
-internal static class TrackingRequestHelper
+internal static partial class TrackingRequestHelper
 {
     /// <summary>
     /// Returns true only when tracking is Authorized.

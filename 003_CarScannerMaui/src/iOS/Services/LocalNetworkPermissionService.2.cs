@@ -4,10 +4,11 @@ using CarScannerMaui.Common.Services;
 
 namespace CarScannerMaui.iOS.Services;
 
-internal class LocalNetworkPermissionService
+internal partial class LocalNetworkPermissionService
 {
-    // Call this method when your app is ready to request local network access.
-    public static void EasyWayRequest()
+    // Call this method when your app is ready to request local network access: the adapter is set to
+    // the Wi-Fi adapter's address, whose first connection asks for it.
+    public static void EasyWayRequestWithAdapter()
     {
         // The settings are written on the main thread. The body runs only on iOS 11 or later.
         MainThread.BeginInvokeOnMainThread(() => {

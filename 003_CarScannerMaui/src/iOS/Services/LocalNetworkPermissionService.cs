@@ -6,7 +6,7 @@ using Microsoft.Maui.ApplicationModel;
 
 namespace CarScannerMaui.iOS.Services
 {
-    internal class LocalNetworkPermissionService
+    internal partial class LocalNetworkPermissionService
     {
         /// <summary>
         /// Browsing the Bonjour HTTP service from the main thread's dispatch context prompts for
@@ -19,6 +19,7 @@ namespace CarScannerMaui.iOS.Services
                 try
                 {
                     var group = DispatchGroup.Create();
+                    group.Enter();
                     DispatchQueue.GetGlobalQueue(DispatchQueuePriority.Default).DispatchAsync(() =>
                     {
                         try
@@ -61,7 +62,7 @@ namespace CarScannerMaui.iOS.Services
                         {
 
                         }
-                        
+                        group.Leave();
                     });
 
                     group.Notify(DispatchQueue.MainQueue, () =>

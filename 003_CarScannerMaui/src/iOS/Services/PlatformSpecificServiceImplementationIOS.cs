@@ -3,21 +3,16 @@ using CarScannerMaui.iOS.Services;
 using CarScannerMaui.iOS.Services.StoreReceiptParser;
 using CarScannerMaui.Interfaces;
 using CarScannerMaui.PlatformAdapters;
-using CarScannerMaui.Pro;
 using Foundation;
 using UIKit;
+using CarScannerMaui.Services;
+using CarScannerMaui.iOS.Common;
 using Microsoft.Extensions.DependencyInjection;
-using CarScannerMaui.Infr;
-using CarScannerMaui.Common.Services.StoreReceiptParser;
 using Microsoft.Maui.ApplicationModel;
 using System.Net.Http.Headers;
 using Microsoft.Maui.Devices;
-using CarScannerMaui.Pages.About;
-using Plugin.MauiMtAdmob;
 using CALVINEX.Gestures;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
-using MessageUI;
-using CarScannerMaui.Pages.ProblemReporting;
 using Microsoft.Maui.Controls.Shapes;
 
 namespace CarScannerMaui.iOS.Services;
@@ -39,16 +34,18 @@ partial class PlatformSpecificServiceImplementationIOS : IPlatformSpecificServic
         get;
     }
 
-    /// <summary>
-    /// Assignments are accepted but the setter body stores nothing, so reading the ignoreSafeArea
-    /// field never reflects them.
-    /// </summary>
+    public PlatformSpecificServiceImplementationIOS()
+    {
+        IsiOSApplicationOnMac = NSProcessInfo.ProcessInfo.IsiOSApplicationOnMac;
+        Instance = this;
+    }
+
     public bool IgnoreSafeArea
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
-
+            ignoreSafeArea = value;
         }
     }
 
@@ -62,13 +59,14 @@ partial class PlatformSpecificServiceImplementationIOS : IPlatformSpecificServic
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void OpenSystemSettings()
     {
-       
+        UIApplication.SharedApplication.OpenUrl(new NSUrl(UIApplication.OpenSettingsUrlString), new NSDictionary(), null);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void LocalNetworkPermissionService_EasyWayRequest()
     {
-        
+        LocalNetworkPermissionService.EasyWayRequest();
+        LocalNetworkPermissionService.EasyWayRequestWithAdapter();
     }
     /// <summary>
     /// Dark status bar content is applied by switching the navigation bars to their dark style, so
@@ -90,10 +88,24 @@ partial class PlatformSpecificServiceImplementationIOS : IPlatformSpecificServic
         SetNavigationBarsLightStyle();
     }
 
+    void SetNavigationBarsDarkStyle()
+    {
+        UINavigationBar.Appearance.BarStyle = UIBarStyle.Default;
+        UIApplication.SharedApplication.SetStatusBarStyle(UIStatusBarStyle.DarkContent, false);
+    }
+
+    void SetNavigationBarsLightStyle()
+    {
+        UINavigationBar.Appearance.BarStyle = UIBarStyle.Black;
+        UIApplication.SharedApplication.SetStatusBarStyle(UIStatusBarStyle.LightContent, false);
+    }
+
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public void InitAds()
+	public async void InitAds()
 	{
-		
+		// Tracking consent is asked first, then the ads consent.
+		await TrackingRequestHelper.TryObtainConsentAsync();
+		PlatformCommonImplementationIOS.Instance.DisplayUMPConsentRequest();
 	}
 
 	public bool PopGestureEnabled
@@ -101,6 +113,7 @@ partial class PlatformSpecificServiceImplementationIOS : IPlatformSpecificServic
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			ShellPopGestureController.Enabled = value;
 		}
 	}
 }

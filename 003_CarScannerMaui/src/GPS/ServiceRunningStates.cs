@@ -1,0 +1,7 @@
+namespace CarScannerMaui.GPS;
+
+public enum ServiceRunningStates
+{
+	Stopped,
+	Running,
+}

@@ -186,6 +186,30 @@ public class DeviceServicesTests
 	}
 
 	[Fact]
+	public void StatusBarsSettingsAndRatingReachThePhone()
+	{
+		var ios = AppHost.Services.GetRequiredService<IPlatformSpecificServiceIOS>();
+		var app = UIApplication.SharedApplication;
+		Common.HideStatusBar();
+		Assert.True(app.StatusBarHidden);
+		Common.ShowStatusBar();
+		Assert.False(app.StatusBarHidden);
+		ios.SetStatusBarStyle_DarkContent();
+		Assert.Equal((UIStatusBarStyle.DarkContent, UIBarStyle.Default), (app.StatusBarStyle, UINavigationBar.Appearance.BarStyle));
+		ios.SetStatusBarStyle_LightContent();
+		Assert.Equal((UIStatusBarStyle.LightContent, UIBarStyle.Black), (app.StatusBarStyle, UINavigationBar.Appearance.BarStyle));
+
+		UIDevice.CurrentDevice.BatteryState = UIDeviceBatteryState.Full;
+		Assert.False(Common.IsScreenForcedOn);
+		UIDevice.CurrentDevice.BatteryState = UIDeviceBatteryState.Charging;
+		Assert.True(Common.IsScreenForcedOn);
+
+		var output = Printed(() => { ios.OpenSystemSettings(); Common.RequestRating(false); }, o => o.Contains("review"));
+		Assert.Contains("[phone] opens app-settings:", output);
+		Assert.Contains("[phone] shows the review prompt", output);
+	}
+
+	[Fact]
 	public void PopGestureSettingReachesTheNavigationController()
 	{
 		var service = AppHost.Services.GetRequiredService<IPlatformSpecificServiceIOS>();

@@ -73,6 +73,7 @@ namespace PRIRONOR.Admob.UMP
 
     public delegate void ConsentFormPresentCompletionHandler([NullAllowed] NSError error);
     public delegate void ConsentInformationUpdateCompletionHandler([NullAllowed] NSError error);
+    delegate void ConsentFormLoadCompletionHandler([NullAllowed] ConsentForm consentForm, [NullAllowed] NSError error);
     // !published interface UMPConsentForm
     [BaseType (typeof (NSObject), Name = "UMPConsentForm")]
     interface ConsentForm {

@@ -6,7 +6,7 @@ using ObjCRuntime;
 namespace PRIRONOR.Admob {
 	// @interface GADRTBRequestParameters : NSObject
 	[BaseType (typeof (NSObject))]
-	interface GADRTBRequestParameters {
+	interface GADRTBRequestParameters : INativeObject {
 		// @property (readonly, nonatomic) GADAdSize adSize;
 		[Export ("adSize")]
 		AdSize AdSize { get; }

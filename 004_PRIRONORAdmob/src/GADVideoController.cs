@@ -12,7 +12,7 @@ namespace PRIRONOR.Admob {
 	[Protocol]
 	[Model]
 	[BaseType (typeof (NSObject))]
-	interface GADVideoControllerDelegate {
+	interface IGADVideoControllerDelegate {
 		// @optional -(void)videoControllerDidPlayVideo:(GADVideoController * _Nonnull)videoController;
 		[Export ("videoControllerDidPlayVideo:")]
 		void VideoControllerDidPlayVideo (GADVideoController videoController);
@@ -37,7 +37,7 @@ namespace PRIRONOR.Admob {
 	// @interface GADVideoController : NSObject
 	[BaseType (typeof (NSObject),
 		Name = "GADVideoController")]
-	interface GADVideoController {
+	public interface GADVideoController : INativeObject {
 		// @property (weak, nonatomic) id<GADVideoControllerDelegate> _Nullable delegate;
 		[NullAllowed, Export ("delegate", ArgumentSemantic.Weak)]
 		NSObject? WeakDelegate { set; }

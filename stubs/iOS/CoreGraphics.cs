@@ -30,3 +30,10 @@ public struct CGRect
 public class CGColor
 {
 }
+
+public struct CGSize
+{
+	public NFloat Width { get; set; }
+
+	public NFloat Height { get; set; }
+}

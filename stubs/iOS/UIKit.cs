@@ -11,6 +11,12 @@ namespace UIKit;
 
 public class UIResponder : NSObject
 {
+	public UIResponder() { }
+
+	protected UIResponder(NSObjectFlag t) : base(t) { }
+
+	protected internal UIResponder(ObjCRuntime.NativeHandle handle) : base(handle) { }
+
 	public bool IsFirstResponder { get; private set; }
 
 	public virtual bool ResignFirstResponder() { IsFirstResponder = false; return true; }
@@ -161,6 +167,12 @@ public class UINavigationController : UIViewController
 // handed to a view's recognizers; a bar button item is tapped with Tap.
 public class UIView : UIResponder
 {
+	public UIView() { }
+
+	protected UIView(NSObjectFlag t) : base(t) { }
+
+	protected internal UIView(ObjCRuntime.NativeHandle handle) : base(handle) { }
+
 	readonly List<UIGestureRecognizer> gestureRecognizers = new();
 
 	/// <summary>Ends editing in the view: the keyboard goes away.</summary>

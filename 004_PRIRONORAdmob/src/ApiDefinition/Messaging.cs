@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using PRIRONOR.Admob;
 using GADVersionNumber = PRIRONOR.Admob.GADVersionNumber;
-namespace ApiDefinition
+namespace ObjCRuntime
 {
     /// <summary>
     /// Each declaration is a typed view of the same few runtime trampolines. objc_msgSend forwards
@@ -178,11 +178,11 @@ namespace ApiDefinition
 
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static extern void void_objc_msgSend_bool(IntPtr receiver, IntPtr selector, byte arg1);
+        public static extern void void_objc_msgSend_bool(IntPtr receiver, IntPtr selector, [MarshalAs(UnmanagedType.I1)] bool arg1);
 
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static extern void void_objc_msgSendSuper_bool(IntPtr receiver, IntPtr selector, byte arg1);
+        public static extern void void_objc_msgSendSuper_bool(IntPtr receiver, IntPtr selector, [MarshalAs(UnmanagedType.I1)] bool arg1);
 
         /// <summary>
         /// Both structs travel by value and in declaration order. Swapping arg1 and arg2, or
@@ -272,6 +272,14 @@ namespace ApiDefinition
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static extern void void_objc_msgSendSuper_IntPtr(IntPtr receiver, IntPtr selector, IntPtr arg1);
+
+        [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static extern void void_objc_msgSend_IntPtr_IntPtr(IntPtr receiver, IntPtr selector, IntPtr arg1, IntPtr arg2);
+
+        [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static extern void void_objc_msgSend_IntPtr_IntPtr_IntPtr(IntPtr receiver, IntPtr selector, IntPtr arg1, IntPtr arg2, IntPtr arg3);
 
         /// <summary>
         /// NFloat is the platform's CGFloat, which is pointer-sized: 64-bit on 64-bit devices. It
@@ -399,6 +407,14 @@ namespace ApiDefinition
 
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static extern void void_objc_msgSend_NativeHandle_IntPtr_NativeHandle_NativeHandle_NativeHandle(IntPtr receiver, IntPtr selector, NativeHandle arg1, IntPtr arg2, NativeHandle arg3, NativeHandle arg4, NativeHandle arg5);
+
+        [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static extern void void_objc_msgSendSuper_NativeHandle_IntPtr_NativeHandle_NativeHandle_NativeHandle(IntPtr receiver, IntPtr selector, NativeHandle arg1, IntPtr arg2, NativeHandle arg3, NativeHandle arg4, NativeHandle arg5);
+
+        [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSend")]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static extern void void_objc_msgSend_float(IntPtr receiver, IntPtr selector, float arg1);
 
         [DllImport(LIBOBJC_DYLIB, EntryPoint = "objc_msgSendSuper")]
@@ -416,4 +432,4 @@ namespace ApiDefinition
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static extern byte bool_objc_msgSendSuper_IntPtr_IntPtr_IntPtr(IntPtr receiver, IntPtr selector, IntPtr arg1, IntPtr arg2, IntPtr arg3);
     }
-} // namespace ApiDefinition
+} // namespace ObjCRuntime

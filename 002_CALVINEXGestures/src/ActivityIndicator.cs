@@ -19,10 +19,12 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Down += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Down -= value;
 		    }
 		}
 		
@@ -34,14 +36,14 @@ namespace CALVINEX.Gestures
 		/// reads as null until set or bound.
 		/// </summary>
 		public static readonly BindableProperty DownCommandProperty = BindableProperty.Create(nameof(DownCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand DownCommand { set { } }
+		public ICommand DownCommand { set { SetValue(DownCommandProperty, value); } }
 
 		/// <summary>
 		/// The parameter is typed as object, so any value or binding result is accepted without
 		/// conversion.
 		/// </summary>
 		public static readonly BindableProperty DownCommandParameterProperty = BindableProperty.Create(nameof(DownCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object DownCommandParameter { set { } }
+		public object DownCommandParameter { set { SetValue(DownCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -51,20 +53,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Up += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Up -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty UpCommandProperty = BindableProperty.Create(nameof(UpCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand UpCommand { set { } }
+		public ICommand UpCommand { set { SetValue(UpCommandProperty, value); } }
 
 		public static readonly BindableProperty UpCommandParameterProperty = BindableProperty.Create(nameof(UpCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object UpCommandParameter { set { } }
+		public object UpCommandParameter { set { SetValue(UpCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -74,20 +78,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Tapping += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Tapping -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty TappingCommandProperty = BindableProperty.Create(nameof(TappingCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand TappingCommand { set { } }
+		public ICommand TappingCommand { set { SetValue(TappingCommandProperty, value); } }
 
 		public static readonly BindableProperty TappingCommandParameterProperty = BindableProperty.Create(nameof(TappingCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object TappingCommandParameter { set { } }
+		public object TappingCommandParameter { set { SetValue(TappingCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -97,20 +103,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Tapped += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Tapped -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty TappedCommandProperty = BindableProperty.Create(nameof(TappedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand TappedCommand { set { } }
+		public ICommand TappedCommand { set { SetValue(TappedCommandProperty, value); } }
 
 		public static readonly BindableProperty TappedCommandParameterProperty = BindableProperty.Create(nameof(TappedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object TappedCommandParameter { set { } }
+		public object TappedCommandParameter { set { SetValue(TappedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -124,19 +132,21 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.DoubleTapped += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.DoubleTapped -= value;
 		    }
 		}
 		
 
 		public static readonly BindableProperty DoubleTappedCommandProperty = BindableProperty.Create(nameof(DoubleTappedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand? DoubleTappedCommand { set { } }
+		public ICommand? DoubleTappedCommand { set { SetValue(DoubleTappedCommandProperty, value); } }
 
 		public static readonly BindableProperty DoubleTappedCommandParameterProperty = BindableProperty.Create(nameof(DoubleTappedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object? DoubleTappedCommandParameter { set { } }
+		public object? DoubleTappedCommandParameter { set { SetValue(DoubleTappedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -152,20 +162,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.LongPressing += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.LongPressing -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty LongPressingCommandProperty = BindableProperty.Create(nameof(LongPressingCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand LongPressingCommand { set { } }
+		public ICommand LongPressingCommand { set { SetValue(LongPressingCommandProperty, value); } }
 
 		public static readonly BindableProperty LongPressingCommandParameterProperty = BindableProperty.Create(nameof(LongPressingCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object LongPressingCommandParameter { set { } }
+		public object LongPressingCommandParameter { set { SetValue(LongPressingCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -175,20 +187,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.LongPressed += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.LongPressed -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty LongPressedCommandProperty = BindableProperty.Create(nameof(LongPressedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand LongPressedCommand { set { } }
+		public ICommand LongPressedCommand { set { SetValue(LongPressedCommandProperty, value); } }
 
 		public static readonly BindableProperty LongPressedCommandParameterProperty = BindableProperty.Create(nameof(LongPressedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object LongPressedCommandParameter { set { } }
+		public object LongPressedCommandParameter { set { SetValue(LongPressedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -202,20 +216,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Pinching += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Pinching -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty PinchingCommandProperty = BindableProperty.Create(nameof(PinchingCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand PinchingCommand { set { } }
+		public ICommand PinchingCommand { set { SetValue(PinchingCommandProperty, value); } }
 
 		public static readonly BindableProperty PinchingCommandParameterProperty = BindableProperty.Create(nameof(PinchingCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object PinchingCommandParameter { set { } }
+		public object PinchingCommandParameter { set { SetValue(PinchingCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -225,20 +241,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Pinched += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Pinched -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty PinchedCommandProperty = BindableProperty.Create(nameof(PinchedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand PinchedCommand { set { } }
+		public ICommand PinchedCommand { set { SetValue(PinchedCommandProperty, value); } }
 
 		public static readonly BindableProperty PinchedCommandParameterProperty = BindableProperty.Create(nameof(PinchedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object PinchedCommandParameter { set { } }
+		public object PinchedCommandParameter { set { SetValue(PinchedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -248,20 +266,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Panning += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Panning -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty PanningCommandProperty = BindableProperty.Create(nameof(PanningCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand PanningCommand { set { } }
+		public ICommand PanningCommand { set { SetValue(PanningCommandProperty, value); } }
 
 		public static readonly BindableProperty PanningCommandParameterProperty = BindableProperty.Create(nameof(PanningCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object PanningCommandParameter { set { } }
+		public object PanningCommandParameter { set { SetValue(PanningCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -271,20 +291,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Panned += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Panned -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty PannedCommandProperty = BindableProperty.Create(nameof(PannedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand PannedCommand { set { } }
+		public ICommand PannedCommand { set { SetValue(PannedCommandProperty, value); } }
 
 		public static readonly BindableProperty PannedCommandParameterProperty = BindableProperty.Create(nameof(PannedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object PannedCommandParameter { set { } }
+		public object PannedCommandParameter { set { SetValue(PannedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -297,20 +319,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Swiped += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Swiped -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty SwipedCommandProperty = BindableProperty.Create(nameof(SwipedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand SwipedCommand { set { } }
+		public ICommand SwipedCommand { set { SetValue(SwipedCommandProperty, value); } }
 
 		public static readonly BindableProperty SwipedCommandParameterProperty = BindableProperty.Create(nameof(SwipedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object SwipedCommandParameter { set { } }
+		public object SwipedCommandParameter { set { SetValue(SwipedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -320,20 +344,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Rotating += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Rotating -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty RotatingCommandProperty = BindableProperty.Create(nameof(RotatingCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand RotatingCommand { set { } }
+		public ICommand RotatingCommand { set { SetValue(RotatingCommandProperty, value); } }
 
 		public static readonly BindableProperty RotatingCommandParameterProperty = BindableProperty.Create(nameof(RotatingCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object RotatingCommandParameter { set { } }
+		public object RotatingCommandParameter { set { SetValue(RotatingCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -343,20 +369,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.Rotated += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.Rotated -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty RotatedCommandProperty = BindableProperty.Create(nameof(RotatedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand RotatedCommand { set { } }
+		public ICommand RotatedCommand { set { SetValue(RotatedCommandProperty, value); } }
 
 		public static readonly BindableProperty RotatedCommandParameterProperty = BindableProperty.Create(nameof(RotatedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object RotatedCommandParameter { set { } }
+		public object RotatedCommandParameter { set { SetValue(RotatedCommandParameterProperty, value); } }
 		#endregion
 
 		#region +++ MouseEntered +++
@@ -369,20 +397,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.MouseEntered += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.MouseEntered -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty MouseEnteredCommandProperty = BindableProperty.Create(nameof(MouseEnteredCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand MouseEnteredCommand { set { } }
+		public ICommand MouseEnteredCommand { set { SetValue(MouseEnteredCommandProperty, value); } }
 
 		public static readonly BindableProperty MouseEnteredCommandParameterProperty = BindableProperty.Create(nameof(MouseEnteredCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object MouseEnteredCommandParameter { set { } }
+		public object MouseEnteredCommandParameter { set { SetValue(MouseEnteredCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -392,20 +422,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.MouseMoved += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.MouseMoved -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty MouseMovedCommandProperty = BindableProperty.Create(nameof(MouseMovedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand MouseMovedCommand { set { } }
+		public ICommand MouseMovedCommand { set { SetValue(MouseMovedCommandProperty, value); } }
 
 		public static readonly BindableProperty MouseMovedCommandParameterProperty = BindableProperty.Create(nameof(MouseMovedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object MouseMovedCommandParameter { set { } }
+		public object MouseMovedCommandParameter { set { SetValue(MouseMovedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -415,20 +447,22 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.MouseExited += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.MouseExited -= value;
 		    }
 		}
 
 		
 
 		public static readonly BindableProperty MouseExitedCommandProperty = BindableProperty.Create(nameof(MouseExitedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand MouseExitedCommand { set { } }
+		public ICommand MouseExitedCommand { set { SetValue(MouseExitedCommandProperty, value); } }
 
 		public static readonly BindableProperty MouseExitedCommandParameterProperty = BindableProperty.Create(nameof(MouseExitedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object MouseExitedCommandParameter { set { } }
+		public object MouseExitedCommandParameter { set { SetValue(MouseExitedCommandParameterProperty, value); } }
 
 		#endregion
 
@@ -441,10 +475,12 @@ namespace CALVINEX.Gestures
 		{
 		    add
 		    {
+		        GestureHandler.ScrollWheelChanged += value;
 		    }
 
 		    remove
 		    {
+		        GestureHandler.ScrollWheelChanged -= value;
 		    }
 		}
 
@@ -455,10 +491,10 @@ namespace CALVINEX.Gestures
 		/// owned by this class, and null until set.
 		/// </summary>
 		public static readonly BindableProperty ScrollWheelChangedCommandProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommand), typeof(System.Windows.Input.ICommand), typeof(ActivityIndicator));
-		public ICommand ScrollWheelChangedCommand { set { } }
+		public ICommand ScrollWheelChangedCommand { set { SetValue(ScrollWheelChangedCommandProperty, value); } }
 
 		public static readonly BindableProperty ScrollWheelChangedCommandParameterProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommandParameter), typeof(object), typeof(ActivityIndicator));
-		public object ScrollWheelChangedCommandParameter { set { } }
+		public object ScrollWheelChangedCommandParameter { set { SetValue(ScrollWheelChangedCommandParameterProperty, value); } }
 
 		#endregion
 

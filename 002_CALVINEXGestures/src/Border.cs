@@ -11,6 +11,46 @@ namespace CALVINEX.Gestures
     /// </summary>
     public class Border : Microsoft.Maui.Controls.Border, IGestureAwareControl
     {
+        static Border()
+        {
+            DownCommandProperty = BindableProperty.Create(nameof(DownCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            DownCommandParameterProperty = BindableProperty.Create(nameof(DownCommandParameter), typeof(object), typeof(Border));
+            UpCommandProperty = BindableProperty.Create(nameof(UpCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            UpCommandParameterProperty = BindableProperty.Create(nameof(UpCommandParameter), typeof(object), typeof(Border));
+            TappingCommandProperty = BindableProperty.Create(nameof(TappingCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            TappingCommandParameterProperty = BindableProperty.Create(nameof(TappingCommandParameter), typeof(object), typeof(Border));
+            TappedCommandProperty = BindableProperty.Create(nameof(TappedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            TappedCommandParameterProperty = BindableProperty.Create(nameof(TappedCommandParameter), typeof(object), typeof(Border));
+            DoubleTappedCommandProperty = BindableProperty.Create(nameof(DoubleTappedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            DoubleTappedCommandParameterProperty = BindableProperty.Create(nameof(DoubleTappedCommandParameter), typeof(object), typeof(Border));
+            LongPressingCommandProperty = BindableProperty.Create(nameof(LongPressingCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            LongPressingCommandParameterProperty = BindableProperty.Create(nameof(LongPressingCommandParameter), typeof(object), typeof(Border));
+            LongPressedCommandProperty = BindableProperty.Create(nameof(LongPressedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            LongPressedCommandParameterProperty = BindableProperty.Create(nameof(LongPressedCommandParameter), typeof(object), typeof(Border));
+            PinchingCommandProperty = BindableProperty.Create(nameof(PinchingCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            PinchingCommandParameterProperty = BindableProperty.Create(nameof(PinchingCommandParameter), typeof(object), typeof(Border));
+            PinchedCommandProperty = BindableProperty.Create(nameof(PinchedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            PinchedCommandParameterProperty = BindableProperty.Create(nameof(PinchedCommandParameter), typeof(object), typeof(Border));
+            PanningCommandProperty = BindableProperty.Create(nameof(PanningCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            PanningCommandParameterProperty = BindableProperty.Create(nameof(PanningCommandParameter), typeof(object), typeof(Border));
+            PannedCommandProperty = BindableProperty.Create(nameof(PannedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            PannedCommandParameterProperty = BindableProperty.Create(nameof(PannedCommandParameter), typeof(object), typeof(Border));
+            SwipedCommandProperty = BindableProperty.Create(nameof(SwipedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            SwipedCommandParameterProperty = BindableProperty.Create(nameof(SwipedCommandParameter), typeof(object), typeof(Border));
+            RotatingCommandProperty = BindableProperty.Create(nameof(RotatingCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            RotatingCommandParameterProperty = BindableProperty.Create(nameof(RotatingCommandParameter), typeof(object), typeof(Border));
+            RotatedCommandProperty = BindableProperty.Create(nameof(RotatedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            RotatedCommandParameterProperty = BindableProperty.Create(nameof(RotatedCommandParameter), typeof(object), typeof(Border));
+            MouseEnteredCommandProperty = BindableProperty.Create(nameof(MouseEnteredCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            MouseEnteredCommandParameterProperty = BindableProperty.Create(nameof(MouseEnteredCommandParameter), typeof(object), typeof(Border));
+            MouseMovedCommandProperty = BindableProperty.Create(nameof(MouseMovedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            MouseMovedCommandParameterProperty = BindableProperty.Create(nameof(MouseMovedCommandParameter), typeof(object), typeof(Border));
+            MouseExitedCommandProperty = BindableProperty.Create(nameof(MouseExitedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            MouseExitedCommandParameterProperty = BindableProperty.Create(nameof(MouseExitedCommandParameter), typeof(object), typeof(Border));
+            ScrollWheelChangedCommandProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommand), typeof(System.Windows.Input.ICommand), typeof(Border));
+            ScrollWheelChangedCommandParameterProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommandParameter), typeof(object), typeof(Border));
+        }
+
         private GestureHandler gestureHandler;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -28,10 +68,24 @@ namespace CALVINEX.Gestures
             // The border itself is set to ignore touch, so platform hit testing does not stop at
             // it. Gestures come through the gesture handler instead.
             this.InputTransparent = true;
-            // With cascading off, InputTransparent applies only to the border and not to its
-            // children. Buttons and entries placed inside still receive their own input. Setting
-            // this to true would make the whole subtree ignore touch.
-            this.CascadeInputTransparent = false;
+            GestureHandler.Down += (sender, e) => Down?.Invoke(this, e);
+            GestureHandler.Up += (sender, e) => Up?.Invoke(this, e);
+            GestureHandler.Tapping += (sender, e) => Tapping?.Invoke(this, e);
+            GestureHandler.Tapped += (sender, e) => Tapped?.Invoke(this, e);
+            GestureHandler.DoubleTapped += (sender, e) => DoubleTapped?.Invoke(this, e);
+            GestureHandler.LongPressing += (sender, e) => LongPressing?.Invoke(this, e);
+            GestureHandler.LongPressed += (sender, e) => LongPressed?.Invoke(this, e);
+            GestureHandler.Pinching += (sender, e) => Pinching?.Invoke(this, e);
+            GestureHandler.Pinched += (sender, e) => Pinched?.Invoke(this, e);
+            GestureHandler.Panning += (sender, e) => Panning?.Invoke(this, e);
+            GestureHandler.Panned += (sender, e) => Panned?.Invoke(this, e);
+            GestureHandler.Swiped += (sender, e) => Swiped?.Invoke(this, e);
+            GestureHandler.Rotating += (sender, e) => Rotating?.Invoke(this, e);
+            GestureHandler.Rotated += (sender, e) => Rotated?.Invoke(this, e);
+            GestureHandler.MouseEntered += (sender, e) => MouseEntered?.Invoke(this, e);
+            GestureHandler.MouseMoved += (sender, e) => MouseMoved?.Invoke(this, e);
+            GestureHandler.MouseExited += (sender, e) => MouseExited?.Invoke(this, e);
+            GestureHandler.ScrollWheelChanged += (sender, e) => ScrollWheelChanged?.Invoke(this, e);
         }
 
         /// <summary>

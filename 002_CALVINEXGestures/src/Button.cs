@@ -29,6 +29,7 @@ namespace CALVINEX.Gestures
 		#region Constructor
 		public Button()
 		{
+			gestureHandler = new GestureHandler(this);
 		}
 		#endregion
 

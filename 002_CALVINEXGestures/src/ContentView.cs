@@ -17,6 +17,7 @@ namespace CALVINEX.Gestures
 		#region Constructors...
 		public ContentView() : base()
 		{
+		    gestureHandler = new GestureHandler(this);
 		}
 		#endregion Constructors...
 

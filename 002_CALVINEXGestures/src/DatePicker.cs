@@ -12,6 +12,11 @@ namespace CALVINEX.Gestures
     public class DatePicker
         : Microsoft.Maui.Controls.DatePicker, IGestureAwareControl
     {
+        public DatePicker()
+        {
+            GestureHandler = new GestureHandler(this);
+        }
+
         #region Public fields
 
         /// <summary>

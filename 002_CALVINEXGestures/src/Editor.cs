@@ -330,6 +330,25 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Editor() : base()
     {
+        GestureHandler = gestureHandler = new GestureHandler(this);
+        GestureHandler.Down += (sender, e) => Down?.Invoke(this, e);
+        GestureHandler.Up += (sender, e) => Up?.Invoke(this, e);
+        GestureHandler.Tapping += (sender, e) => Tapping?.Invoke(this, e);
+        GestureHandler.Tapped += (sender, e) => Tapped?.Invoke(this, e);
+        GestureHandler.DoubleTapped += (sender, e) => DoubleTapped?.Invoke(this, e);
+        GestureHandler.LongPressing += (sender, e) => LongPressing?.Invoke(this, e);
+        GestureHandler.LongPressed += (sender, e) => LongPressed?.Invoke(this, e);
+        GestureHandler.Pinching += (sender, e) => Pinching?.Invoke(this, e);
+        GestureHandler.Pinched += (sender, e) => Pinched?.Invoke(this, e);
+        GestureHandler.Panning += (sender, e) => Panning?.Invoke(this, e);
+        GestureHandler.Panned += (sender, e) => Panned?.Invoke(this, e);
+        GestureHandler.Swiped += (sender, e) => Swiped?.Invoke(this, e);
+        GestureHandler.Rotating += (sender, e) => Rotating?.Invoke(this, e);
+        GestureHandler.Rotated += (sender, e) => Rotated?.Invoke(this, e);
+        GestureHandler.MouseEntered += (sender, e) => MouseEntered?.Invoke(this, e);
+        GestureHandler.MouseMoved += (sender, e) => MouseMoved?.Invoke(this, e);
+        GestureHandler.MouseExited += (sender, e) => MouseExited?.Invoke(this, e);
+        GestureHandler.ScrollWheelChanged += (sender, e) => ScrollWheelChanged?.Invoke(this, e);
     }
 
     /// <inheritdoc />
@@ -354,6 +373,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(DownCommandProperty, value);
         }
     }
 
@@ -365,6 +385,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(DownCommandParameterProperty, value);
         }
     }
 
@@ -379,6 +400,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(UpCommandProperty, value);
         }
     }
 
@@ -390,6 +412,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(UpCommandParameterProperty, value);
         }
     }
 
@@ -405,6 +428,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(TappingCommandProperty, value);
         }
     }
 
@@ -416,6 +440,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(TappingCommandParameterProperty, value);
         }
     }
 
@@ -429,6 +454,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(TappedCommandProperty, value);
         }
     }
 
@@ -440,6 +466,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(TappedCommandParameterProperty, value);
         }
     }
 
@@ -454,6 +481,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(DoubleTappedCommandProperty, value);
         }
     }
 
@@ -465,6 +493,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(DoubleTappedCommandParameterProperty, value);
         }
     }
 
@@ -479,6 +508,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(LongPressingCommandProperty, value);
         }
     }
 
@@ -490,6 +520,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(LongPressingCommandParameterProperty, value);
         }
     }
 
@@ -504,6 +535,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(LongPressedCommandProperty, value);
         }
     }
 
@@ -515,6 +547,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(LongPressedCommandParameterProperty, value);
         }
     }
 
@@ -529,6 +562,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PinchingCommandProperty, value);
         }
     }
 
@@ -540,6 +574,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PinchingCommandParameterProperty, value);
         }
     }
 
@@ -553,6 +588,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PinchedCommandProperty, value);
         }
     }
 
@@ -564,6 +600,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PinchedCommandParameterProperty, value);
         }
     }
 
@@ -578,6 +615,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PanningCommandProperty, value);
         }
     }
 
@@ -589,6 +627,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PanningCommandParameterProperty, value);
         }
     }
 
@@ -602,6 +641,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PannedCommandProperty, value);
         }
     }
 
@@ -613,6 +653,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(PannedCommandParameterProperty, value);
         }
     }
 
@@ -627,6 +668,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(SwipedCommandProperty, value);
         }
     }
 
@@ -638,6 +680,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(SwipedCommandParameterProperty, value);
         }
     }
 
@@ -652,6 +695,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(RotatingCommandProperty, value);
         }
     }
 
@@ -663,6 +707,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(RotatingCommandParameterProperty, value);
         }
     }
 
@@ -676,6 +721,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(RotatedCommandProperty, value);
         }
     }
 
@@ -687,6 +733,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(RotatedCommandParameterProperty, value);
         }
     }
 
@@ -701,6 +748,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(MouseEnteredCommandProperty, value);
         }
     }
 
@@ -712,6 +760,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(MouseEnteredCommandParameterProperty, value);
         }
     }
 
@@ -726,6 +775,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(MouseMovedCommandProperty, value);
         }
     }
 
@@ -737,6 +787,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(MouseMovedCommandParameterProperty, value);
         }
     }
 
@@ -751,6 +802,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(MouseExitedCommandProperty, value);
         }
     }
 
@@ -762,6 +814,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(MouseExitedCommandParameterProperty, value);
         }
     }
 
@@ -776,6 +829,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(ScrollWheelChangedCommandProperty, value);
         }
     }
 
@@ -787,6 +841,7 @@ public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            SetValue(ScrollWheelChangedCommandParameterProperty, value);
         }
     }
 }

@@ -31,9 +31,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<DownUpEventArgs> Down
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Down += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Down -= value; }
     }
     /// <summary>
     /// The down command property.
@@ -50,7 +50,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand DownCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(DownCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the down command parameter.
@@ -59,7 +59,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object DownCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(DownCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a tap up event on the element.
@@ -68,9 +68,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<DownUpEventArgs> Up
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Up += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Up -= value; }
     }
     /// <summary>
     /// The up command property.
@@ -87,7 +87,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand UpCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(UpCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the up command parameter.
@@ -96,7 +96,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object UpCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(UpCommandParameterProperty, value); }
     }
 #pragma warning restore 1591
 
@@ -108,9 +108,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<TapEventArgs> Tapping
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Tapping += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Tapping -= value; }
     }
     /// <summary>
     /// The tapping command property.
@@ -127,7 +127,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand TappingCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(TappingCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the tapping command parameter.
@@ -136,7 +136,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object TappingCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(TappingCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a tap event on the element.
@@ -145,9 +145,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<TapEventArgs> Tapped
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Tapped += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Tapped -= value; }
     }
     /// <summary>
     /// The tapped command property.
@@ -164,7 +164,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand TappedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(TappedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the tapped command parameter.
@@ -173,7 +173,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object TappedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(TappedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a double tap event on the element.
@@ -182,9 +182,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<TapEventArgs> DoubleTapped
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.DoubleTapped += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.DoubleTapped -= value; }
     }
     /// <summary>
     /// The double tapped command property.
@@ -201,7 +201,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand DoubleTappedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(DoubleTappedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the double tapped command parameter.
@@ -210,7 +210,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object DoubleTappedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(DoubleTappedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a long press event on the element.
@@ -219,9 +219,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<LongPressEventArgs> LongPressing
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.LongPressing += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.LongPressing -= value; }
     }
     /// <summary>
     /// The long pressing command property.
@@ -238,7 +238,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand LongPressingCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(LongPressingCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the long pressing command parameter.
@@ -247,7 +247,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object LongPressingCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(LongPressingCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a long press event on the element.
@@ -256,9 +256,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<LongPressEventArgs> LongPressed
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.LongPressed += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.LongPressed -= value; }
     }
     /// <summary>
     /// The long pressed command property.
@@ -275,7 +275,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand LongPressedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(LongPressedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the long pressed command parameter.
@@ -284,7 +284,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object LongPressedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(LongPressedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a pinch event on the element.
@@ -293,9 +293,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<PinchEventArgs> Pinching
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Pinching += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Pinching -= value; }
     }
     /// <summary>
     /// The pinching command property.
@@ -312,7 +312,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand PinchingCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PinchingCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the pinching command parameter.
@@ -321,7 +321,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object PinchingCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PinchingCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a pinch event on the element.
@@ -330,9 +330,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<PinchEventArgs> Pinched
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Pinched += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Pinched -= value; }
     }
     /// <summary>
     /// The pinched command property.
@@ -349,7 +349,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand PinchedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PinchedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the pinched command parameter.
@@ -358,7 +358,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object PinchedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PinchedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a pan event on the element.
@@ -367,9 +367,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<PanEventArgs> Panning
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Panning += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Panning -= value; }
     }
     /// <summary>
     /// The panning command property.
@@ -386,7 +386,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand PanningCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PanningCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the panning command parameter.
@@ -395,7 +395,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object PanningCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PanningCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a pan event on the element.
@@ -404,9 +404,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<PanEventArgs> Panned
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Panned += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Panned -= value; }
     }
     /// <summary>
     /// The panned command property.
@@ -423,7 +423,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand PannedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PannedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the panned command parameter.
@@ -432,7 +432,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object PannedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(PannedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a swipe event on the element.
@@ -441,9 +441,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<SwipeEventArgs> Swiped
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Swiped += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Swiped -= value; }
     }
     /// <summary>
     /// The swiped command property.
@@ -460,7 +460,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand SwipedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(SwipedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the swiped command parameter.
@@ -469,7 +469,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object SwipedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(SwipedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a rotation event on the element.
@@ -478,9 +478,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<RotateEventArgs> Rotating
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Rotating += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Rotating -= value; }
     }
     /// <summary>
     /// The rotating command property.
@@ -497,7 +497,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand RotatingCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(RotatingCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the rotating command parameter.
@@ -506,7 +506,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object RotatingCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(RotatingCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a rotation event on the element.
@@ -515,9 +515,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<RotateEventArgs> Rotated
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.Rotated += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.Rotated -= value; }
     }
     /// <summary>
     /// The rotated command property.
@@ -534,7 +534,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand RotatedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(RotatedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the rotated command parameter.
@@ -543,7 +543,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object RotatedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(RotatedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a WINDOWS-PLATFORM-SPECIFIC mouse event on the element.
@@ -551,9 +551,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<MouseEventArgs> MouseEntered
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.MouseEntered += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.MouseEntered -= value; }
     }
     /// <summary>
     /// The mouse entered command property.
@@ -570,7 +570,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand MouseEnteredCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(MouseEnteredCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the mouse entered command parameter.
@@ -579,7 +579,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object MouseEnteredCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(MouseEnteredCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a WINDOWS-PLATFORM-SPECIFIC mouse event on the element.
@@ -587,9 +587,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<MouseEventArgs> MouseMoved
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.MouseMoved += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.MouseMoved -= value; }
     }
     /// <summary>
     /// The mouse moved command property.
@@ -606,7 +606,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand MouseMovedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(MouseMovedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the mouse moved command parameter.
@@ -615,7 +615,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object MouseMovedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(MouseMovedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a WINDOWS-PLATFORM-SPECIFIC mouse event on the element.
@@ -623,9 +623,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<MouseEventArgs> MouseExited
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.MouseExited += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.MouseExited -= value; }
     }
     /// <summary>
     /// The mouse exited command property.
@@ -642,7 +642,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand MouseExitedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(MouseExitedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the mouse exited command parameter.
@@ -651,7 +651,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object MouseExitedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(MouseExitedCommandParameterProperty, value); }
     }
     /// <summary>
     /// Occurs when there is a WINDOWS-PLATFORM-SPECIFIC scroll wheel event on the element.
@@ -659,9 +659,9 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public event EventHandler<ScrollWheelEventArgs> ScrollWheelChanged
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        add { }
+        add { GestureHandler.ScrollWheelChanged += value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        remove { }
+        remove { GestureHandler.ScrollWheelChanged -= value; }
     }
     /// <summary>
     /// The scroll wheel changed command property.
@@ -678,7 +678,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public ICommand ScrollWheelChangedCommand
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(ScrollWheelChangedCommandProperty, value); }
     }
     /// <summary>
     /// Gets or sets the scroll wheel command parameter.
@@ -687,7 +687,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     public object ScrollWheelChangedCommandParameter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        set { }
+        set { SetValue(ScrollWheelChangedCommandParameterProperty, value); }
     }
 #pragma warning restore 1591
     #endregion
@@ -698,6 +698,7 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     [MethodImpl(MethodImplOptions.NoInlining)]
     public EntryCell()
     {
+        GestureHandler = gestureHandler = new GestureHandler(this);
     }
 
     /// <summary>
@@ -708,5 +709,41 @@ public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl
     [MethodImpl(MethodImplOptions.NoInlining)]
     static EntryCell()
     {
+        DownCommandProperty = BindableProperty.Create(nameof(DownCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        DownCommandParameterProperty = BindableProperty.Create(nameof(DownCommandParameter), typeof(object), typeof(EntryCell));
+        UpCommandProperty = BindableProperty.Create(nameof(UpCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        UpCommandParameterProperty = BindableProperty.Create(nameof(UpCommandParameter), typeof(object), typeof(EntryCell));
+        TappingCommandProperty = BindableProperty.Create(nameof(TappingCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        TappingCommandParameterProperty = BindableProperty.Create(nameof(TappingCommandParameter), typeof(object), typeof(EntryCell));
+        TappedCommandProperty = BindableProperty.Create(nameof(TappedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        TappedCommandParameterProperty = BindableProperty.Create(nameof(TappedCommandParameter), typeof(object), typeof(EntryCell));
+        DoubleTappedCommandProperty = BindableProperty.Create(nameof(DoubleTappedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        DoubleTappedCommandParameterProperty = BindableProperty.Create(nameof(DoubleTappedCommandParameter), typeof(object), typeof(EntryCell));
+        LongPressingCommandProperty = BindableProperty.Create(nameof(LongPressingCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        LongPressingCommandParameterProperty = BindableProperty.Create(nameof(LongPressingCommandParameter), typeof(object), typeof(EntryCell));
+        LongPressedCommandProperty = BindableProperty.Create(nameof(LongPressedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        LongPressedCommandParameterProperty = BindableProperty.Create(nameof(LongPressedCommandParameter), typeof(object), typeof(EntryCell));
+        PinchingCommandProperty = BindableProperty.Create(nameof(PinchingCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        PinchingCommandParameterProperty = BindableProperty.Create(nameof(PinchingCommandParameter), typeof(object), typeof(EntryCell));
+        PinchedCommandProperty = BindableProperty.Create(nameof(PinchedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        PinchedCommandParameterProperty = BindableProperty.Create(nameof(PinchedCommandParameter), typeof(object), typeof(EntryCell));
+        PanningCommandProperty = BindableProperty.Create(nameof(PanningCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        PanningCommandParameterProperty = BindableProperty.Create(nameof(PanningCommandParameter), typeof(object), typeof(EntryCell));
+        PannedCommandProperty = BindableProperty.Create(nameof(PannedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        PannedCommandParameterProperty = BindableProperty.Create(nameof(PannedCommandParameter), typeof(object), typeof(EntryCell));
+        SwipedCommandProperty = BindableProperty.Create(nameof(SwipedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        SwipedCommandParameterProperty = BindableProperty.Create(nameof(SwipedCommandParameter), typeof(object), typeof(EntryCell));
+        RotatingCommandProperty = BindableProperty.Create(nameof(RotatingCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        RotatingCommandParameterProperty = BindableProperty.Create(nameof(RotatingCommandParameter), typeof(object), typeof(EntryCell));
+        RotatedCommandProperty = BindableProperty.Create(nameof(RotatedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        RotatedCommandParameterProperty = BindableProperty.Create(nameof(RotatedCommandParameter), typeof(object), typeof(EntryCell));
+        MouseEnteredCommandProperty = BindableProperty.Create(nameof(MouseEnteredCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        MouseEnteredCommandParameterProperty = BindableProperty.Create(nameof(MouseEnteredCommandParameter), typeof(object), typeof(EntryCell));
+        MouseMovedCommandProperty = BindableProperty.Create(nameof(MouseMovedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        MouseMovedCommandParameterProperty = BindableProperty.Create(nameof(MouseMovedCommandParameter), typeof(object), typeof(EntryCell));
+        MouseExitedCommandProperty = BindableProperty.Create(nameof(MouseExitedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        MouseExitedCommandParameterProperty = BindableProperty.Create(nameof(MouseExitedCommandParameter), typeof(object), typeof(EntryCell));
+        ScrollWheelChangedCommandProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommand), typeof(System.Windows.Input.ICommand), typeof(EntryCell));
+        ScrollWheelChangedCommandParameterProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommandParameter), typeof(object), typeof(EntryCell));
     }
 }

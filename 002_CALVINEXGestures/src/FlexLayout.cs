@@ -94,6 +94,42 @@ namespace CALVINEX.Gestures
         [MethodImpl(MethodImplOptions.NoInlining)]
         static FlexLayout()
         {
+            DownCommandProperty = BindableProperty.Create(nameof(DownCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            DownCommandParameterProperty = BindableProperty.Create(nameof(DownCommandParameter), typeof(object), typeof(FlexLayout));
+            UpCommandProperty = BindableProperty.Create(nameof(UpCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            UpCommandParameterProperty = BindableProperty.Create(nameof(UpCommandParameter), typeof(object), typeof(FlexLayout));
+            TappingCommandProperty = BindableProperty.Create(nameof(TappingCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            TappingCommandParameterProperty = BindableProperty.Create(nameof(TappingCommandParameter), typeof(object), typeof(FlexLayout));
+            TappedCommandProperty = BindableProperty.Create(nameof(TappedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            TappedCommandParameterProperty = BindableProperty.Create(nameof(TappedCommandParameter), typeof(object), typeof(FlexLayout));
+            DoubleTappedCommandProperty = BindableProperty.Create(nameof(DoubleTappedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            DoubleTappedCommandParameterProperty = BindableProperty.Create(nameof(DoubleTappedCommandParameter), typeof(object), typeof(FlexLayout));
+            LongPressingCommandProperty = BindableProperty.Create(nameof(LongPressingCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            LongPressingCommandParameterProperty = BindableProperty.Create(nameof(LongPressingCommandParameter), typeof(object), typeof(FlexLayout));
+            LongPressedCommandProperty = BindableProperty.Create(nameof(LongPressedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            LongPressedCommandParameterProperty = BindableProperty.Create(nameof(LongPressedCommandParameter), typeof(object), typeof(FlexLayout));
+            PinchingCommandProperty = BindableProperty.Create(nameof(PinchingCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            PinchingCommandParameterProperty = BindableProperty.Create(nameof(PinchingCommandParameter), typeof(object), typeof(FlexLayout));
+            PinchedCommandProperty = BindableProperty.Create(nameof(PinchedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            PinchedCommandParameterProperty = BindableProperty.Create(nameof(PinchedCommandParameter), typeof(object), typeof(FlexLayout));
+            PanningCommandProperty = BindableProperty.Create(nameof(PanningCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            PanningCommandParameterProperty = BindableProperty.Create(nameof(PanningCommandParameter), typeof(object), typeof(FlexLayout));
+            PannedCommandProperty = BindableProperty.Create(nameof(PannedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            PannedCommandParameterProperty = BindableProperty.Create(nameof(PannedCommandParameter), typeof(object), typeof(FlexLayout));
+            SwipedCommandProperty = BindableProperty.Create(nameof(SwipedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            SwipedCommandParameterProperty = BindableProperty.Create(nameof(SwipedCommandParameter), typeof(object), typeof(FlexLayout));
+            RotatingCommandProperty = BindableProperty.Create(nameof(RotatingCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            RotatingCommandParameterProperty = BindableProperty.Create(nameof(RotatingCommandParameter), typeof(object), typeof(FlexLayout));
+            RotatedCommandProperty = BindableProperty.Create(nameof(RotatedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            RotatedCommandParameterProperty = BindableProperty.Create(nameof(RotatedCommandParameter), typeof(object), typeof(FlexLayout));
+            MouseEnteredCommandProperty = BindableProperty.Create(nameof(MouseEnteredCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            MouseEnteredCommandParameterProperty = BindableProperty.Create(nameof(MouseEnteredCommandParameter), typeof(object), typeof(FlexLayout));
+            MouseMovedCommandProperty = BindableProperty.Create(nameof(MouseMovedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            MouseMovedCommandParameterProperty = BindableProperty.Create(nameof(MouseMovedCommandParameter), typeof(object), typeof(FlexLayout));
+            MouseExitedCommandProperty = BindableProperty.Create(nameof(MouseExitedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            MouseExitedCommandParameterProperty = BindableProperty.Create(nameof(MouseExitedCommandParameter), typeof(object), typeof(FlexLayout));
+            ScrollWheelChangedCommandProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommand), typeof(System.Windows.Input.ICommand), typeof(FlexLayout));
+            ScrollWheelChangedCommandParameterProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommandParameter), typeof(object), typeof(FlexLayout));
         }
 
         /// <summary>
@@ -104,6 +140,7 @@ namespace CALVINEX.Gestures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FlexLayout()
         {
+            GestureHandler = gestureHandler = new GestureHandler(this);
         }
 
         /// <summary>
@@ -119,17 +156,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a mouse or finger has been pressed down against the screen.
         /// </summary>
-        public event EventHandler<DownUpEventArgs> Down { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<DownUpEventArgs> Down { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Down += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Down -= value; } }
 
         /// <summary>
         /// Invoked when a mouse or finger has been pressed down against the screen.
         /// </summary>
-        public ICommand DownCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand DownCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DownCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to DownCommand. Use it to supply command specific data.
         /// </summary>
-        public object? DownCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? DownCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DownCommandParameterProperty, value); } }
 
         #endregion
         #region Up
@@ -137,17 +174,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a mouse or finger has been raised.
         /// </summary>
-        public event EventHandler<DownUpEventArgs> Up { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<DownUpEventArgs> Up { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Up += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Up -= value; } }
 
         /// <summary>
         /// Invoked when a mouse or finger has been raised.
         /// </summary>
-        public ICommand UpCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand UpCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(UpCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to UpCommand. Use it to supply command specific data.
         /// </summary>
-        public object? UpCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? UpCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(UpCommandParameterProperty, value); } }
 
         #endregion
         #region Tapping
@@ -156,18 +193,18 @@ namespace CALVINEX.Gestures
         /// Raised when a tap gesture is about to start (i.e. a touch within the allocated touch time).
         /// Remember, tapping does not mean that the tap will actually be performed, but that it can perform.
         /// </summary>
-        public event EventHandler<TapEventArgs> Tapping { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<TapEventArgs> Tapping { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Tapping += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Tapping -= value; } }
 
         /// <summary>
         /// Invoked when a tap gesture is about to start (i.e. a touch within the allocated touch time).
         /// Remember, tapping does not mean that the tap will actually be performed, but that it can perform.
         /// </summary>
-        public ICommand TappingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand TappingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappingCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to TappingCommand. Use it to supply command specific data.
         /// </summary>
-        public object? TappingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? TappingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappingCommandParameterProperty, value); } }
 
         #endregion
         #region Tapped
@@ -175,17 +212,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a tap gesture has been recognized and completed.
         /// </summary>
-        public event EventHandler<TapEventArgs> Tapped { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<TapEventArgs> Tapped { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Tapped += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Tapped -= value; } }
 
         /// <summary>
         /// Invoked when a tap gesture has been recognized and completed.
         /// </summary>
-        public ICommand TappedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand TappedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to TappedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? TappedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? TappedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappedCommandParameterProperty, value); } }
 
         #endregion
         #region Double tapped
@@ -193,17 +230,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a double tap gesture has been recognized and completed.
         /// </summary>
-        public event EventHandler<TapEventArgs> DoubleTapped { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<TapEventArgs> DoubleTapped { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.DoubleTapped += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.DoubleTapped -= value; } }
 
         /// <summary>
         /// Invoked when a double tap gesture has been recognized and completed.
         /// </summary>
-        public ICommand DoubleTappedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand DoubleTappedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DoubleTappedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to DoubleTappedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? DoubleTappedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? DoubleTappedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DoubleTappedCommandParameterProperty, value); } }
 
         #endregion
         #region Long pressing
@@ -212,18 +249,18 @@ namespace CALVINEX.Gestures
         /// Raised when a long press gesture is about to start (i.e. a touch that exceeds the allocated touch time).
         /// Remember, long pressing does not mean that the long press will actually be performed, but that it can perform.
         /// </summary>
-        public event EventHandler<LongPressEventArgs> LongPressing { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<LongPressEventArgs> LongPressing { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.LongPressing += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.LongPressing -= value; } }
 
         /// <summary>
         /// Invoked when a long press gesture is about to start (i.e. a touch that exceeds the allocated touch time).
         /// Remember, long pressing does not mean that the long press will actually be performed, but that it can perform.
         /// </summary>
-        public ICommand LongPressingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand LongPressingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressingCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to LongPressingCommand. Use it to supply command specific data.
         /// </summary>
-        public object? LongPressingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? LongPressingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressingCommandParameterProperty, value); } }
 
         #endregion
         #region Long pressed
@@ -231,17 +268,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a long press gesture has been recognized and completed.
         /// </summary>
-        public event EventHandler<LongPressEventArgs> LongPressed { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<LongPressEventArgs> LongPressed { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.LongPressed += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.LongPressed -= value; } }
 
         /// <summary>
         /// Invoked when a long press gesture has been recognized and completed.
         /// </summary>
-        public ICommand LongPressedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand LongPressedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to LongPressedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? LongPressedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? LongPressedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressedCommandParameterProperty, value); } }
 
         #endregion
         #region Pinching
@@ -249,17 +286,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when one or more fingers are moving on the surface to perform pinch and zoom.
         /// </summary>
-        public event EventHandler<PinchEventArgs> Pinching { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<PinchEventArgs> Pinching { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Pinching += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Pinching -= value; } }
 
         /// <summary>
         /// Invoked when one or more fingers are moving on the surface to perform pinch and zoom.
         /// </summary>
-        public ICommand PinchingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand PinchingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchingCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to PinchingCommand. Use it to supply command specific data.
         /// </summary>
-        public object? PinchingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? PinchingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchingCommandParameterProperty, value); } }
 
         #endregion
         #region Pinched
@@ -267,17 +304,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a pinch and zoom gesture has been recognized and completed.
         /// </summary>
-        public event EventHandler<PinchEventArgs> Pinched { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<PinchEventArgs> Pinched { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Pinched += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Pinched -= value; } }
 
         /// <summary>
         /// Invoked when a pinch and zoom gesture has been recognized and completed.
         /// </summary>
-        public ICommand PinchedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand PinchedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to PinchedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? PinchedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? PinchedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchedCommandParameterProperty, value); } }
 
         #endregion
         #region Panning
@@ -285,17 +322,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when one or more fingers are moving on the surface to perform panning.
         /// </summary>
-        public event EventHandler<PanEventArgs> Panning { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<PanEventArgs> Panning { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Panning += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Panning -= value; } }
 
         /// <summary>
         /// Invoked when one or more fingers are moving on the surface to perform panning.
         /// </summary>
-        public ICommand PanningCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand PanningCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PanningCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to PanningCommand. Use it to supply command specific data.
         /// </summary>
-        public object? PanningCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? PanningCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PanningCommandParameterProperty, value); } }
 
         #endregion
         #region Panned
@@ -303,17 +340,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a pan gesture has been recognized and completed.
         /// </summary>
-        public event EventHandler<PanEventArgs> Panned { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<PanEventArgs> Panned { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Panned += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Panned -= value; } }
 
         /// <summary>
         /// Invoked when a pan gesture has been recognized and completed.
         /// </summary>
-        public ICommand PannedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand PannedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PannedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to PannedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? PannedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? PannedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PannedCommandParameterProperty, value); } }
 
         #endregion
         #region Swiped
@@ -321,17 +358,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a swipe gesture has been recognized and completed.
         /// </summary>
-        public event EventHandler<SwipeEventArgs> Swiped { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<SwipeEventArgs> Swiped { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Swiped += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Swiped -= value; } }
 
         /// <summary>
         /// Invoked when a swipe gesture has been recognized and completed.
         /// </summary>
-        public ICommand SwipedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand SwipedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(SwipedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to SwipedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? SwipedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? SwipedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(SwipedCommandParameterProperty, value); } }
 
         #endregion
         #region Rotating
@@ -339,17 +376,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when one or more fingers are moving on the surface to perform rotation.
         /// </summary>
-        public event EventHandler<RotateEventArgs> Rotating { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<RotateEventArgs> Rotating { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Rotating += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Rotating -= value; } }
 
         /// <summary>
         /// Invoked when one or more fingers are moving on the surface to perform rotation.
         /// </summary>
-        public ICommand RotatingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand RotatingCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatingCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to RotatingCommand. Use it to supply command specific data.
         /// </summary>
-        public object? RotatingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? RotatingCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatingCommandParameterProperty, value); } }
 
         #endregion
         #region Rotated
@@ -357,17 +394,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a rotation gesture has been recognized and completed.
         /// </summary>
-        public event EventHandler<RotateEventArgs> Rotated { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<RotateEventArgs> Rotated { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Rotated += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Rotated -= value; } }
 
         /// <summary>
         /// Invoked when a rotation gesture has been recognized and completed.
         /// </summary>
-        public ICommand RotatedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand RotatedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to RotatedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? RotatedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? RotatedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatedCommandParameterProperty, value); } }
 
         #endregion
         #region Mouse entered
@@ -375,17 +412,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a mouse has entered the surface of the control.
         /// </summary>
-        public event EventHandler<MouseEventArgs> MouseEntered { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<MouseEventArgs> MouseEntered { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.MouseEntered += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.MouseEntered -= value; } }
 
         /// <summary>
         /// Invoked when a mouse has entered the surface of the control.
         /// </summary>
-        public ICommand MouseEnteredCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand MouseEnteredCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseEnteredCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to MouseEnteredCommand. Use it to supply command specific data.
         /// </summary>
-        public object? MouseEnteredCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? MouseEnteredCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseEnteredCommandParameterProperty, value); } }
 
         #endregion
         #region Mouse moved
@@ -393,17 +430,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a mouse has moved the surface of the control.
         /// </summary>
-        public event EventHandler<MouseEventArgs> MouseMoved { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<MouseEventArgs> MouseMoved { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.MouseMoved += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.MouseMoved -= value; } }
 
         /// <summary>
         /// Invoked when a mouse has moved the surface of the control.
         /// </summary>
-        public ICommand MouseMovedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand MouseMovedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseMovedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to MouseMovedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? MouseMovedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? MouseMovedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseMovedCommandParameterProperty, value); } }
 
         #endregion
         #region Mouse exited
@@ -411,17 +448,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a mouse has exited the surface of the control.
         /// </summary>
-        public event EventHandler<MouseEventArgs> MouseExited { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<MouseEventArgs> MouseExited { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.MouseExited += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.MouseExited -= value; } }
 
         /// <summary>
         /// Invoked when a mouse has exited the surface of the control.
         /// </summary>
-        public ICommand MouseExitedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand MouseExitedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseExitedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to MouseExitedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? MouseExitedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? MouseExitedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseExitedCommandParameterProperty, value); } }
 
         #endregion
         #region Scrollwheel changed
@@ -429,17 +466,17 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Raised when a the scrollwheel has changed while the mouse is over the surface of the control.
         /// </summary>
-        public event EventHandler<ScrollWheelEventArgs> ScrollWheelChanged { [MethodImpl(MethodImplOptions.NoInlining)] add { } [MethodImpl(MethodImplOptions.NoInlining)] remove { } }
+        public event EventHandler<ScrollWheelEventArgs> ScrollWheelChanged { [MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.ScrollWheelChanged += value; } [MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.ScrollWheelChanged -= value; } }
 
         /// <summary>
         /// Invoked when a the scrollwheel has changed while the mouse is over the surface of the control.
         /// </summary>
-        public ICommand ScrollWheelChangedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public ICommand ScrollWheelChangedCommand { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(ScrollWheelChangedCommandProperty, value); } }
 
         /// <summary>
         /// An object that will be supplied as parameter to ScrollWheelChangedCommand. Use it to supply command specific data.
         /// </summary>
-        public object? ScrollWheelChangedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public object? ScrollWheelChangedCommandParameter { [MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(ScrollWheelChangedCommandParameterProperty, value); } }
 
         #endregion
     }

@@ -18,6 +18,7 @@ namespace CALVINEX.Gestures
 		/// </summary>
 		public Frame()
 		{
+			gestureHandler = new GestureHandler(this);
 		}
 
 		private GestureHandler gestureHandler;
@@ -38,16 +39,16 @@ namespace CALVINEX.Gestures
 		/// </summary>
 		public event EventHandler<DownUpEventArgs> Down
 		{
-			// Subscriptions go straight to GestureHandler.DownTapped, so the Frame holds no
+			// Subscriptions go straight to GestureHandler.Down, so the Frame holds no
 			// handler list of its own. Removing a handler only works if it is removed from the
 			// same handler object it was added to.
 			add
 			{
-				GestureHandler.DownTapped += value;
+				GestureHandler.Down += value;
 			}
 			remove 
 			{
-				GestureHandler.DownTapped -= value; 
+				GestureHandler.Down -= value; 
 			}
 		}
 		/// <summary>
@@ -63,7 +64,7 @@ namespace CALVINEX.Gestures
 				// command is still stored and replaces any earlier one.
 				if (DownCommandProperty != null)
 				{
-					SetValue(Frame.DownCommandProperty, value);
+					SetValue(DownCommandProperty, value);
 				}
 			}
 		}
@@ -84,7 +85,7 @@ namespace CALVINEX.Gestures
 			{
 				if (DownCommandParameterProperty != null)
 				{
-					SetValue(Frame.DownCommandParameterProperty, value);
+					SetValue(DownCommandParameterProperty, value);
 				}
 			}
 		}
@@ -109,11 +110,11 @@ namespace CALVINEX.Gestures
 			{
 				// This reads the Up event from the handler's UpTapped event, the counterpart of
 				// DownTapped above.
-				GestureHandler.UpTapped += value;
+				GestureHandler.Up += value;
 			}
 			remove
 			{
-				GestureHandler.UpTapped -= value;
+				GestureHandler.Up -= value;
 			}
 		}
 		/// <summary>
@@ -125,7 +126,7 @@ namespace CALVINEX.Gestures
 			{
 				if (UpCommandProperty != null)
 				{
-					SetValue(Frame.UpCommandProperty, value);
+					SetValue(UpCommandProperty, value);
 				}
 			}
 		}
@@ -141,7 +142,7 @@ namespace CALVINEX.Gestures
 			{
 				if (UpCommandParameterProperty != null)
 				{
-					SetValue(Frame.UpCommandParameterProperty, value);
+					SetValue(UpCommandParameterProperty, value);
 				}
 			}
 		}
@@ -178,7 +179,7 @@ namespace CALVINEX.Gestures
 			{
 				if (TappingCommandProperty != null)
 				{
-					SetValue(Frame.TappingCommandProperty, value);
+					SetValue(TappingCommandProperty, value);
 				}
 			}
 		}
@@ -198,7 +199,7 @@ namespace CALVINEX.Gestures
 			{
 				if (TappingCommandParameterProperty != null)
 				{
-					SetValue(Frame.TappingCommandParameterProperty, value);
+					SetValue(TappingCommandParameterProperty, value);
 				}
 			}
 		}
@@ -233,7 +234,7 @@ namespace CALVINEX.Gestures
 			{
 				if (TappedCommandProperty != null)
 				{
-					SetValue(Frame.TappedCommandProperty, value);
+					SetValue(TappedCommandProperty, value);
 				}
 			}
 		}
@@ -252,7 +253,7 @@ namespace CALVINEX.Gestures
 			{
 				if (TappedCommandParameterProperty != null)
 				{
-					SetValue(Frame.TappedCommandParameterProperty, value);
+					SetValue(TappedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -290,7 +291,7 @@ namespace CALVINEX.Gestures
 			{
 				if (DoubleTappedCommandProperty != null)
 				{
-					SetValue(Frame.DoubleTappedCommandProperty, value);
+					SetValue(DoubleTappedCommandProperty, value);
 				}
 			}
 		}
@@ -312,7 +313,7 @@ namespace CALVINEX.Gestures
 			{
 				if (DoubleTappedCommandParameterProperty != null)
 				{
-					SetValue(Frame.DoubleTappedCommandParameterProperty, value);
+					SetValue(DoubleTappedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -349,7 +350,7 @@ namespace CALVINEX.Gestures
 			{
 				if (LongPressingCommandProperty != null)
 				{
-					SetValue(Frame.LongPressingCommandProperty, value);
+					SetValue(LongPressingCommandProperty, value);
 				}
 			}
 		}
@@ -371,7 +372,7 @@ namespace CALVINEX.Gestures
 			{
 				if (LongPressingCommandParameterProperty != null)
 				{
-					SetValue(Frame.LongPressingCommandParameterProperty, value);
+					SetValue(LongPressingCommandParameterProperty, value);
 				}
 			}
 		}
@@ -406,7 +407,7 @@ namespace CALVINEX.Gestures
 			{
 				if (LongPressedCommandProperty != null)
 				{
-					SetValue(Frame.LongPressedCommandProperty, value);
+					SetValue(LongPressedCommandProperty, value);
 				}
 			}
 		}
@@ -424,7 +425,7 @@ namespace CALVINEX.Gestures
 			{
 				if (LongPressedCommandParameterProperty != null)
 				{
-					SetValue(Frame.LongPressedCommandParameterProperty, value);
+					SetValue(LongPressedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -461,7 +462,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PinchingCommandProperty != null)
 				{
-					SetValue(Frame.PinchingCommandProperty, value);
+					SetValue(PinchingCommandProperty, value);
 				}
 			}
 		}
@@ -483,7 +484,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PinchingCommandParameterProperty != null)
 				{
-					SetValue(Frame.PinchingCommandParameterProperty, value);
+					SetValue(PinchingCommandParameterProperty, value);
 				}
 			}
 		}
@@ -521,7 +522,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PinchedCommandProperty != null)
 				{
-					SetValue(Frame.PinchedCommandProperty, value);
+					SetValue(PinchedCommandProperty, value);
 				}
 			}
 		}
@@ -539,7 +540,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PinchedCommandParameterProperty != null)
 				{
-					SetValue(Frame.PinchedCommandParameterProperty, value);
+					SetValue(PinchedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -576,7 +577,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PanningCommandProperty != null)
 				{
-					SetValue(Frame.PanningCommandProperty, value);
+					SetValue(PanningCommandProperty, value);
 				}
 			}
 		}
@@ -598,7 +599,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PanningCommandParameterProperty != null)
 				{
-					SetValue(Frame.PanningCommandParameterProperty, value);
+					SetValue(PanningCommandParameterProperty, value);
 				}
 			}
 		}
@@ -633,7 +634,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PannedCommandProperty != null)
 				{
-					SetValue(Frame.PannedCommandProperty, value);
+					SetValue(PannedCommandProperty, value);
 				}
 			}
 		}
@@ -651,7 +652,7 @@ namespace CALVINEX.Gestures
 			{
 				if (PannedCommandParameterProperty != null)
 				{
-					SetValue(Frame.PannedCommandParameterProperty, value);
+					SetValue(PannedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -687,7 +688,7 @@ namespace CALVINEX.Gestures
 			{
 				if (SwipedCommandProperty != null)
 				{
-					SetValue(Frame.SwipedCommandProperty, value);
+					SetValue(SwipedCommandProperty, value);
 				}
 			}
 		}
@@ -709,7 +710,7 @@ namespace CALVINEX.Gestures
 			{
 				if (SwipedCommandParameterProperty != null)
 				{
-					SetValue(Frame.SwipedCommandParameterProperty, value);
+					SetValue(SwipedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -745,7 +746,7 @@ namespace CALVINEX.Gestures
 			{
 				if (RotatingCommandProperty != null)
 				{
-					SetValue(Frame.RotatingCommandProperty, value);
+					SetValue(RotatingCommandProperty, value);
 				}
 			}
 		}
@@ -767,7 +768,7 @@ namespace CALVINEX.Gestures
 			{
 				if (RotatingCommandParameterProperty != null)
 				{
-					SetValue(Frame.RotatingCommandParameterProperty, value);
+					SetValue(RotatingCommandParameterProperty, value);
 				}
 			}
 		}
@@ -802,7 +803,7 @@ namespace CALVINEX.Gestures
 			{
 				if (RotatedCommandProperty != null)
 				{
-					SetValue(Frame.RotatedCommandProperty, value);
+					SetValue(RotatedCommandProperty, value);
 				}
 			}
 		}
@@ -820,7 +821,7 @@ namespace CALVINEX.Gestures
 			{
 				if (RotatedCommandParameterProperty != null)
 				{
-					SetValue(Frame.RotatedCommandParameterProperty, value);
+					SetValue(RotatedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -858,7 +859,7 @@ namespace CALVINEX.Gestures
 			{
 				if (MouseEnteredCommandProperty != null)
 				{
-					SetValue(Frame.MouseEnteredCommandProperty, value);
+					SetValue(MouseEnteredCommandProperty, value);
 				}
 			}
 		}
@@ -880,7 +881,7 @@ namespace CALVINEX.Gestures
 			{
 				if (MouseEnteredCommandParameterProperty != null)
 				{
-					SetValue(Frame.MouseEnteredCommandParameterProperty, value);
+					SetValue(MouseEnteredCommandParameterProperty, value);
 				}
 			}
 		}
@@ -915,7 +916,7 @@ namespace CALVINEX.Gestures
 			{
 				if (MouseMovedCommandProperty != null)
 				{
-					SetValue(Frame.MouseMovedCommandProperty, value);
+					SetValue(MouseMovedCommandProperty, value);
 				}
 			}
 		}
@@ -933,7 +934,7 @@ namespace CALVINEX.Gestures
 			{
 				if (MouseMovedCommandParameterProperty != null)
 				{
-					SetValue(Frame.MouseMovedCommandParameterProperty, value);
+					SetValue(MouseMovedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -968,7 +969,7 @@ namespace CALVINEX.Gestures
 			{
 				if (MouseExitedCommandProperty != null)
 				{
-					SetValue(Frame.MouseExitedCommandProperty, value);
+					SetValue(MouseExitedCommandProperty, value);
 				}
 			}
 		}
@@ -986,7 +987,7 @@ namespace CALVINEX.Gestures
 			{
 				if (MouseExitedCommandParameterProperty != null)
 				{
-					SetValue(Frame.MouseExitedCommandParameterProperty, value);
+					SetValue(MouseExitedCommandParameterProperty, value);
 				}
 			}
 		}
@@ -1021,7 +1022,7 @@ namespace CALVINEX.Gestures
 			{
 				if (ScrollWheelChangedCommandProperty != null)
 				{
-					SetValue(Frame.ScrollWheelChangedCommandProperty, value);
+					SetValue(ScrollWheelChangedCommandProperty, value);
 				}
 			}
 		}
@@ -1043,7 +1044,7 @@ namespace CALVINEX.Gestures
 			{
 				if (ScrollWheelChangedCommandParameterProperty != null)
 				{
-					SetValue(Frame.ScrollWheelChangedCommandParameterProperty, value);
+					SetValue(ScrollWheelChangedCommandParameterProperty, value);
 				}
 			}
 		}

@@ -12,6 +12,11 @@ namespace CALVINEX.Gestures;
 /// </summary>
 public class Grid : Microsoft.Maui.Controls.Grid, IGestureAwareControl
 {
+	public Grid()
+	{
+		gestureHandler = new GestureHandler(this);
+	}
+
 	/// <summary>
 	/// Gets instance of internal GestureHandler.
 	/// It manages gesture processing for the Grid

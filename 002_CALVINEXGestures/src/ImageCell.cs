@@ -20,6 +20,7 @@ namespace CALVINEX.Gestures
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ImageCell()
 		{
+			gestureHandler = new GestureHandler(this);
 		}
 
 		#region  Gesture handling

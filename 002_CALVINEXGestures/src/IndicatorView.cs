@@ -12,6 +12,11 @@ namespace CALVINEX.Gestures
     /// </summary>
     public class IndicatorView : Microsoft.Maui.Controls.IndicatorView, IGestureAwareControl
     {
+        public IndicatorView()
+        {
+            gestureHandler = new GestureHandler(this);
+        }
+
         /// <summary>
         /// Every event accessor in this class reads this field. It must be set before anyone
         /// subscribes or unsubscribes, or the accessor throws a NullReferenceException.

@@ -1000,7 +1000,7 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Readonly, so the reference cannot be reassigned after construction.
         /// </summary>
-        private readonly HashSet<Cell> cs = null;
+        private readonly HashSet<Cell> cs = new();
 
         /// <summary>
         /// Returns the field as is, without a copy, so callers share the same set instance.

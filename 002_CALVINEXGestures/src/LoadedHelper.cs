@@ -13,6 +13,17 @@ namespace CALVINEX.Gestures
     public static class LoadedHelper
     {
         /// <summary>
+        /// The listener the platform side reports a loaded element's gestures to: its handler behind
+        /// a filter and a throttler.
+        /// </summary>
+        private static readonly ConcurrentDictionary<object, IGestureListener> listeners = new();
+
+        /// <summary>
+        /// Gets the listener of a loaded gesture-aware element, or null.
+        /// </summary>
+        public static IGestureListener GetListener(object element) => listeners.TryGetValue(element, out var listener) ? listener : null;
+
+        /// <summary>
         /// Event handler for when an element is loaded.
         /// </summary>
         /// <param name="sender">The sender of the event.</param>
@@ -20,6 +31,10 @@ namespace CALVINEX.Gestures
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Element_Loaded(object sender, EventArgs e)
         {
+            if (sender is IGestureAwareControl control)
+            {
+                listeners[sender] = new GestureThrottler(new GestureFilter(control, control.GestureHandler));
+            }
         }
 
         /// <summary>
@@ -30,6 +45,7 @@ namespace CALVINEX.Gestures
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Element_Unloaded(object sender, EventArgs e)
         {
+            listeners.TryRemove(sender, out _);
         }
     }
 }

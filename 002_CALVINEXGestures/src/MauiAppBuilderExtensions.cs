@@ -25,6 +25,8 @@ namespace CALVINEX.Gestures
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void ConfigureGestureHandlers(IMauiHandlersCollection handlers)
         {
+            handlers.AddHandler(typeof(EntryCell), typeof(Handlers.EntryCellRenderer));
+            handlers.AddHandler(typeof(WebView), typeof(Handlers.WebViewHandler));
         }
     }
 }

@@ -26,6 +26,7 @@ namespace CALVINEX.Gestures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Picker()
         {
+            GestureHandler = gestureHandler = new GestureHandler(this);
         }
 
         /// <summary>
@@ -35,6 +36,42 @@ namespace CALVINEX.Gestures
         [MethodImpl(MethodImplOptions.NoInlining)]
         static Picker()
         {
+            DownCommandProperty = BindableProperty.Create(nameof(DownCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            DownCommandParameterProperty = BindableProperty.Create(nameof(DownCommandParameter), typeof(object), typeof(Picker));
+            UpCommandProperty = BindableProperty.Create(nameof(UpCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            UpCommandParameterProperty = BindableProperty.Create(nameof(UpCommandParameter), typeof(object), typeof(Picker));
+            TappingCommandProperty = BindableProperty.Create(nameof(TappingCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            TappingCommandParameterProperty = BindableProperty.Create(nameof(TappingCommandParameter), typeof(object), typeof(Picker));
+            TappedCommandProperty = BindableProperty.Create(nameof(TappedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            TappedCommandParameterProperty = BindableProperty.Create(nameof(TappedCommandParameter), typeof(object), typeof(Picker));
+            DoubleTappedCommandProperty = BindableProperty.Create(nameof(DoubleTappedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            DoubleTappedCommandParameterProperty = BindableProperty.Create(nameof(DoubleTappedCommandParameter), typeof(object), typeof(Picker));
+            LongPressingCommandProperty = BindableProperty.Create(nameof(LongPressingCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            LongPressingCommandParameterProperty = BindableProperty.Create(nameof(LongPressingCommandParameter), typeof(object), typeof(Picker));
+            LongPressedCommandProperty = BindableProperty.Create(nameof(LongPressedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            LongPressedCommandParameterProperty = BindableProperty.Create(nameof(LongPressedCommandParameter), typeof(object), typeof(Picker));
+            PinchingCommandProperty = BindableProperty.Create(nameof(PinchingCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            PinchingCommandParameterProperty = BindableProperty.Create(nameof(PinchingCommandParameter), typeof(object), typeof(Picker));
+            PinchedCommandProperty = BindableProperty.Create(nameof(PinchedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            PinchedCommandParameterProperty = BindableProperty.Create(nameof(PinchedCommandParameter), typeof(object), typeof(Picker));
+            PanningCommandProperty = BindableProperty.Create(nameof(PanningCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            PanningCommandParameterProperty = BindableProperty.Create(nameof(PanningCommandParameter), typeof(object), typeof(Picker));
+            PannedCommandProperty = BindableProperty.Create(nameof(PannedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            PannedCommandParameterProperty = BindableProperty.Create(nameof(PannedCommandParameter), typeof(object), typeof(Picker));
+            SwipedCommandProperty = BindableProperty.Create(nameof(SwipedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            SwipedCommandParameterProperty = BindableProperty.Create(nameof(SwipedCommandParameter), typeof(object), typeof(Picker));
+            RotatingCommandProperty = BindableProperty.Create(nameof(RotatingCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            RotatingCommandParameterProperty = BindableProperty.Create(nameof(RotatingCommandParameter), typeof(object), typeof(Picker));
+            RotatedCommandProperty = BindableProperty.Create(nameof(RotatedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            RotatedCommandParameterProperty = BindableProperty.Create(nameof(RotatedCommandParameter), typeof(object), typeof(Picker));
+            MouseEnteredCommandProperty = BindableProperty.Create(nameof(MouseEnteredCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            MouseEnteredCommandParameterProperty = BindableProperty.Create(nameof(MouseEnteredCommandParameter), typeof(object), typeof(Picker));
+            MouseMovedCommandProperty = BindableProperty.Create(nameof(MouseMovedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            MouseMovedCommandParameterProperty = BindableProperty.Create(nameof(MouseMovedCommandParameter), typeof(object), typeof(Picker));
+            MouseExitedCommandProperty = BindableProperty.Create(nameof(MouseExitedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            MouseExitedCommandParameterProperty = BindableProperty.Create(nameof(MouseExitedCommandParameter), typeof(object), typeof(Picker));
+            ScrollWheelChangedCommandProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommand), typeof(System.Windows.Input.ICommand), typeof(Picker));
+            ScrollWheelChangedCommandParameterProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommandParameter), typeof(object), typeof(Picker));
         }
 
         /// <summary>
@@ -55,9 +92,9 @@ namespace CALVINEX.Gestures
         public event EventHandler<DownUpEventArgs> Down
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Down += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Down -= value; }
         }
 
         /// <summary>
@@ -67,7 +104,7 @@ namespace CALVINEX.Gestures
         public ICommand DownCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(DownCommandProperty, value); }
         }
 
         /// <summary>
@@ -79,7 +116,7 @@ namespace CALVINEX.Gestures
         public object DownCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(DownCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty DownCommandParameterProperty;
@@ -90,15 +127,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<DownUpEventArgs> Up
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Up += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Up -= value; }
         }
 
         public ICommand UpCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(UpCommandProperty, value); }
         }
 
         public static readonly BindableProperty UpCommandProperty;
@@ -106,7 +143,7 @@ namespace CALVINEX.Gestures
         public object UpCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(UpCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty UpCommandParameterProperty;
@@ -119,15 +156,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<TapEventArgs> Tapping
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Tapping += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Tapping -= value; }
         }
 
         public ICommand TappingCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(TappingCommandProperty, value); }
         }
 
         public static readonly BindableProperty TappingCommandProperty;
@@ -135,7 +172,7 @@ namespace CALVINEX.Gestures
         public object TappingCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(TappingCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty TappingCommandParameterProperty;
@@ -143,15 +180,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<TapEventArgs> Tapped
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Tapped += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Tapped -= value; }
         }
 
         public ICommand TappedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(TappedCommandProperty, value); }
         }
 
         public static readonly BindableProperty TappedCommandProperty;
@@ -159,7 +196,7 @@ namespace CALVINEX.Gestures
         public object TappedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(TappedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty TappedCommandParameterProperty;
@@ -171,15 +208,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<TapEventArgs> DoubleTapped
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.DoubleTapped += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.DoubleTapped -= value; }
         }
 
         public ICommand DoubleTappedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(DoubleTappedCommandProperty, value); }
         }
 
         public static readonly BindableProperty DoubleTappedCommandProperty;
@@ -187,7 +224,7 @@ namespace CALVINEX.Gestures
         public object DoubleTappedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(DoubleTappedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty DoubleTappedCommandParameterProperty;
@@ -195,15 +232,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<LongPressEventArgs> LongPressing
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.LongPressing += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.LongPressing -= value; }
         }
 
         public ICommand LongPressingCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(LongPressingCommandProperty, value); }
         }
 
         public static readonly BindableProperty LongPressingCommandProperty;
@@ -211,7 +248,7 @@ namespace CALVINEX.Gestures
         public object LongPressingCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(LongPressingCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty LongPressingCommandParameterProperty;
@@ -219,15 +256,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<LongPressEventArgs> LongPressed
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.LongPressed += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.LongPressed -= value; }
         }
 
         public ICommand LongPressedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(LongPressedCommandProperty, value); }
         }
 
         public static readonly BindableProperty LongPressedCommandProperty;
@@ -235,7 +272,7 @@ namespace CALVINEX.Gestures
         public object LongPressedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(LongPressedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty LongPressedCommandParameterProperty;
@@ -243,15 +280,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<PinchEventArgs> Pinching
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Pinching += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Pinching -= value; }
         }
 
         public ICommand PinchingCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PinchingCommandProperty, value); }
         }
 
         public static readonly BindableProperty PinchingCommandProperty;
@@ -259,7 +296,7 @@ namespace CALVINEX.Gestures
         public object PinchingCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PinchingCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty PinchingCommandParameterProperty;
@@ -267,15 +304,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<PinchEventArgs> Pinched
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Pinched += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Pinched -= value; }
         }
 
         public ICommand PinchedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PinchedCommandProperty, value); }
         }
 
         public static readonly BindableProperty PinchedCommandProperty;
@@ -283,7 +320,7 @@ namespace CALVINEX.Gestures
         public object PinchedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PinchedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty PinchedCommandParameterProperty;
@@ -291,15 +328,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<PanEventArgs> Panning
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Panning += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Panning -= value; }
         }
 
         public ICommand PanningCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PanningCommandProperty, value); }
         }
 
         public static readonly BindableProperty PanningCommandProperty;
@@ -307,7 +344,7 @@ namespace CALVINEX.Gestures
         public object PanningCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PanningCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty PanningCommandParameterProperty;
@@ -315,15 +352,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<PanEventArgs> Panned
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Panned += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Panned -= value; }
         }
 
         public ICommand PannedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PannedCommandProperty, value); }
         }
 
         public static readonly BindableProperty PannedCommandProperty;
@@ -331,7 +368,7 @@ namespace CALVINEX.Gestures
         public object PannedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(PannedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty PannedCommandParameterProperty;
@@ -343,15 +380,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<SwipeEventArgs> Swiped
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Swiped += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Swiped -= value; }
         }
 
         public ICommand SwipedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(SwipedCommandProperty, value); }
         }
 
         public static readonly BindableProperty SwipedCommandProperty;
@@ -359,7 +396,7 @@ namespace CALVINEX.Gestures
         public object SwipedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(SwipedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty SwipedCommandParameterProperty;
@@ -367,15 +404,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<RotateEventArgs> Rotating
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Rotating += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Rotating -= value; }
         }
 
         public ICommand RotatingCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(RotatingCommandProperty, value); }
         }
 
         public static readonly BindableProperty RotatingCommandProperty;
@@ -383,7 +420,7 @@ namespace CALVINEX.Gestures
         public object RotatingCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(RotatingCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty RotatingCommandParameterProperty;
@@ -391,15 +428,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<RotateEventArgs> Rotated
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.Rotated += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.Rotated -= value; }
         }
 
         public ICommand RotatedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(RotatedCommandProperty, value); }
         }
 
         public static readonly BindableProperty RotatedCommandProperty;
@@ -407,7 +444,7 @@ namespace CALVINEX.Gestures
         public object RotatedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(RotatedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty RotatedCommandParameterProperty;
@@ -419,15 +456,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<MouseEventArgs> MouseEntered
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.MouseEntered += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.MouseEntered -= value; }
         }
 
         public ICommand MouseEnteredCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(MouseEnteredCommandProperty, value); }
         }
 
         public static readonly BindableProperty MouseEnteredCommandProperty;
@@ -435,7 +472,7 @@ namespace CALVINEX.Gestures
         public object MouseEnteredCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(MouseEnteredCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty MouseEnteredCommandParameterProperty;
@@ -443,15 +480,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<MouseEventArgs> MouseMoved
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.MouseMoved += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.MouseMoved -= value; }
         }
 
         public ICommand MouseMovedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(MouseMovedCommandProperty, value); }
         }
 
         public static readonly BindableProperty MouseMovedCommandProperty;
@@ -459,7 +496,7 @@ namespace CALVINEX.Gestures
         public object MouseMovedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(MouseMovedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty MouseMovedCommandParameterProperty;
@@ -467,15 +504,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<MouseEventArgs> MouseExited
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.MouseExited += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.MouseExited -= value; }
         }
 
         public ICommand MouseExitedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(MouseExitedCommandProperty, value); }
         }
 
         public static readonly BindableProperty MouseExitedCommandProperty;
@@ -483,7 +520,7 @@ namespace CALVINEX.Gestures
         public object MouseExitedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(MouseExitedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty MouseExitedCommandParameterProperty;
@@ -494,15 +531,15 @@ namespace CALVINEX.Gestures
         public event EventHandler<ScrollWheelEventArgs> ScrollWheelChanged
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add { }
+            add { GestureHandler.ScrollWheelChanged += value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove { }
+            remove { GestureHandler.ScrollWheelChanged -= value; }
         }
 
         public ICommand ScrollWheelChangedCommand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(ScrollWheelChangedCommandProperty, value); }
         }
 
         public static readonly BindableProperty ScrollWheelChangedCommandProperty;
@@ -510,7 +547,7 @@ namespace CALVINEX.Gestures
         public object ScrollWheelChangedCommandParameter
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { SetValue(ScrollWheelChangedCommandParameterProperty, value); }
         }
 
         public static readonly BindableProperty ScrollWheelChangedCommandParameterProperty;

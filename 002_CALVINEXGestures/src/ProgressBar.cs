@@ -606,6 +606,7 @@ namespace CALVINEX.Gestures
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ProgressBar()
 		{
+			gestureHandler = new GestureHandler(this);
 		}
 	}
 }

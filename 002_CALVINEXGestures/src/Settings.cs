@@ -8,35 +8,37 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// In milliseconds. A touch that lasts longer than this no longer counts as a tap.
         /// </summary>
-        private static int msUntilTapped;
+        private static int msUntilTapped = 250;
 
         /// <summary>
         /// One threshold per gesture kind: pan distance, pinch scale and rotate angle. These are
         /// static, so a change applies to every gesture-aware control in the process.
         /// </summary>
-        private static double minimumDeltaDistance;
-        private static double minimumDeltaScale;
-        private static double minimumDeltaAngle;
+        private static double minimumDeltaDistance = 2;
+        private static double minimumDeltaScale = 0.01;
+        private static double minimumDeltaAngle = 1;
 
         /// <summary>
         /// Two fingers must be farther apart than this to count as a pinch or rotate. At or below
         /// it, they count as a two-finger pan.
         /// </summary>
-        private static double minimumDistanceForScale;
+        private static double minimumDistanceForScale = 20;
 
         /// <summary>
         /// Kept apart from minimumDeltaDistance, so mouse panning can use a different threshold
         /// from touch panning.
         /// </summary>
-        private static double minimumMouseDeltaDistance;
+        private static double minimumMouseDeltaDistance = 1;
 
         /// <summary>
         /// Gets or Sets the delta change necessary for a pan event to be raised.
         /// </summary>
         public static double MinimumDeltaDistance
         {
+            get => minimumDeltaDistance;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { minimumDeltaDistance = value; }
         }
 
         /// <summary>
@@ -44,8 +46,10 @@ namespace CALVINEX.Gestures
         /// </summary>
         public static double MinimumDeltaScale
         {
+            get => minimumDeltaScale;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { minimumDeltaScale = value; }
         }
 
         /// <summary>
@@ -53,8 +57,10 @@ namespace CALVINEX.Gestures
         /// </summary>
         public static double MinimumDeltaAngle
         {
+            get => minimumDeltaAngle;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { minimumDeltaAngle = value; }
         }
 
         /// <summary>
@@ -62,8 +68,10 @@ namespace CALVINEX.Gestures
         /// </summary>
         public static double MinimumDistanceForScale
         {
+            get => minimumDistanceForScale;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { minimumDistanceForScale = value; }
         }
 
         /// <summary>
@@ -71,8 +79,10 @@ namespace CALVINEX.Gestures
         /// </summary>
         public static double MinimumMouseDeltaDistance
         {
+            get => minimumMouseDeltaDistance;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { minimumMouseDeltaDistance = value; }
         }
 
         /// <summary>
@@ -80,8 +90,10 @@ namespace CALVINEX.Gestures
         /// </summary>
         public static int MsUntilTapped
         {
+            get => msUntilTapped;
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { }
+            set { msUntilTapped = value; }
         }
     }
 }

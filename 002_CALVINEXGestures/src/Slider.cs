@@ -20,7 +20,7 @@ namespace CALVINEX.Gestures
         /// Gets the gesture handler.
         /// </summary>
         /// <value>The gesture handler.</value>
-        public GestureHandler GestureHandler => this.gestureHandler ??= new GestureHandler();
+        public GestureHandler GestureHandler => this.gestureHandler ??= new GestureHandler(this);
 
         #region Down
 

@@ -8,6 +8,11 @@ namespace CALVINEX.Gestures
     /// </summary>
     public class Stepper : Microsoft.Maui.Controls.Stepper, IGestureAwareControl
     {
+        public Stepper()
+        {
+            gestureHandler = new GestureHandler(this);
+        }
+
         /// <summary>
         /// Every gesture event on this control forwards its handlers to this one object. The
         /// control keeps no delegate list of its own, so the handler instance held here decides

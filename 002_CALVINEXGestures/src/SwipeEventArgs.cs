@@ -28,6 +28,12 @@ namespace CALVINEX.Gestures
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SwipeEventArgs(PanEventArgs panArgs, Direction direction)
         {
+            Touches = panArgs.Touches;
+            Center = panArgs.Center;
+            Sources = panArgs.Sources;
+            DeltaDistance = panArgs.DeltaDistance;
+            TotalDistance = panArgs.TotalDistance;
+            Velocity = panArgs.Velocity;
             Direction = direction;
         }
 
@@ -39,7 +45,7 @@ namespace CALVINEX.Gestures
             get => direction;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { }
+            protected set { direction = value; }
         }
     }
 }

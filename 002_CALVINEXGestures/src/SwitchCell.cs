@@ -11,6 +11,11 @@ namespace CALVINEX.Gestures
     /// </summary>
     public class SwitchCell : Microsoft.Maui.Controls.SwitchCell, IGestureAwareControl
     {
+        public SwitchCell()
+        {
+            gestureHandler = new GestureHandler(this);
+        }
+
         /// <summary>
         /// Backing field for GestureHandler. Every event accessor and command setter below
         /// dereferences it, so it must be set before any of them are used.

@@ -11,6 +11,29 @@ namespace CALVINEX.Gestures;
 /// </summary>
 public class TabbedPage : Microsoft.Maui.Controls.TabbedPage, IGestureAwareControl
 {
+    public TabbedPage()
+    {
+        gestureHandler = new GestureHandler(this);
+        GestureHandler.Down += (sender, e) => Down?.Invoke(this, e);
+        GestureHandler.Up += (sender, e) => Up?.Invoke(this, e);
+        GestureHandler.Tapping += (sender, e) => Tapping?.Invoke(this, e);
+        GestureHandler.Tapped += (sender, e) => Tapped?.Invoke(this, e);
+        GestureHandler.DoubleTapped += (sender, e) => DoubleTapped?.Invoke(this, e);
+        GestureHandler.LongPressing += (sender, e) => LongPressing?.Invoke(this, e);
+        GestureHandler.LongPressed += (sender, e) => LongPressed?.Invoke(this, e);
+        GestureHandler.Pinching += (sender, e) => Pinching?.Invoke(this, e);
+        GestureHandler.Pinched += (sender, e) => Pinched?.Invoke(this, e);
+        GestureHandler.Panning += (sender, e) => Panning?.Invoke(this, e);
+        GestureHandler.Panned += (sender, e) => Panned?.Invoke(this, e);
+        GestureHandler.Swiped += (sender, e) => Swiped?.Invoke(this, e);
+        GestureHandler.Rotating += (sender, e) => Rotating?.Invoke(this, e);
+        GestureHandler.Rotated += (sender, e) => Rotated?.Invoke(this, e);
+        GestureHandler.MouseEntered += (sender, e) => MouseEntered?.Invoke(this, e);
+        GestureHandler.MouseMoved += (sender, e) => MouseMoved?.Invoke(this, e);
+        GestureHandler.MouseExited += (sender, e) => MouseExited?.Invoke(this, e);
+        GestureHandler.ScrollWheelChanged += (sender, e) => ScrollWheelChanged?.Invoke(this, e);
+    }
+
 
     /// <summary>
     /// Each gesture has two bindable properties, one for the command and one for its parameter. No

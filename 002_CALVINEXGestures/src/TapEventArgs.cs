@@ -20,7 +20,7 @@ namespace CALVINEX.Gestures
             get => numberOfTaps;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { }
+            protected set { numberOfTaps = value; }
         }
     }
 }

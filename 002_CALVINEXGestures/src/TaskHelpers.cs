@@ -1,6 +1,10 @@
 namespace CALVINEX.Gestures
 {
     using System;
+    using System.Collections.Concurrent;
+    using System.Threading;
+    using System.Threading.Tasks;
+    using Microsoft.Maui.ApplicationModel;
 
 #if WINDOWS
     using Microsoft.Maui.Controls.PlatformConfiguration;
@@ -15,6 +19,11 @@ namespace CALVINEX.Gestures
     internal static class TaskHelpers
     {
         /// <summary>
+        /// The pending call of each debounced action.
+        /// </summary>
+        private static readonly ConcurrentDictionary<Delegate, CancellationTokenSource> pending = new();
+
+        /// <summary>
         /// Debounces the specified action.
         /// </summary>
         /// <typeparam name="T1">The action's first argument type.</typeparam>
@@ -26,6 +35,20 @@ namespace CALVINEX.Gestures
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Debounce<T1, T2>(T1 arg1, T2 arg2, Action<T1, T2> action, TimeSpan dueTime)
         {
+            // A new call within dueTime drops the one before it; only the last runs, on the main thread.
+            var cancel = new CancellationTokenSource();
+            pending.AddOrUpdate(action, cancel, (_, before) =>
+            {
+                before.Cancel();
+                return cancel;
+            });
+            Task.Delay(dueTime, cancel.Token).ContinueWith(delay =>
+            {
+                if (!delay.IsCanceled && pending.TryRemove(new(action, cancel)))
+                {
+                    BeginInvokeOnMainThread(() => action(arg1, arg2));
+                }
+            }, TaskScheduler.Default);
         }
 
         /// <summary>
@@ -35,11 +58,23 @@ namespace CALVINEX.Gestures
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void BeginInvokeOnMainThread(Action action)
         {
+            MainThread.BeginInvokeOnMainThread(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    Log(e.ToString());
+                }
+            });
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void Log(string msg)
         {
+            System.Diagnostics.Debug.WriteLine(msg);
         }
     }
 }

@@ -120,6 +120,7 @@ namespace CALVINEX.Gestures
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TextCell()
 		{
+			gestureHandler = new GestureHandler(this);
 		}
 
 		#region Events
@@ -132,8 +133,8 @@ namespace CALVINEX.Gestures
 		/// </summary>
 		public event EventHandler<DownUpEventArgs> Down
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Down += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Down -= value; }
 		}
 
 		/// <summary>
@@ -142,284 +143,284 @@ namespace CALVINEX.Gestures
 		/// </summary>
 		public ICommand DownCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DownCommandProperty, value); }
 		}
 
 		public object DownCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DownCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<DownUpEventArgs> Up
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Up += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Up -= value; }
 		}
 
 		public ICommand UpCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(UpCommandProperty, value); }
 		}
 
 		public object UpCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(UpCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<TapEventArgs> Tapping
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Tapping += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Tapping -= value; }
 		}
 
 		public ICommand TappingCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappingCommandProperty, value); }
 		}
 
 		public object TappingCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappingCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<TapEventArgs> Tapped
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Tapped += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Tapped -= value; }
 		}
 
 		public ICommand TappedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappedCommandProperty, value); }
 		}
 
 		public object TappedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(TappedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<TapEventArgs> DoubleTapped
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.DoubleTapped += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.DoubleTapped -= value; }
 		}
 
 		public ICommand DoubleTappedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DoubleTappedCommandProperty, value); }
 		}
 
 		public object DoubleTappedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(DoubleTappedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<LongPressEventArgs> LongPressing
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.LongPressing += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.LongPressing -= value; }
 		}
 
 		public ICommand LongPressingCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressingCommandProperty, value); }
 		}
 
 		public object LongPressingCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressingCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<LongPressEventArgs> LongPressed
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.LongPressed += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.LongPressed -= value; }
 		}
 
 		public ICommand LongPressedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressedCommandProperty, value); }
 		}
 
 		public object LongPressedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(LongPressedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<PinchEventArgs> Pinching
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Pinching += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Pinching -= value; }
 		}
 
 		public ICommand PinchingCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchingCommandProperty, value); }
 		}
 
 		public object PinchingCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchingCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<PinchEventArgs> Pinched
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Pinched += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Pinched -= value; }
 		}
 
 		public ICommand PinchedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchedCommandProperty, value); }
 		}
 
 		public object PinchedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PinchedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<PanEventArgs> Panning
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Panning += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Panning -= value; }
 		}
 
 		public ICommand PanningCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PanningCommandProperty, value); }
 		}
 
 		public object PanningCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PanningCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<PanEventArgs> Panned
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Panned += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Panned -= value; }
 		}
 
 		public ICommand PannedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PannedCommandProperty, value); }
 		}
 
 		public object PannedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(PannedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<SwipeEventArgs> Swiped
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Swiped += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Swiped -= value; }
 		}
 
 		public ICommand SwipedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(SwipedCommandProperty, value); }
 		}
 
 		public object SwipedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(SwipedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<RotateEventArgs> Rotating
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Rotating += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Rotating -= value; }
 		}
 
 		public ICommand RotatingCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatingCommandProperty, value); }
 		}
 
 		public object RotatingCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatingCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<RotateEventArgs> Rotated
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.Rotated += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.Rotated -= value; }
 		}
 
 		public ICommand RotatedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatedCommandProperty, value); }
 		}
 
 		public object RotatedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(RotatedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<MouseEventArgs> MouseEntered
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.MouseEntered += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.MouseEntered -= value; }
 		}
 
 		public ICommand MouseEnteredCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseEnteredCommandProperty, value); }
 		}
 
 		public object MouseEnteredCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseEnteredCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<MouseEventArgs> MouseMoved
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.MouseMoved += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.MouseMoved -= value; }
 		}
 
 		public ICommand MouseMovedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseMovedCommandProperty, value); }
 		}
 
 		public object MouseMovedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseMovedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<MouseEventArgs> MouseExited
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.MouseExited += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.MouseExited -= value; }
 		}
 
 		public ICommand MouseExitedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseExitedCommandProperty, value); }
 		}
 
 		public object MouseExitedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(MouseExitedCommandParameterProperty, value); }
 		}
 
 		public event EventHandler<ScrollWheelEventArgs> ScrollWheelChanged
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] add { }
-			[MethodImpl(MethodImplOptions.NoInlining)] remove { }
+			[MethodImpl(MethodImplOptions.NoInlining)] add { GestureHandler.ScrollWheelChanged += value; }
+			[MethodImpl(MethodImplOptions.NoInlining)] remove { GestureHandler.ScrollWheelChanged -= value; }
 		}
 
 		public ICommand ScrollWheelChangedCommand
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(ScrollWheelChangedCommandProperty, value); }
 		}
 
 		public object ScrollWheelChangedCommandParameter
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)] set { }
+			[MethodImpl(MethodImplOptions.NoInlining)] set { SetValue(ScrollWheelChangedCommandParameterProperty, value); }
 		}
 		#endregion
 	}

@@ -168,6 +168,7 @@ namespace CALVINEX.Gestures
         [MethodImpl(MethodImplOptions.NoInlining)]
         public VerticalStackLayout()
         {
+            GestureHandler = gestureHandler = new GestureHandler(this);
         }
 
         /// <summary>
@@ -189,11 +190,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Down += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Down -= value;
             }
         }
 
@@ -206,6 +209,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(DownCommandProperty, value);
             }
         }
 
@@ -217,6 +221,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(DownCommandParameterProperty, value);
             }
         }
 
@@ -229,11 +234,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Up += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Up -= value;
             }
         }
 
@@ -246,6 +253,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(UpCommandProperty, value);
             }
         }
 
@@ -257,6 +265,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(UpCommandParameterProperty, value);
             }
         }
 
@@ -269,11 +278,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Tapping += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Tapping -= value;
             }
         }
 
@@ -286,6 +297,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(TappingCommandProperty, value);
             }
         }
 
@@ -297,6 +309,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(TappingCommandParameterProperty, value);
             }
         }
 
@@ -309,11 +322,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Tapped += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Tapped -= value;
             }
         }
 
@@ -326,6 +341,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(TappedCommandProperty, value);
             }
         }
 
@@ -337,6 +353,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(TappedCommandParameterProperty, value);
             }
         }
 
@@ -349,11 +366,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.DoubleTapped += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.DoubleTapped -= value;
             }
         }
 
@@ -366,6 +385,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(DoubleTappedCommandProperty, value);
             }
         }
 
@@ -377,6 +397,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(DoubleTappedCommandParameterProperty, value);
             }
         }
 
@@ -390,11 +411,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.LongPressing += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.LongPressing -= value;
             }
         }
 
@@ -408,6 +431,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(LongPressingCommandProperty, value);
             }
         }
 
@@ -419,6 +443,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(LongPressingCommandParameterProperty, value);
             }
         }
 
@@ -431,11 +456,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.LongPressed += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.LongPressed -= value;
             }
         }
 
@@ -448,6 +475,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(LongPressedCommandProperty, value);
             }
         }
 
@@ -459,6 +487,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(LongPressedCommandParameterProperty, value);
             }
         }
 
@@ -471,11 +500,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Pinching += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Pinching -= value;
             }
         }
 
@@ -488,6 +519,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PinchingCommandProperty, value);
             }
         }
 
@@ -499,6 +531,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PinchingCommandParameterProperty, value);
             }
         }
 
@@ -511,11 +544,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Pinched += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Pinched -= value;
             }
         }
 
@@ -528,6 +563,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PinchedCommandProperty, value);
             }
         }
 
@@ -539,6 +575,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PinchedCommandParameterProperty, value);
             }
         }
 
@@ -550,11 +587,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Panning += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Panning -= value;
             }
         }
 
@@ -566,6 +605,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PanningCommandProperty, value);
             }
         }
 
@@ -577,6 +617,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PanningCommandParameterProperty, value);
             }
         }
 
@@ -588,11 +629,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Panned += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Panned -= value;
             }
         }
 
@@ -604,6 +647,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PannedCommandProperty, value);
             }
         }
 
@@ -615,6 +659,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(PannedCommandParameterProperty, value);
             }
         }
 
@@ -626,11 +671,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Swiped += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Swiped -= value;
             }
         }
 
@@ -642,6 +689,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(SwipedCommandProperty, value);
             }
         }
 
@@ -653,6 +701,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(SwipedCommandParameterProperty, value);
             }
         }
 
@@ -666,11 +715,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Rotating += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Rotating -= value;
             }
         }
 
@@ -684,6 +735,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(RotatingCommandProperty, value);
             }
         }
 
@@ -695,6 +747,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(RotatingCommandParameterProperty, value);
             }
         }
 
@@ -707,11 +760,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.Rotated += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.Rotated -= value;
             }
         }
 
@@ -724,6 +779,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(RotatedCommandProperty, value);
             }
         }
 
@@ -735,6 +791,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(RotatedCommandParameterProperty, value);
             }
         }
 
@@ -746,11 +803,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.MouseEntered += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.MouseEntered -= value;
             }
         }
 
@@ -762,6 +821,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(MouseEnteredCommandProperty, value);
             }
         }
 
@@ -773,6 +833,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(MouseEnteredCommandParameterProperty, value);
             }
         }
 
@@ -784,11 +845,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.MouseMoved += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.MouseMoved -= value;
             }
         }
 
@@ -800,6 +863,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(MouseMovedCommandProperty, value);
             }
         }
 
@@ -811,6 +875,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(MouseMovedCommandParameterProperty, value);
             }
         }
 
@@ -822,11 +887,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.MouseExited += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.MouseExited -= value;
             }
         }
 
@@ -838,6 +905,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(MouseExitedCommandProperty, value);
             }
         }
 
@@ -849,6 +917,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(MouseExitedCommandParameterProperty, value);
             }
         }
 
@@ -860,11 +929,13 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
+                GestureHandler.ScrollWheelChanged += value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
+                GestureHandler.ScrollWheelChanged -= value;
             }
         }
 
@@ -876,6 +947,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(ScrollWheelChangedCommandProperty, value);
             }
         }
 
@@ -887,6 +959,7 @@ namespace CALVINEX.Gestures
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetValue(ScrollWheelChangedCommandParameterProperty, value);
             }
         }
 
@@ -898,6 +971,42 @@ namespace CALVINEX.Gestures
         [MethodImpl(MethodImplOptions.NoInlining)]
         static VerticalStackLayout()
         {
+            DownCommandProperty = BindableProperty.Create(nameof(DownCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            DownCommandParameterProperty = BindableProperty.Create(nameof(DownCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            UpCommandProperty = BindableProperty.Create(nameof(UpCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            UpCommandParameterProperty = BindableProperty.Create(nameof(UpCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            TappingCommandProperty = BindableProperty.Create(nameof(TappingCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            TappingCommandParameterProperty = BindableProperty.Create(nameof(TappingCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            TappedCommandProperty = BindableProperty.Create(nameof(TappedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            TappedCommandParameterProperty = BindableProperty.Create(nameof(TappedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            DoubleTappedCommandProperty = BindableProperty.Create(nameof(DoubleTappedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            DoubleTappedCommandParameterProperty = BindableProperty.Create(nameof(DoubleTappedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            LongPressingCommandProperty = BindableProperty.Create(nameof(LongPressingCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            LongPressingCommandParameterProperty = BindableProperty.Create(nameof(LongPressingCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            LongPressedCommandProperty = BindableProperty.Create(nameof(LongPressedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            LongPressedCommandParameterProperty = BindableProperty.Create(nameof(LongPressedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            PinchingCommandProperty = BindableProperty.Create(nameof(PinchingCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            PinchingCommandParameterProperty = BindableProperty.Create(nameof(PinchingCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            PinchedCommandProperty = BindableProperty.Create(nameof(PinchedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            PinchedCommandParameterProperty = BindableProperty.Create(nameof(PinchedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            PanningCommandProperty = BindableProperty.Create(nameof(PanningCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            PanningCommandParameterProperty = BindableProperty.Create(nameof(PanningCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            PannedCommandProperty = BindableProperty.Create(nameof(PannedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            PannedCommandParameterProperty = BindableProperty.Create(nameof(PannedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            SwipedCommandProperty = BindableProperty.Create(nameof(SwipedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            SwipedCommandParameterProperty = BindableProperty.Create(nameof(SwipedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            RotatingCommandProperty = BindableProperty.Create(nameof(RotatingCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            RotatingCommandParameterProperty = BindableProperty.Create(nameof(RotatingCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            RotatedCommandProperty = BindableProperty.Create(nameof(RotatedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            RotatedCommandParameterProperty = BindableProperty.Create(nameof(RotatedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            MouseEnteredCommandProperty = BindableProperty.Create(nameof(MouseEnteredCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            MouseEnteredCommandParameterProperty = BindableProperty.Create(nameof(MouseEnteredCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            MouseMovedCommandProperty = BindableProperty.Create(nameof(MouseMovedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            MouseMovedCommandParameterProperty = BindableProperty.Create(nameof(MouseMovedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            MouseExitedCommandProperty = BindableProperty.Create(nameof(MouseExitedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            MouseExitedCommandParameterProperty = BindableProperty.Create(nameof(MouseExitedCommandParameter), typeof(object), typeof(VerticalStackLayout));
+            ScrollWheelChangedCommandProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommand), typeof(System.Windows.Input.ICommand), typeof(VerticalStackLayout));
+            ScrollWheelChangedCommandParameterProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommandParameter), typeof(object), typeof(VerticalStackLayout));
         }
     }
 }

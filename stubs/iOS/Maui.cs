@@ -101,6 +101,11 @@ namespace Microsoft.Maui.Dispatching
 
 namespace Microsoft.Maui.Platform
 {
+	public static class CoreGraphicsExtensions
+	{
+		public static Microsoft.Maui.Graphics.Point ToPoint(this CoreGraphics.CGPoint point) => new((double)point.X, (double)point.Y);
+	}
+
 	public class MauiTextField : UITextField { }
 
 	public class MauiPicker : UITextField { }
@@ -173,6 +178,14 @@ namespace Microsoft.Maui.Controls.Platform.Compatibility
 namespace Microsoft.Maui.Controls.Handlers.Compatibility
 {
 	using Microsoft.Maui.Controls.Platform.Compatibility;
+
+	/// <summary>The iOS renderer of an EntryCell: its platform view is a plain UIView here.</summary>
+	public class EntryCellRenderer : Microsoft.Maui.Handlers.ElementHandler<Cell, UIView>
+	{
+		public EntryCellRenderer() : base(ElementMapper) { }
+
+		protected override UIView CreatePlatformElement() => new();
+	}
 
 	/// <summary>Shell's handler on iOS: it gives each of the shell's sections a section renderer.</summary>
 	public class ShellRenderer : UIViewController, IShellContext, IElementHandler

@@ -437,3 +437,90 @@ public class UIImagePickerController : UINavigationController
 			FinishedPickingMedia?.Invoke(this, picked);
 	}
 }
+
+// Gesture recognizers. The host's part (the touch screen, the mouse) is Touch: it hands a recognizer its
+// state and the touch locations in its view at a time in seconds; the recognizer works out what UIKit's does.
+public enum UIGestureRecognizerState : long { Possible, Began, Changed, Ended, Cancelled, Failed }
+
+public partial class UIGestureRecognizer
+{
+	protected CGPoint[] Touches = [];
+	protected CGPoint Start, Previous;
+	protected double StartTime, PreviousTime, Time;
+
+	public UIGestureRecognizerState State { get; private set; }
+
+	public nint NumberOfTouches => Touches.Length;
+
+	public CGPoint LocationOfTouch(nint touchIndex, UIView? view) => Touches[touchIndex];
+
+	public CGPoint LocationInView(UIView? view) =>
+		Touches.Length == 0 ? Previous : new CGPoint(Touches.Average(t => (double)t.X), Touches.Average(t => (double)t.Y));
+
+	/// <summary>The host's part: the state and touch locations (in the view) at a time in seconds.</summary>
+	public void Touch(UIGestureRecognizerState state, double seconds, params CGPoint[] touches)
+	{
+		Previous = LocationInView(View);
+		PreviousTime = Time;
+		Touches = touches;
+		Time = seconds;
+		State = state;
+		if (state == UIGestureRecognizerState.Began)
+		{
+			Start = Previous = LocationInView(View);
+			StartTime = PreviousTime = seconds;
+			Began();
+		}
+	}
+
+	protected virtual void Began() { }
+
+	protected static double Distance(CGPoint a, CGPoint b) => Math.Sqrt(Math.Pow((double)(a.X - b.X), 2) + Math.Pow((double)(a.Y - b.Y), 2));
+
+	protected static double Angle(CGPoint a, CGPoint b) => Math.Atan2((double)(b.Y - a.Y), (double)(b.X - a.X));
+}
+
+public class UITapGestureRecognizer : UIGestureRecognizer
+{
+	public nuint NumberOfTapsRequired { get; set; } = 1;
+}
+
+public class UIPanGestureRecognizer : UIGestureRecognizer
+{
+	public CGPoint TranslationInView(UIView? view)
+	{
+		var at = LocationInView(view);
+		return new CGPoint((double)(at.X - Start.X), (double)(at.Y - Start.Y));
+	}
+
+	/// <summary>Points per second of the last move.</summary>
+	public CGPoint VelocityInView(UIView? view)
+	{
+		var at = LocationInView(view);
+		var seconds = Time - PreviousTime;
+		return seconds <= 0 ? new CGPoint(0, 0) : new CGPoint((double)(at.X - Previous.X) / seconds, (double)(at.Y - Previous.Y) / seconds);
+	}
+}
+
+public class UIPinchGestureRecognizer : UIGestureRecognizer
+{
+	double startDistance;
+
+	protected override void Began() => startDistance = Distance(Touches[0], Touches[1]);
+
+	public NFloat Scale => Touches.Length < 2 || startDistance == 0 ? 1 : (NFloat)(Distance(Touches[0], Touches[1]) / startDistance);
+}
+
+public class UIRotationGestureRecognizer : UIGestureRecognizer
+{
+	double startAngle;
+
+	protected override void Began() => startAngle = Angle(Touches[0], Touches[1]);
+
+	/// <summary>In radians, from the start of the gesture.</summary>
+	public NFloat Rotation => Touches.Length < 2 ? 0 : (NFloat)(Angle(Touches[0], Touches[1]) - startAngle);
+}
+
+public class UIHoverGestureRecognizer : UIGestureRecognizer
+{
+}

@@ -1,5 +1,7 @@
 namespace CALVINEX.Gestures.iOS.EventArgs
 {
+    using System;
+    using Microsoft.Maui.Platform;
     using UIKit;
 
     /// <summary>
@@ -14,6 +16,9 @@ namespace CALVINEX.Gestures.iOS.EventArgs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public iOSDownUpEventArgs(UIGestureRecognizer gr, UITouch[] triggeringTouches)
         {
+            iOSEventArgsHelper.SetTouches(this, gr);
+            // The touches that went down or up, not every touch the recognizer holds.
+            Touches = Array.ConvertAll(triggeringTouches, t => t.LocationInView(gr.View).ToPoint());
         }
     }
 }

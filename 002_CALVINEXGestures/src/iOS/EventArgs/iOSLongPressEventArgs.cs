@@ -16,6 +16,8 @@ namespace CALVINEX.Gestures.iOS.EventArgs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public iOSLongPressEventArgs(UIGestureRecognizer gr, long duration = 0)
         {
+            iOSEventArgsHelper.SetTouches(this, gr);
+            Duration = duration;
         }
     }
 }

@@ -1,5 +1,7 @@
 namespace CALVINEX.Gestures.iOS.EventArgs
 {
+    using System.Diagnostics;
+    using Microsoft.Maui.Graphics;
     using UIKit;
 
     /// <summary>
@@ -22,6 +24,14 @@ namespace CALVINEX.Gestures.iOS.EventArgs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public iOSMouseEventArgs(UIHoverGestureRecognizer gr, iOSMouseEventArgs previous)
         {
+            iOSEventArgsHelper.SetTouches(this, gr);
+            Timestamp = Stopwatch.GetTimestamp();
+            if (previous != null)
+            {
+                DeltaDistance = new Point(Center.X - previous.Center.X, Center.Y - previous.Center.Y);
+                var seconds = Stopwatch.GetElapsedTime(previous.Timestamp, Timestamp).TotalSeconds;
+                Velocity = seconds > 0 ? new Point(DeltaDistance.X / seconds, DeltaDistance.Y / seconds) : Point.Zero;
+            }
         }
     }
 }

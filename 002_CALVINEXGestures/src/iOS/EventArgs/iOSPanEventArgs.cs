@@ -1,5 +1,7 @@
 namespace CALVINEX.Gestures.iOS.EventArgs
 {
+    using Microsoft.Maui.Graphics;
+    using Microsoft.Maui.Platform;
     using UIKit;
 
     /// <summary>
@@ -14,6 +16,13 @@ namespace CALVINEX.Gestures.iOS.EventArgs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public iOSPanEventArgs(UIPanGestureRecognizer gr, BaseGestureEventArgs previous)
         {
+            iOSEventArgsHelper.SetTouches(this, gr);
+            TotalDistance = gr.TranslationInView(gr.View).ToPoint();
+            // The previous args may be of another gesture (a pinch turning into a pan): then this
+            // move counts from the start.
+            var before = (previous as PanEventArgs)?.TotalDistance ?? Point.Zero;
+            DeltaDistance = new Point(TotalDistance.X - before.X, TotalDistance.Y - before.Y);
+            Velocity = gr.VelocityInView(gr.View).ToPoint();
         }
     }
 }

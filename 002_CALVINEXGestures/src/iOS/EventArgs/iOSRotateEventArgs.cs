@@ -14,6 +14,10 @@ namespace CALVINEX.Gestures.iOS.EventArgs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public iOSRotateEventArgs(UIGestureRecognizer gr, RotateEventArgs previous)
         {
+            iOSEventArgsHelper.SetTouches(this, gr);
+            // UIKit gives radians; the library's args are in degrees.
+            Rotation = gr is UIRotationGestureRecognizer rotation ? (double)rotation.Rotation * 180 / System.Math.PI : 0;
+
             // With no previous event, Delta and RotationDirection keep their defaults.
             if (previous == null)
             {

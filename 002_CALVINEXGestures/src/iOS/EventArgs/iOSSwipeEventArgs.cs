@@ -1,5 +1,6 @@
 namespace CALVINEX.Gestures.iOS.EventArgs
 {
+    using Microsoft.Maui.Platform;
     using UIKit;
 
     /// <summary>
@@ -15,6 +16,8 @@ namespace CALVINEX.Gestures.iOS.EventArgs
         public iOSSwipeEventArgs(UIPanGestureRecognizer gr, Direction direction, PanEventArgs previous)
             : base(previous, direction)
         {
+            iOSEventArgsHelper.SetTouches(this, gr);
+            Velocity = gr.VelocityInView(gr.View).ToPoint();
         }
     }
 }

@@ -16,6 +16,8 @@ namespace CALVINEX.Gestures.iOS.EventArgs
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public iOSTapEventArgs(UITapGestureRecognizer gr, int numberOfTaps)
         {
+            iOSEventArgsHelper.SetTouches(this, gr);
+
             // The count comes from the caller, not from the recognizer.
             NumberOfTaps = numberOfTaps;
 

@@ -35,8 +35,7 @@ namespace CALVINEX.Gestures
 
 		#region Fields
 		/// <summary>
-		/// Backing field for GestureHandler. The class itself has no other member that reads or
-		/// writes it.
+		/// Backing field for GestureHandler, assigned in the constructor.
 		/// </summary>
 		private GestureHandler gestureHandler;
 		#endregion

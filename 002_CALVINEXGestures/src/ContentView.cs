@@ -23,8 +23,7 @@ namespace CALVINEX.Gestures
 
 		#region Fields...
 		/// <summary>
-		/// This class only reads the field and never assigns it. Every forwarding member checks it
-		/// for null first.
+		/// Assigned in the constructor. Every forwarding member checks it for null first.
 		/// </summary>
 		GestureHandler gestureHandler;
 		#endregion Fields...

@@ -12,8 +12,8 @@ namespace CALVINEX.Gestures;
 public class Editor : Microsoft.Maui.Controls.Editor, IGestureAwareControl
 {
     /// <summary>
-    /// This field is separate from the GestureHandler property below, which keeps its own storage.
-    /// Writing this field never changes what GestureHandler returns.
+    /// This field is separate from the GestureHandler property below, which keeps its own storage;
+    /// the constructor sets both to one handler.
     /// </summary>
     private GestureHandler gestureHandler;
 

@@ -7,8 +7,8 @@ namespace CALVINEX.Gestures;
 public class EntryCell : Microsoft.Maui.Controls.EntryCell, IGestureAwareControl, Microsoft.Maui.IElement
 {
     /// <summary>
-    /// The GestureHandler property has its own compiler-generated backing store, so this field is
-    /// separate from what the property returns.
+    /// The GestureHandler property has its own compiler-generated backing store, so the
+    /// constructor sets both to one handler.
     /// </summary>
     private GestureHandler gestureHandler;
 

@@ -32,8 +32,7 @@ namespace CALVINEX.Gestures
         }
 
         /// <summary>
-        /// Backing field for GestureHandler. Nothing in this part of the class assigns it, so
-        /// GestureHandler stays null unless the field is set in another part of this partial class.
+        /// Backing field for GestureHandler, assigned in the constructor.
         /// </summary>
         private GestureHandler gestureHandler;
 

@@ -15,7 +15,7 @@ namespace CALVINEX.Gestures
     {
         /// <summary>
         /// This field is separate from the GestureHandler property; the get-only auto-property has
-        /// its own backing storage, so writing one does not change the other.
+        /// its own backing storage, so the constructor sets both to one handler.
         /// </summary>
         GestureHandler gestureHandler;
 

@@ -38,8 +38,7 @@ namespace CALVINEX.Gestures
       }
 
       /// <summary>
-      /// The accessor exposes this field as it stands. Callers must allow for null, because nothing
-      /// in this class assigns the field.
+      /// The accessor exposes this field as it stands; the constructor assigns it.
       /// </summary>
       GestureHandler gestureHandler;
       public GestureHandler GestureHandler => gestureHandler;

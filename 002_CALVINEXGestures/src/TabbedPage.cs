@@ -84,8 +84,8 @@ public class TabbedPage : Microsoft.Maui.Controls.TabbedPage, IGestureAwareContr
     public static readonly BindableProperty ScrollWheelChangedCommandProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommand), typeof(System.Windows.Input.ICommand), typeof(TabbedPage));
     public static readonly BindableProperty ScrollWheelChangedCommandParameterProperty = BindableProperty.Create(nameof(ScrollWheelChangedCommandParameter), typeof(object), typeof(TabbedPage));
     /// <summary>
-    /// This is the backing field for the GestureHandler property below. No code in this class
-    /// assigns it, so it holds null unless it is set elsewhere.
+    /// This is the backing field for the GestureHandler property below, assigned in the
+    /// constructor.
     /// </summary>
     GestureHandler gestureHandler;
     /// <summary>

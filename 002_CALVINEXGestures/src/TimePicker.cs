@@ -37,8 +37,8 @@ public class TimePicker : Microsoft.Maui.Controls.TimePicker, IGestureAwareContr
     }
 
     /// <summary>
-    /// This is the backing field for the read-only GestureHandler property. Nothing in this file
-    /// assigns it.
+    /// This is the backing field for the read-only GestureHandler property, assigned in the
+    /// constructor.
     /// </summary>
     private GestureHandler gestureHandler;
 

@@ -59,6 +59,7 @@ public class GestureTests
 		label.Panning += (s, e) => seen.Add($"panning {e.TotalDistance} {e.DeltaDistance} {e.Velocity}");
 		label.Swiped += (s, e) => seen.Add($"swiped {e.Direction}");
 		label.MouseMoved += (s, e) => seen.Add($"mouse {e.Center} {e.DeltaDistance} {e.Sources[0]}");
+		label.ScrollWheelChanged += (s, e) => seen.Add($"scroll {e.ScrollDelta}");
 		var pan = new UIPanGestureRecognizer();
 		var hover = new UIHoverGestureRecognizer();
 		listener = Load(label, new UIView(), pan, hover);
@@ -70,6 +71,7 @@ public class GestureTests
 		listener.OnSwiped(new iOSSwipeEventArgs(pan, iOSEventArgsHelper.GetSwipeDirection(pan), panArgs));
 		pan.Touch(Ended, 0.2, P(30, 40));
 		listener.OnPanned(new iOSPanEventArgs(pan, panArgs));
+		listener.OnScrollWheelChanged(new iOSScrollWheelEventArgs(pan));
 		hover.Touch(Began, 0, P(5, 5));
 		var mouse = new iOSMouseEventArgs(hover, null);
 		listener.OnMouseEntered(mouse);
@@ -101,7 +103,7 @@ public class GestureTests
 		Assert.Equal(new[]
 		{
 			"down {X=10 Y=20}", "tapped 1 at {X=10 Y=20} by Grid", "double 2",
-			"panning {X=30 Y=40} {X=30 Y=40} {X=300 Y=400}", "swiped Down", "mouse {X=8 Y=9} {X=3 Y=4} Mouse",
+			"panning {X=30 Y=40} {X=30 Y=40} {X=300 Y=400}", "swiped Down", "scroll {X=30 Y=40}", "mouse {X=8 Y=9} {X=3 Y=4} Mouse",
 			"rotating 90 90 Clockwise", "pinching 2 100 Outwards Clockwise",
 		}, seen);
 		Assert.Equal(new object[] { "down", "tapped", "panned", "moved", "rotating", "pinching" }, runs);

@@ -471,3 +471,109 @@ public class NSProcessInfo : NSObject
 
 	public bool IsiOSApplicationOnMac => OperatingSystem.IsMacOS();
 }
+
+// Streams: a stream reads and writes a socket of this machine; a stream scheduled on the main run loop
+// reports its events on the main queue to its delegate's method exported as stream:handleEvent:, as
+// the Objective-C runtime calls it.
+[Flags]
+public enum NSStreamEvent : ulong { None = 0, OpenCompleted = 1, HasBytesAvailable = 2, HasSpaceAvailable = 4, ErrorOccurred = 8, EndEncountered = 16 }
+
+public enum NSStreamStatus : ulong { NotOpen, Opening, Open, Reading, Writing, AtEnd, Closed, Error }
+
+public class NSStreamEventArgs : EventArgs
+{
+	public NSStreamEventArgs(NSStreamEvent streamEvent) { StreamEvent = streamEvent; }
+	public NSStreamEvent StreamEvent { get; }
+}
+
+public class NSStreamDelegate : NSObject { }
+
+public abstract class NSStream : NSObject
+{
+	protected readonly System.Net.Sockets.Socket socket;
+	NSRunLoop? runLoop;
+
+	protected NSStream(System.Net.Sockets.Socket socket) { this.socket = socket; }
+
+	public NSStreamDelegate? Delegate { get; set; }
+
+	public NSStreamStatus Status { get; private set; }
+
+	public void Schedule(NSRunLoop aRunLoop, NSRunLoopMode mode) => runLoop = aRunLoop;
+
+	public void Open()
+	{
+		Status = NSStreamStatus.Open;
+		Post(NSStreamEvent.OpenCompleted);
+		if (this is NSOutputStream)
+			Post(NSStreamEvent.HasSpaceAvailable);
+	}
+
+	/// <summary>Closes the stream and its socket (the pair's other stream with it).</summary>
+	public void Close()
+	{
+		Status = NSStreamStatus.Closed;
+		socket.Close();
+	}
+
+	/// <summary>True while open and the socket answers; a closed socket counts as no.</summary>
+	protected bool Ready(Func<bool> check)
+	{
+		try { return Status == NSStreamStatus.Open && check(); }
+		catch (Exception e) when (e is ObjectDisposedException or System.Net.Sockets.SocketException) { return false; }
+	}
+
+	void Post(NSStreamEvent streamEvent) => runLoop?.BeginInvokeOnMainThread(() =>
+	{
+		var handler = Delegate?.GetType().GetMethods().FirstOrDefault(m =>
+			m.GetCustomAttributes(typeof(ExportAttribute), true).Cast<ExportAttribute>().Any(a => a.Selector == "stream:handleEvent:"));
+		handler?.Invoke(Delegate, [this, streamEvent]);
+	});
+}
+
+public class NSInputStream : NSStream
+{
+	internal NSInputStream(System.Net.Sockets.Socket socket) : base(socket) { }
+
+	public bool HasBytesAvailable() => Ready(() => socket.Available > 0);
+
+	/// <summary>Reads what waits (blocking until a byte comes); 0 at the end, -1 on an error.</summary>
+	public nint Read(byte[] buffer, nuint len)
+	{
+		try { return socket.Receive(buffer, 0, (int)len, System.Net.Sockets.SocketFlags.None); }
+		catch (Exception e) when (e is ObjectDisposedException or System.Net.Sockets.SocketException) { return -1; }
+	}
+}
+
+public class NSOutputStream : NSStream
+{
+	internal NSOutputStream(System.Net.Sockets.Socket socket) : base(socket) { }
+
+	public bool HasSpaceAvailable() => Ready(() => socket.Poll(0, System.Net.Sockets.SelectMode.SelectWrite));
+
+	/// <summary>Writes the bytes; -1 on an error.</summary>
+	public nint Write(byte[] buffer, nuint len)
+	{
+		try { return socket.Send(buffer, 0, (int)len, System.Net.Sockets.SocketFlags.None); }
+		catch (Exception e) when (e is ObjectDisposedException or System.Net.Sockets.SocketException) { return -1; }
+	}
+}
+
+public class NSPredicate : NSObject
+{
+	readonly string text;
+
+	NSPredicate(string text) { this.text = text; }
+
+	/// <summary>Keeps the format with its %@ arguments filled in, quoted.</summary>
+	public static NSPredicate FromFormat(string predicateFormat, params NSObject[] arguments)
+	{
+		var parts = predicateFormat.Split("%@");
+		var text = parts[0];
+		for (int i = 1; i < parts.Length; i++)
+			text += $"\"{arguments[i - 1]}\"" + parts[i];
+		return new NSPredicate(text);
+	}
+
+	public override string ToString() => text;
+}

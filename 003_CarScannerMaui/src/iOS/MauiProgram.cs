@@ -26,6 +26,9 @@ using CarScannerMaui.Handlers;
 using CarScannerMaui.iOS.Handlers;
 using CarScannerMaui.iOS.PlatformExtentions;
 using CarScannerMaui.Platforms.iOS;
+using CarScannerMaui.OBD2;
+using CarScannerMaui.Bluetooth2;
+using CarScannerMaui.iOS.OBD2;
 
 namespace CarScannerMaui.iOS;
 
@@ -59,6 +62,10 @@ public static class MauiProgram
 		builder.Services.AddSingleton(sp => sp.GetRequiredService<IPlatformCommonService>().SoundManager);
 		builder.Services.AddSingleton<IKeyPairStorage>(iCloudKeyValue.Instance);
 		builder.Services.AddTransient<Controls.IAdmobView, iOS.Common.AdMobView>();
+
+		builder.Services.AddTransient<ITCPConnection, TCPConnection>();
+		builder.Services.AddTransient<IBluetoothConnection, MFIBluetoothConnection>();
+		builder.Services.AddSingleton<IBluetooth2Manager, MFIDevicesManager>();
 
 		return builder.Build();
 	}

@@ -4,8 +4,6 @@ using ExternalAccessory;
 using Foundation;
 using CarScannerMaui.OBD2;
 using CarScannerMaui.Bluetooth2;
-using MessageUI;
-using CoreLocation;
 using System.Collections.Concurrent;
 using System.Threading;
 using System.Runtime.CompilerServices;
@@ -37,6 +35,8 @@ public class MFIBluetoothConnection : IBluetoothConnection, IOBDConnection, IDis
 
     public MFIBluetoothConnection()
     {
+        // Until a caller sets it, an accessory gets this long to open its streams.
+        _connectionTimeoutSeconds = 5;
     }
 
     public bool KeepAlive
@@ -44,6 +44,7 @@ public class MFIBluetoothConnection : IBluetoothConnection, IOBDConnection, IDis
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            keepAlive = value;
         }
     }
 
@@ -52,6 +53,7 @@ public class MFIBluetoothConnection : IBluetoothConnection, IOBDConnection, IDis
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            noDelay = value;
         }
     }
 
@@ -67,22 +69,33 @@ public class MFIBluetoothConnection : IBluetoothConnection, IOBDConnection, IDis
     [MethodImpl(MethodImplOptions.NoInlining)]
     void InStream_OnEvent(object sender, NSStreamEventArgs e)
     {
-        // The flag is overwritten on every stream event, so it is true only while the latest event
-        // was OpenCompleted; a later HasBytesAvailable or error event clears it.
-        inStreamOpened = e.StreamEvent == NSStreamEvent.OpenCompleted;
+        // Set by OpenCompleted, cleared by an error or the end of the stream; the bytes and space
+        // events between leave it as it is.
+        if (e.StreamEvent is NSStreamEvent.OpenCompleted or NSStreamEvent.ErrorOccurred or NSStreamEvent.EndEncountered)
+            inStreamOpened = e.StreamEvent == NSStreamEvent.OpenCompleted;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     void OutStream_OnEvent(object sender, NSStreamEventArgs e)
     {
-        // Same rule as the input side: any event after OpenCompleted resets the flag to false.
-        outStreamOpened = e.StreamEvent == NSStreamEvent.OpenCompleted;
+        // Same rule as the input side.
+        if (e.StreamEvent is NSStreamEvent.OpenCompleted or NSStreamEvent.ErrorOccurred or NSStreamEvent.EndEncountered)
+            outStreamOpened = e.StreamEvent == NSStreamEvent.OpenCompleted;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Disconect()
     {
-
+        if (disconnectNotificationToken != null)
+        {
+            NSNotificationCenter.DefaultCenter.RemoveObserver(disconnectNotificationToken);
+            disconnectNotificationToken = null;
+        }
+        inBuffer?.Stop();
+        inStream?.Close();
+        outStream?.Close();
+        inStreamOpened = outStreamOpened = false;
+        Connected = false;
     }
 
     public bool NeedFlush
@@ -96,32 +109,77 @@ public class MFIBluetoothConnection : IBluetoothConnection, IOBDConnection, IDis
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
         {
+            _connectionTimeoutSeconds = value;
         }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     void SubscribeOnDisconnectEvents()
     {
+        EAAccessoryManager.SharedAccessoryManager.RegisterForLocalNotifications();
+        disconnectNotificationToken = NSNotificationCenter.DefaultCenter.AddObserver(EAAccessoryManager.DidDisconnectNotification, OnDidDisconnect);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     void OnDidDisconnect(NSNotification notification)
     {
+        // Any accessory's disconnect is posted; the link ends when its own accessory is gone.
+        if (!EAAccessoryManager.SharedAccessoryManager.ConnectedAccessories.Any(a => a.SerialNumber == serialNumber))
+            Disconect();
     }
 
     /// <summary>
-    /// Returns false without opening anything, so callers must treat false as no session rather
-    /// than as an error to retry immediately.
+    /// Opens a session with the connected accessory of that serial number over the first protocol
+    /// it names; false when there is no such accessory or its streams do not open in time.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task<bool> ConnectAsync(string serialNumber, PCLDebugStream debugStream = null)
     {
-        return false;
+        this.serialNumber = serialNumber;
+        var accessory = EAAccessoryManager.SharedAccessoryManager.ConnectedAccessories.FirstOrDefault(a => a.SerialNumber == serialNumber);
+        var protocol = accessory?.ProtocolStrings.FirstOrDefault();
+        if (protocol == null)
+            return false;
+
+        var session = new EASession(accessory, protocol);
+        inStream = session.InputStream;
+        outStream = session.OutputStream;
+        var inDelegate = new MyNSStreamDelegate();
+        inDelegate.OnEvent += InStream_OnEvent;
+        inStream.Delegate = inDelegate;
+        var outDelegate = new MyNSStreamDelegate();
+        outDelegate.OnEvent += OutStream_OnEvent;
+        outStream.Delegate = outDelegate;
+        inStream.Schedule(NSRunLoop.Main, NSRunLoopMode.Default);
+        outStream.Schedule(NSRunLoop.Main, NSRunLoopMode.Default);
+        inStream.Open();
+        outStream.Open();
+
+        var until = DateTime.UtcNow.AddSeconds(_connectionTimeoutSeconds);
+        while (!inStreamOpened || !outStreamOpened)
+        {
+            if (DateTime.UtcNow > until)
+            {
+                Disconect();
+                return false;
+            }
+            await Task.Delay(10);
+        }
+
+        inBuffer = new NSInputStreamBuffer(inStream);
+        inBuffer.Start();
+        SubscribeOnDisconnectEvents();
+        Connected = true;
+        return true;
     }
 
+    /// <summary>
+    /// Opens the accessory of the last serial number again.
+    /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task ConnectAsync()
     {
+        await ConnectAsync(serialNumber);
     }
 
     /// <summary>
@@ -130,18 +188,36 @@ public class MFIBluetoothConnection : IBluetoothConnection, IOBDConnection, IDis
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async ValueTask<byte[]> ReceiveAsync(CancellationToken token, int millisecondsTimeout)
     {
-        return Array.Empty<byte>();
+        // Takes the next chunk read off the input stream, waiting for one until the timeout passes
+        // or the token is cancelled.
+        var until = DateTime.UtcNow.AddMilliseconds(millisecondsTimeout);
+        while (true)
+        {
+            var bytes = inBuffer?.Read() ?? Array.Empty<byte>();
+            if (bytes.Length > 0 || DateTime.UtcNow > until || token.IsCancellationRequested)
+                return bytes;
+            await Task.Delay(10);
+        }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task SendAsync(byte[] data, CancellationToken token, int millisecondsTimeout)
     {
-
+        // Waits up to the timeout for room in the output stream; the data is dropped without error
+        // when there is no stream or the room never comes.
+        var until = DateTime.UtcNow.AddMilliseconds(millisecondsTimeout);
+        while (outStream != null && !outStream.HasSpaceAvailable())
+        {
+            if (DateTime.UtcNow > until || token.IsCancellationRequested)
+                return;
+            await Task.Delay(10);
+        }
+        outStream?.Write(data, (nuint)data.Length);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Dispose()
     {
-
+        Disconect();
     }
 }

@@ -20,6 +20,10 @@ public class MFIBluetoothDevice : IBluetooth2Device, INotifyPropertyChanged
     {
         // The accessory is stored as given; a null accessory is not rejected here.
         this.nativeDevice = nativeDevice;
+        Name = nativeDevice?.Name;
+        Id = nativeDevice?.SerialNumber;
+        Paired = nativeDevice?.Connected == true;
+        IsValid = nativeDevice != null;
     }
 
     public string Name
@@ -55,16 +59,19 @@ public class MFIBluetoothDevice : IBluetooth2Device, INotifyPropertyChanged
         [MethodImpl(MethodImplOptions.NoInlining)]
         add
         {
+            propertyChanged += value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         remove
         {
+            propertyChanged -= value;
         }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public async Task ConnectAsync()
     {
+        MFIDevicesManager.ConnectToDevice(nativeDevice, nativeDevice.ProtocolStrings.FirstOrDefault());
     }
 }

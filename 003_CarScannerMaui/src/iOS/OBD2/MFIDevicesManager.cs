@@ -19,7 +19,7 @@ namespace CarScannerMaui.iOS.OBD2;
 /// Lists adapters from accessories already connected to the device, and reports Bluetooth on/off
 /// from the Plugin.BLE state.
 /// </summary>
-public class MFIDevicesManager : IBluetooth2Manager
+public class MFIDevicesManager : IBluetooth2Manager, IDisposable
 {
     IBluetoothLE ble;
     IAdapter adapter;
@@ -47,9 +47,32 @@ public class MFIDevicesManager : IBluetooth2Manager
     public event BluetoothStateChangedDelegate OnStateChanged;
     public event BluetoothScanFinishedDelegate OnScanFinished;
 
+    /// <summary>
+    /// A connected accessory that speaks the protocol needs nothing more (the link opens its own
+    /// session); any other is offered in the system's Bluetooth accessory picker.
+    /// </summary>
     public static void ConnectToDevice(EAAccessory device, string protocol)
     {
+        if (device.Connected && device.ProtocolStrings.Contains(protocol))
+            return;
+
+        EAAccessoryManager.SharedAccessoryManager.ShowBluetoothAccessoryPicker(
+            NSPredicate.FromFormat("name == %@", new NSString(device.Name)),
+            error => Debug.WriteLine($"Accessory picker: {error?.LocalizedDescription}"));
     }
+
+    /// <summary>
+    /// Lists the connected accessories at once; there is no discovery to stop and the Bluetooth
+    /// state can't be changed from here.
+    /// </summary>
+    public async Task StartScanAsync()
+    {
+        await MyOBDConnectionManager_OnBluetoothScanFinished(null);
+    }
+
+    public Task StopScanAsync() => Task.CompletedTask;
+
+    public Task ChangeBluetoothSettingsAsync() => Task.CompletedTask;
 
     async Task MyOBDConnectionManager_OnBluetoothScanFinished(List<string> oldPairedDevices)
     {
@@ -67,7 +90,7 @@ public class MFIDevicesManager : IBluetooth2Manager
             // case-sensitively; a null model number excludes the accessory. The EAAccessory is
             // kept as DataObject for connecting.
             if (item.ModelNumber != null && item.ModelNumber.Contains("OBD"))
-
+            {
                 lst.Add(new BluetoothDeviceInfo()
                 {
                     Name = item.Name,
@@ -76,6 +99,8 @@ public class MFIDevicesManager : IBluetooth2Manager
                     SerialNumber = item.SerialNumber,
                     DataObject = item
                 });
+                OnDeviceDiscovered?.Invoke(new MFIBluetoothDevice(item));
+            }
         }
 
         // Raised even when no accessory matched, with an empty list.

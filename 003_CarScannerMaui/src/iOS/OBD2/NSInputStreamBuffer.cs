@@ -58,7 +58,8 @@ namespace CarScannerMaui.iOS.OBD2
                 // started ends the chain at the next pass.
                 NSRunLoop.Main.BeginInvokeOnMainThread(() =>
                 {
-                    var len = inputStream.Read(buffer, (nuint)buffer.Length);
+                    // Reads only when bytes wait, as a read on an empty stream blocks the main run loop.
+                    var len = inputStream.HasBytesAvailable() ? inputStream.Read(buffer, (nuint)buffer.Length) : 0;
                     // Read gives -1 on error and 0 when nothing was read; neither is queued.
                     if (len > 0)
                     {
@@ -71,6 +72,14 @@ namespace CarScannerMaui.iOS.OBD2
                     ReadLoop();
                 });
             }
+        }
+
+        /// <summary>
+        /// Takes the oldest chunk read off the stream, or an empty array when none waits.
+        /// </summary>
+        public byte[] Read()
+        {
+            return queue.TryDequeue(out var bytes) ? bytes : emptyBytes;
         }
 
         public void Stop()

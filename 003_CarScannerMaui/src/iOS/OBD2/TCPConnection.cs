@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using CarScannerMaui.OBD2;
 using Plugin.BLE.Abstractions.Contracts;
+using System.Net;
 using System.Net.Sockets;
 
 namespace CarScannerMaui.iOS.OBD2;
@@ -29,6 +30,11 @@ public partial class TCPConnection : ITCPConnection
 
     public void Disconect()
     {
+        Connected = false;
+        netStream?.Dispose();
+        netStream = null;
+        client?.Dispose();
+        client = null;
     }
 
     public Task Flush()
@@ -55,6 +61,19 @@ public partial class TCPConnection : ITCPConnection
             Debug.WriteLine(e.StackTrace);
             return false;
         }
+    }
+
+    async Task StartTCPConnection(string ip, string port)
+    {
+        client = new TcpClient(AddressFamily.InterNetwork);
+        client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.KeepAlive, keepAlive);
+        client.NoDelay = noDelay;
+        if (bind)
+            client.Client.Bind(new IPEndPoint(IPAddress.Any, 0));
+
+        await client.ConnectAsync(ip, int.Parse(port));
+        netStream = client.GetStream();
+        Connected = true;
     }
 
     /// <summary>

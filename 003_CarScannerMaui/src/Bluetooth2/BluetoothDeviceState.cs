@@ -1,0 +1,6 @@
+namespace CarScannerMaui.Bluetooth2;
+
+public enum BluetoothDeviceState
+{
+	NotPaired,
+}

@@ -1,0 +1,3 @@
+namespace CarScannerMaui.Bluetooth2;
+
+public delegate void DeviceDiscoveredDelegate(IBluetooth2Device device);

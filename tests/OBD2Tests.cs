@@ -4,6 +4,7 @@ using System.Text;
 using CarScannerMaui.Bluetooth2;
 using CarScannerMaui.OBD2;
 using ExternalAccessory;
+using Plugin.BLE.Abstractions;
 
 namespace Tests;
 
@@ -123,5 +124,21 @@ public class OBD2Tests
 		EAAccessoryManager.SharedAccessoryManager.Detach(other);
 		Assert.Equal(["MFI-3"], found.Select(d => d.SerialNumber));
 		Assert.Same(obd, found[0].DataObject);
+	}
+
+	[Fact]
+	public void BluetoothStateReachesTheManager()
+	{
+		var manager = AppHost.Services.GetRequiredService<IBluetooth2Manager>();
+		var ble = (Plugin.BLE.iOS.BleImplementation)Plugin.BLE.CrossBluetoothLE.Current;
+		bool? reported = null;
+		BluetoothStateChangedDelegate onState = isOn => reported = isOn;
+		manager.OnStateChanged += onState;
+
+		ble.State = BluetoothState.Unauthorized;
+		Assert.Equal((false, false), (reported, manager.IsOn));
+		ble.State = BluetoothState.On;
+		Assert.Equal((true, true), (reported, manager.IsOn));
+		manager.OnStateChanged -= onState;
 	}
 }

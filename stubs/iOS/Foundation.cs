@@ -224,6 +224,11 @@ public class NSBundle : NSObject
 		return File.Exists(path) ? new NSUrl(path, false) : null;
 	}
 
+	public string? BundleIdentifier => ObjectForInfoDictionary("CFBundleIdentifier")?.ToString();
+
+	/// <summary>Where the store keeps the app's receipt: a folder of this run, empty until the store writes one.</summary>
+	public NSUrl AppStoreReceiptUrl { get; } = new(Path.Combine(Path.GetTempPath(), $"StoreKit-{Environment.ProcessId}", "receipt"), false);
+
 	NSDictionary ReadInfoPlist()
 	{
 		var path = Path.Combine(BundlePath, "Info.plist");
@@ -244,6 +249,10 @@ public class NSSet : NSObject
 	public NSObject? AnyObject => items.FirstOrDefault();
 
 	public bool Contains(NSObject obj) => items.Contains(obj);
+
+	public static NSSet MakeNSObjectSet<T>(T[] objs) where T : NSObject => new(objs);
+
+	public T[] ToArray<T>() where T : NSObject => items.OfType<T>().ToArray();
 }
 
 public class NSAttributedString : NSObject
@@ -407,6 +416,12 @@ public class NSUserDefaults : NSObject
 	readonly List<(string Key, Action<NSObservedChange> Handler)> observers = new();
 
 	public static NSUserDefaults StandardUserDefaults { get; } = new();
+
+	public void SetString(string value, string defaultName) => this[defaultName] = new NSString(value);
+
+	public string? StringForKey(string defaultName) => this[defaultName]?.ToString();
+
+	public bool Synchronize() => true;
 
 	public IDisposable AddObserver(NSString key, NSKeyValueObservingOptions options, Action<NSObservedChange> observer)
 	{
@@ -576,4 +591,24 @@ public class NSPredicate : NSObject
 	}
 
 	public override string ToString() => text;
+}
+
+// In-app purchase: prices and their formatting.
+public class NSDecimalNumber : NSNumber
+{
+	public NSDecimalNumber(string value) : base(double.Parse(value, System.Globalization.CultureInfo.InvariantCulture)) { }
+}
+
+public enum NSNumberFormatterStyle { None, Decimal, Currency, Percent }
+
+public class NSNumberFormatter : NSObject
+{
+	public NSNumberFormatterStyle NumberStyle { get; set; }
+
+	/// <summary>Formats in the current locale, as a new formatter does.</summary>
+	public string StringFromNumber(NSNumber number)
+	{
+		double value = double.Parse(number.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+		return NumberStyle == NSNumberFormatterStyle.Currency ? value.ToString("C", System.Globalization.CultureInfo.CurrentCulture) : value.ToString(System.Globalization.CultureInfo.CurrentCulture);
+	}
 }

@@ -29,6 +29,8 @@ using CarScannerMaui.Platforms.iOS;
 using CarScannerMaui.OBD2;
 using CarScannerMaui.Bluetooth2;
 using CarScannerMaui.iOS.OBD2;
+using CarScannerMaui.InApp;
+using CarScannerMaui.iOS.InApp;
 
 namespace CarScannerMaui.iOS;
 
@@ -66,6 +68,7 @@ public static class MauiProgram
 		builder.Services.AddTransient<ITCPConnection, TCPConnection>();
 		builder.Services.AddTransient<IBluetoothConnection, MFIBluetoothConnection>();
 		builder.Services.AddSingleton<IBluetooth2Manager, MFIDevicesManager>();
+		builder.Services.AddSingleton<ICustomInAppManager, CustomInAppImplementation>();
 
 		return builder.Build();
 	}

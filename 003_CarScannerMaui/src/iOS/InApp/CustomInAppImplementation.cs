@@ -4,7 +4,8 @@ using UIKit;
 using System;
 using System.Diagnostics;
 using System.Collections.Generic;
-using CarScannerMaui.Inapp;
+using CarScannerMaui.InApp;
+using PurchaseManager = CarScannerMaui.iOS.InApp.NewPaymentObserver;
 
 namespace CarScannerMaui.iOS.InApp; 
 
@@ -67,7 +68,7 @@ public class CustomInAppImplementation : SKProductsRequestDelegate, ICustomInApp
 
     public void FreeResources()
     {
-
+        NewPaymentObserver.RemoveObserverFromQueue();
     }
 
     public void RequestProductData(List<string> productIds)

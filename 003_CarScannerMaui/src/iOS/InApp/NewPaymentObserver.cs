@@ -14,7 +14,10 @@ namespace CarScannerMaui.iOS.InApp
         static readonly object AttachSync = new();
         readonly SemaphoreSlim _processGate = new(1, 1);
 
-        public static NewPaymentObserver Instance { get; private set; }
+        public static NewPaymentObserver Instance { get; private set; } = new();
+
+        public SKProduct[] AvailableProducts { get; set; }
+        public uint InvalidProductsCount { private get; set; }
 
         public event EventHandler<string> OnError;
         public event EventHandler ActionFinished;
@@ -37,6 +40,15 @@ namespace CarScannerMaui.iOS.InApp
 
                 foreach (SKPaymentTransaction transaction in transactions)
                 {
+                    // Failed and restored transactions are finished; StoreKit then hands a restored
+                    // one to RemovedTransactions, which verifies it.
+                    if (transaction.TransactionState is SKPaymentTransactionState.Failed or SKPaymentTransactionState.Restored)
+                    {
+                        FinishTransactionSafe(queue, transaction);
+                        if (transaction.TransactionState == SKPaymentTransactionState.Failed)
+                            OnError?.Invoke(this, transaction.Error?.LocalizedDescription);
+                    }
+
                     if (transaction.TransactionState != SKPaymentTransactionState.Purchased)
                     {
                         continue;
@@ -54,6 +66,10 @@ namespace CarScannerMaui.iOS.InApp
                         OnError?.Invoke(this, result.Item2);
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                OnError?.Invoke(this, ex.Message);
             }
             finally
             {

@@ -16,8 +16,7 @@ namespace CarScannerMaui.iOS.InApp
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RefreshReceipt()
         {
-            // Only builds the request and wires its delegate; nothing here calls Start, so no
-            // refresh is issued from this method.
+            // Builds the request, wires its delegate and starts the refresh.
             var request = new SKReceiptRefreshRequest();
             // A new delegate per call, so handlers from an earlier call never receive this
             // request's callbacks.
@@ -25,6 +24,7 @@ namespace CarScannerMaui.iOS.InApp
             del.OnError += R_delegate_OnError;
             del.OnFinished += R_delegate_OnFinished;
             request.Delegate = del;
+            request.Start();
         }
 
         /// <summary>
@@ -52,8 +52,8 @@ namespace CarScannerMaui.iOS.InApp
     }
 
     /// <summary>
-    /// Holds the receipt text; the setter-only property lets a serializer or caller replace it
-    /// after construction.
+    /// Holds the receipt text; the property lets a serializer read it or a caller replace it after
+    /// construction.
     /// </summary>
     public class VerificationRequestContainer
     {
@@ -67,6 +67,7 @@ namespace CarScannerMaui.iOS.InApp
 
         public string receipt
         {
+            get => receipt_data;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -76,7 +77,7 @@ namespace CarScannerMaui.iOS.InApp
     }
 
     /// <summary>
-    /// Write-only container: both values can be set but are not readable through public members.
+    /// Holds the server's answer: the signed data and its status.
     /// </summary>
     public class VerificationResponseContainer
     {
@@ -85,12 +86,14 @@ namespace CarScannerMaui.iOS.InApp
 
         public string Data
         {
+            get => signedData;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => signedData = value;
         }
 
         public int Signature
         {
+            get => signature;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => signature = value;
         }

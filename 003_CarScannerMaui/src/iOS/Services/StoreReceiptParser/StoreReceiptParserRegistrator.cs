@@ -1,11 +1,12 @@
 namespace CarScannerMaui.iOS.Services.StoreReceiptParser;
 
 /// <summary>
-/// Loads the app's store receipt (the purchase part fills this in).
+/// Loads the app's receipt from the store.
 /// </summary>
 public class StoreReceiptParserRegistrator
 {
 	public void LoadReceipt()
 	{
+		InApp.StoreReceiptParser.RefreshReceipt();
 	}
 }

@@ -1,0 +1,3 @@
+namespace CarScannerMaui.InApp;
+
+public delegate void ProductsReceivedEvent(object sender, List<IProduct> products);

@@ -196,6 +196,7 @@ public class SKPaymentQueue : NSObject
 	{
 		bool sold = AppStore.PaymentsSucceed && AppStore.Find(payment.ProductIdentifier) != null;
 		var transaction = new SKPaymentTransaction(payment, sold ? SKPaymentTransactionState.Purchased : SKPaymentTransactionState.Failed);
+		Console.WriteLine($"[phone] App Store payment sheet for {payment.ProductIdentifier}: {(sold ? "purchased" : "failed")}");
 		if (sold)
 			AppStore.Buy(payment.ProductIdentifier);
 		else

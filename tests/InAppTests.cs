@@ -1,6 +1,6 @@
 using System.Collections.Concurrent;
 using CarScannerMaui.InApp;
-using CarScannerMaui.iOS.Services.StoreReceiptParser;
+using CarScannerMaui.Interfaces;
 using Foundation;
 using StoreKit;
 using VerificationServer;
@@ -125,7 +125,7 @@ public class InAppTests
 		var path = NSBundle.MainBundle.AppStoreReceiptUrl.Path;
 		File.Delete(path);
 
-		new StoreReceiptParserRegistrator().LoadReceipt();
+		AppHost.Services.GetRequiredService<IPlatformSpecificServiceIOS>().StoreReceiptParser_LoadReceipt();
 
 		Assert.True(SpinWait.SpinUntil(() => File.Exists(path), Timeout));
 	}

@@ -76,6 +76,7 @@ public class InAppTests
 	public void OnlyAPaymentTheServerVerifiesUnlocks()
 	{
 		using var server = new ReceiptVerificationServer();
+		var setting = IAPSettings.Instance.VerificationServer;
 		IAPSettings.Instance.VerificationServer = server.Address;
 		AppStore.AddProduct("test.full", "Full", "Full version", 9.99m);
 		Listen(true);
@@ -115,7 +116,7 @@ public class InAppTests
 		{
 			Listen(false);
 			AppStore.PaymentsSucceed = false;
-			IAPSettings.Instance.VerificationServer = null;
+			IAPSettings.Instance.VerificationServer = setting;
 		}
 	}
 

@@ -19,7 +19,8 @@ public class IAPSettings
 
 	/// <summary>
 	/// When set (scheme, host and port), receipts are posted to this server instead of the hosts the
-	/// verification URLs name; their paths are kept.
+	/// verification URLs name; their paths are kept. It points at this machine, where the stand-in
+	/// verification server runs.
 	/// </summary>
-	public string VerificationServer { get; set; }
+	public string VerificationServer { get; set; } = "http://127.0.0.1:18080";
 }

@@ -5,5 +5,10 @@ namespace CarScannerMaui;
 /// </summary>
 public class App : Application
 {
+	/// <summary>
+	/// The running session, once the app has made one; null before.
+	/// </summary>
+	public static AppSession? CurrentSession { get; set; }
+
 	protected override Window CreateWindow(IActivationState? activationState) => new(new Views.MainPage());
 }

@@ -150,6 +150,13 @@ public class NSError : NSObject
 	public override string ToString() => LocalizedDescription;
 }
 
+public class NSErrorException : Exception
+{
+	public NSErrorException(NSError error) : base(error.LocalizedDescription) { Error = error; }
+
+	public NSError Error { get; }
+}
+
 public class NSNotification : NSObject
 {
 	public NSNotification(NSString name, NSObject? obj) { Name = name; Object = obj; }
@@ -363,6 +370,12 @@ public class NSData : NSObject
 	public byte[] Bytes { get; }
 
 	public static NSData FromString(string s) => new(System.Text.Encoding.UTF8.GetBytes(s));
+
+	public static NSData FromArray(byte[] buffer) => new((byte[])buffer.Clone());
+
+	public nuint Length => (nuint)Bytes.Length;
+
+	public byte[] ToArray() => (byte[])Bytes.Clone();
 
 	public static NSData? FromFile(string path) => File.Exists(path) ? new(File.ReadAllBytes(path)) : null;
 

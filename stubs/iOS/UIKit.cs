@@ -84,17 +84,23 @@ public partial class UIApplication : UIResponder
 	/// <summary>Connects a scene of the role named in Info.plist's scene manifest to a new instance of its delegate class.</summary>
 	public static UIScene ConnectScene(string role)
 	{
-		var manifest = (NSDictionary)NSBundle.MainBundle.ObjectForInfoDictionary("UIApplicationSceneManifest")!;
-		var configurations = (NSDictionary)manifest[new NSString("UISceneConfigurations")]!;
-		var configuration = (NSDictionary)((NSArray)configurations[new NSString(role)]!).Items[0];
-		var className = configuration[new NSString("UISceneDelegateClassName")]!.ToString();
-		var delegateType = FindRegisteredType(className)
-			?? throw new InvalidOperationException($"No class is registered as {className}");
+		var delegateType = SceneDelegateType(role);
 		var session = new UISceneSession(role);
 		var scene = new UIWindowScene(session) { Delegate = (UIResponder)Activator.CreateInstance(delegateType)! };
 		SharedApplication.ConnectedScenes.Add(scene);
 		((IUISceneDelegate)scene.Delegate).WillConnect(scene, session, new UISceneConnectionOptions());
 		return scene;
+	}
+
+	/// <summary>The class that Info.plist's scene manifest names as the delegate of the role's scenes.</summary>
+	internal static Type SceneDelegateType(string role)
+	{
+		var manifest = (NSDictionary)NSBundle.MainBundle.ObjectForInfoDictionary("UIApplicationSceneManifest")!;
+		var configurations = (NSDictionary)manifest[new NSString("UISceneConfigurations")]!;
+		var configuration = (NSDictionary)((NSArray)configurations[new NSString(role)]!).Items[0];
+		var className = configuration[new NSString("UISceneDelegateClassName")]!.ToString();
+		return FindRegisteredType(className)
+			?? throw new InvalidOperationException($"No class is registered as {className}");
 	}
 
 	static Type? FindRegisteredType(string name) =>
@@ -402,6 +408,8 @@ public class UIDevice : NSObject
 	public bool CheckSystemVersion(int major, int minor) => Version.Parse(SystemVersion) >= new Version(major, minor);
 }
 
+public enum UIImageRenderingMode { Automatic, AlwaysOriginal, AlwaysTemplate }
+
 /// <summary>An image held as its encoded bytes.</summary>
 public class UIImage : NSObject
 {
@@ -412,6 +420,16 @@ public class UIImage : NSObject
 	public NSData AsPNG() => Data;
 
 	public NSData AsJPEG() => Data;
+
+	public static UIImage? LoadFromData(NSData data) => data.Length == 0 ? null : new UIImage(data);
+
+	public UIImageRenderingMode RenderingMode { get; private init; }
+
+	public bool IsDisposed { get; private set; }
+
+	public UIImage ImageWithRenderingMode(UIImageRenderingMode renderingMode) => new(Data) { RenderingMode = renderingMode };
+
+	protected override void Dispose(bool disposing) => IsDisposed = true;
 }
 
 public class UIImagePickerMediaPickedEventArgs : EventArgs

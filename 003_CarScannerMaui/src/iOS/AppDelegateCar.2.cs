@@ -12,39 +12,13 @@ using UIKit;
 
 namespace CarScannerMaui.iOS;
 
-[Register("AppDelegateCar")]
-
 public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPlayDelegate
 {
     /// <summary>
     /// Created lazily on the first dashboard list update and kept for the scene's lifetime, so the
     /// selection callback is wired only once.
     /// </summary>
-    CPTabBarChangedMonitor TabChangedDelegate;
-
-    // CarPlay Interface Controller
-    private CPInterfaceController _interfaceController;
-
-    // CarPlay root tempplate: CPTabBarTemplate
-    private CPTabBarTemplate _tabBarTemplate;
-
-    // Connection state / LogView / Obd command status pages
-    private CPInformationTemplate _connectionStatePage;
-
-    // Acceleration page
-    private CPInformationTemplate _accelerationPage;
-
-    private CPInformationTemplate _dashboardInfoTemplate;
-    private CPListTemplate _dashboardPagesListPage;
-
-    // Not dismissable alert
-    private CPAlertTemplate _nonDismissableAlert;
-
-    /// <summary>
-    /// Guards Initialize so that a reconnect of the CarPlay scene does not attach the page manager
-    /// a second time.
-    /// </summary>
-    private bool IsInitialized = false;
+    CPTabBarChangedMonitor DashboardPagesMonitor;
 
     /// <summary>
     /// The section count limit of the list template is exposed here under the name MaxListItems,
@@ -52,109 +26,6 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
     /// </summary>
     public int MaxListItems => (int)CPListTemplate.MaximumSectionCount;
     public int MaxTextItems => (int)CPListTemplate.MaximumItemCount;
-
-    private void InitOBD()
-    {
-        // init CarPlay pages
-        this.Initialize();
-    }
-
-    /// <summary>
-    /// When CarPlayPageManager.Instance is null this returns early and IsInitialized stays false,
-    /// so the next DidConnect tries again.
-    /// </summary>
-    private void Initialize()
-    {
-        var subscriber = CarPlayPageManager.Instance;
-
-        if (subscriber == null)
-        {
-            return;
-        }
-
-        // The delegate must be set before OnConnect so that any update OnConnect triggers can
-        // reach this class.
-        subscriber.Delegate = (this as ICarPlayDelegate);
-        subscriber.OnConnect();
-
-        this.IsInitialized = true;
-    }
-
-    /// <summary>
-    /// UpdateStatusTab
-    /// </summary>
-    /// <param name="newValues">Key / Value to update Connection overview page</param>
-    /// <param name="button">Set connection button title/visibility</param>
-    public void UpdateStatusTab(KeyValuePair<string, string>[] newValues, ConnectButtonVisible button)
-    {
-        // The page is built on the first update and only afterwards pushed over the tab bar. Later
-        // calls reuse it and replace only its items and buttons.
-        if (_connectionStatePage == null)
-        {
-            _connectionStatePage = new(CarPlayPageManager.ConnectionInfoPage, CPInformationTemplateLayout.Leading, new CPInformationItem[] { }, new CPTextButton[] { });
-
-            // The root is reset to the tab bar before the push, so the status page always sits
-            // directly above the tabs.
-            _interfaceController.SetRootTemplate(_tabBarTemplate, false, (s, sbool) =>
-            {
-                _interfaceController.PushTemplate(_connectionStatePage, true, null);
-            });
-        }
-
-        var buttons = new List<CPTextButton>();
-
-        // Only ReadErrors, Scan and Start add a leading button titled with the enum name. Any
-        // other value shows only the four fixed buttons.
-        switch (button)
-        {
-            case ConnectButtonVisible.ReadErrors:
-            case ConnectButtonVisible.Scan:
-            case ConnectButtonVisible.Start:
-                buttons.Add(new CPTextButton(button.ToString(), CPTextButtonStyle.Normal, (btn) =>
-                {
-                    // The command alert opens first, then the enum name is raised as the clicked
-                    // button id.
-                    ShowCommandsAlert(null);
-                    CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, button.ToString());
-                }));
-                break;
-        }
-
-
-        buttons.Add(new CPTextButton("Another Car", CPTextButtonStyle.Normal, (btn) =>
-        {
-            CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "ClearOBD");
-        }));
-
-        buttons.Add(new CPTextButton("Restart OBD", CPTextButtonStyle.Normal, (btn) =>
-        {
-            CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "RestartOBD");
-        }));
-
-        buttons.Add(new CPTextButton("Disconnect", CPTextButtonStyle.Normal, (btn) =>
-        {
-            CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "Disconnect");
-        }));
-
-        buttons.Add(new CPTextButton("Close", CPTextButtonStyle.Normal, (btn) =>
-        {
-            CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "Close");
-        }));
-
-        // One information item is created per pair, in input order. An empty array leaves the page
-        // with no items.
-        var items = new CPInformationItem[newValues.Length];
-        int i = 0;
-
-        foreach (var item in newValues)
-        {
-            items[i] = new CPInformationItem(item.Key, item.Value);
-            i += 1;
-        }
-
-        _connectionStatePage.Items = items;
-        _connectionStatePage.Actions = buttons.ToArray();
-    }
 
     /// <summary>
     /// Update Dashboard page
@@ -281,10 +152,10 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
     {
         // The monitor is bound to the list page that exists at first call. DidConnect must have
         // created _dashboardPagesListPage before this runs.
-        if (TabChangedDelegate == null)
+        if (DashboardPagesMonitor == null)
         {
-            TabChangedDelegate = new CPTabBarChangedMonitor(_dashboardPagesListPage);
-            TabChangedDelegate.OnDashboardPagesSelect = (text, idx) => OnUserSelectedDashboardPageIndex(idx);
+            DashboardPagesMonitor = new CPTabBarChangedMonitor(_dashboardPagesListPage);
+            DashboardPagesMonitor.OnDashboardPagesSelect = (text, idx) => OnUserSelectedDashboardPageIndex(idx);
         }
 
         // Only the keys are shown. The int values are not used here, and the reported index is the
@@ -301,52 +172,6 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
         var section = new CPListSection(items, $"Dashboard Screens", "");
 
         _dashboardPagesListPage.UpdateSections([section]);
-    }
-
-    #region Events
-
-    public event EventHandler<int> UserSelectedDashboardPageIndex;
-
-    #endregion
-
-    // This method is invoked when the scene connects to the CarPlay interface controller.
-    public override void DidConnect(CPTemplateApplicationScene templateApplicationScene, CPInterfaceController interfaceController)
-    {
-        base.DidConnect(templateApplicationScene, interfaceController);
-
-        Handler.Instance.Log($"CarPlay connected");
-
-        _interfaceController = interfaceController;
-
-        // Pages are initialized once, before the templates are built. _interfaceController is
-        // assigned first because later updates push onto it.
-        if (!this.IsInitialized)
-        {
-            this.InitOBD();
-        }
-
-        // Create content for the CPTabBarTemplate and its contained templates
-        CPListTemplate dashTemplate = CreateDasboardPage(interfaceController, this.MaxListItems, this.MaxTextItems);
-        CPTemplate accTemplate = CreateAccelerationPage(interfaceController);
-        CPTemplate checkListTemplate = CreateCheckListPage(interfaceController);
-        CPTemplate logViewTemplate = CreateLogViewPage(interfaceController);
-        _dashboardPagesListPage = CreateDashboardPagesList(interfaceController);
-
-        // The tab order is fixed as dashboard, acceleration, checklist, log view, then dashboard
-        // pages list.
-        _tabBarTemplate = new CPTabBarTemplate([dashTemplate, accTemplate, checkListTemplate, logViewTemplate, _dashboardPagesListPage]);
-
-        interfaceController.Delegate = new CPInterfaceControllerDelegate(CarPlayPageManager.Instance);
-
-        interfaceController.SetRootTemplate(_tabBarTemplate, true, null);
-    }
-
-    // This method is invoked when the scene disconnects from the CarPlay interface controller.
-    public override void DidDisconnect(CPTemplateApplicationScene templateApplicationScene, CPInterfaceController interfaceController)
-    {
-        base.DidDisconnect(templateApplicationScene, interfaceController);
-        Handler.Instance.Log($"CarPlay disconnected");
-        CarPlayPageManager.Instance.OnDisconnect();
     }
 
     /// <summary>
@@ -389,7 +214,7 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
         }
 
         _nonDismissableAlert = new CPAlertTemplate(new[] { "Select command to run" }, new CPAlertAction[]{
-             new CPAlertAction("No", CPAlertActionStyle.Default, null),
+             new CPAlertAction("No", CPAlertActionStyle.Default, (btn) => OnAlertActionSelected(btn)),
              new CPAlertAction("Restart OBD", CPAlertActionStyle.Default, (btn) => OnAlertActionSelected(btn)),
              new CPAlertAction("Dashboard", CPAlertActionStyle.Default, (btn) => OnAlertActionSelected(btn)),
              new CPAlertAction("Acceleration", CPAlertActionStyle.Default, (btn) => OnAlertActionSelected(btn)),
@@ -431,6 +256,12 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
                 _nonDismissableAlert = null;
                 break;
 
+            case "No":
+
+                _interfaceController.DismissTemplate(true, null);
+                _nonDismissableAlert = null;
+                break;
+
             case "Restart OBD":
 
                 CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "RestartOBD");
@@ -459,7 +290,7 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
 
         // The connect step is queued as an operation that first drops the current client and then
         // connects to the chosen device id.
-        var operation = new CarScannerMaui.Application("Connect", async (param1) =>
+        var operation = new CarScannerMaui.Common.Services.Application("Connect", async (param1) =>
         {
             Handler.Instance.OBDInstance.ConnectionClient.DisconnectClient();
             await Handler.Instance.ConnectClient((param1 as BluetoothLowEnergyConnection));
@@ -489,8 +320,9 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
         // This waits for Yes or No. TrySetResult keeps a second tap from throwing.
         var result = await completionSource.Task;
 
-        // The alert is popped only after an answer arrives.
-        var carPlayConfirm = _interfaceController.PopTemplateAsync(true);
+        // The alert is dismissed only after an answer arrives.
+        var carPlayConfirm = _interfaceController.DismissTemplateAsync(true);
+        _nonDismissableAlert = null;
 
         await carPlayConfirm;
 
@@ -508,7 +340,8 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
 
         await completionSource.Task;
 
-        var carPlayConfirm = _interfaceController.PopTemplateAsync(true);
+        var carPlayConfirm = _interfaceController.DismissTemplateAsync(true);
+        _nonDismissableAlert = null;
 
         await carPlayConfirm;
     }
@@ -536,7 +369,8 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
 
         await completionSource.Task;
 
-        var carPlayConfirm = _interfaceController.PopTemplateAsync(true);
+        var carPlayConfirm = _interfaceController.DismissTemplateAsync(true);
+        _nonDismissableAlert = null;
 
         await carPlayConfirm;
     }

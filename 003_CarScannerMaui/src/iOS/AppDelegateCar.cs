@@ -1,7 +1,9 @@
 using Foundation;
 using CarPlay;
+using Strings = CarScannerMaui.Resources.Strings;
 using CarScannerMaui;
 using CarScannerMaui.CarPlay;
+using CarScannerMaui.CarPlay.Pages;
 using CarScannerMaui.Views;
 using CarScannerMaui.Services;
 using Plugin.BLE.Abstractions.Contracts;
@@ -77,7 +79,7 @@ namespace CarScannerMaui.iOS
         /// Caps how many items share one image row. AddEnhancedRows splits longer lists on this
         /// value.
         /// </summary>
-        public int MaximumGridElements => CPListTemplate.MaximumGridButtons;
+        public int MaximumGridElements => (int)CPListImageRowItem.MaximumImageCount;
         /// <summary>
         /// Size the shared dashboard layer renders images at for compact grid cells. The next two
         /// cover cards and the detail view.
@@ -85,9 +87,6 @@ namespace CarScannerMaui.iOS
         public CarDashboardImageSize DashboardCompactImageSize => new(72, 72);
         public CarDashboardImageSize DashboardCardImageSize => new(76, 76);
         public CarDashboardImageSize DashboardDetailImageSize => new(480, 240);
-
-        public int MaxListItems => CPListTemplate.MaximumItems;
-        public int MaxTextItems => CPInformationTemplate.MaximumItems;
 
         public event EventHandler<int>? UserSelectedDashboardPageIndex;
 
@@ -377,6 +376,7 @@ namespace CarScannerMaui.iOS
                 })
                 .ToList();
             var processedValue = gaugeValues.Count > 0 ? gaugeValues[0].ProcessedValue ?? "0" : "0";
+            _enhancedDetailStatsText = processedValue;
             // Card text is set only when exactly one text element remains. Otherwise it is null.
             var detailText = gaugeValues.Count != 1 || gaugeValues[0].Type != DashboardElementTypes.Text
                 ? null
@@ -421,13 +421,13 @@ namespace CarScannerMaui.iOS
             {
                 // The row is cleared before filling, so a stale title never survives a change of
                 // layout.
-                _enhancedDetailStatsRow.Text = null;
-                _enhancedDetailStatsRow.DetailText = null;
+                _enhancedDetailStatsRow.SetText(null);
+                _enhancedDetailStatsRow.SetDetailText(null);
 
                 if (detailStatsTitle != null)
                 {
-                    _enhancedDetailStatsRow.Text = detailStatsTitle;
-                    _enhancedDetailStatsRow.DetailText = detailStatsValue;
+                    _enhancedDetailStatsRow.SetText(detailStatsTitle);
+                    _enhancedDetailStatsRow.SetDetailText(detailStatsValue);
                 }
             }
 
@@ -610,8 +610,8 @@ namespace CarScannerMaui.iOS
             _enhancedDetailStatsText = string.Empty;
             _enhancedDetailValueRows.Clear();
             _enhancedDetailValueTexts.Clear();
-            // A fresh template with a null title replaces the old one rather than reusing it.
-            _enhancedDetailInformationTemplate = new CPInformationTemplate(null!, CPInformationTemplateLayout.Leading, [], []);
+            // A fresh template with an empty title replaces the old one rather than reusing it.
+            _enhancedDetailInformationTemplate = new CPInformationTemplate(string.Empty, CPInformationTemplateLayout.Leading, [], []);
             _enhancedDetailInformationHash = 0;
         }
 
@@ -633,7 +633,9 @@ namespace CarScannerMaui.iOS
             _accelerationPage = new(string.Empty, CPInformationTemplateLayout.Leading, [], []);
 
             _dashboardPagesListPage = new("", [new CPListSection([new CPListItem("", null)])]);
-            _nonDismissableAlert = new([""], []);
+            // No alert is on screen yet: the alerts gate on this field.
+            _nonDismissableAlert = null;
+            _enhancedDashboardTemplate = new("", [new CPListSection([])]);
 
             _connectionStatePage.Title = _accelerationPage.Title = Strings.Strings.LabelConnectionSettings;
 
@@ -678,6 +680,19 @@ namespace CarScannerMaui.iOS
                     System.Diagnostics.Debug.WriteLine($"CarPlay: OpenDashboardPage {e.Message}\n{e.StackTrace}");
                 }
             };
+
+            var subscriber = CarPlayPageManager.Instance;
+
+            if (subscriber == null)
+            {
+                return;
+            }
+
+            // The delegate must be set before OnConnect so that any update OnConnect triggers can
+            // reach this class.
+            subscriber.Delegate = (this as ICarPlayDelegate);
+            subscriber.OnConnect();
+
             IsInitialized = true;
         }
 
@@ -717,6 +732,8 @@ namespace CarScannerMaui.iOS
             // A no-op replaces the hook, so phone-side page requests no longer touch CarPlay
             // templates.
             CarScannerMaui.Messages.OpenPagesPublisher.OpenPagesAction = (_) => { };
+            IsInitialized = false;
+            CarPlayPageManager.Instance?.OnDisconnect();
 
             if (restoreHostNavigation)
             {
@@ -789,6 +806,47 @@ namespace CarScannerMaui.iOS
                 // Trim removes the trailing space when no session version is available.
                 _connectionStatePage.Title = $"{Strings.Strings.LabelConnectionPage} {App.CurrentSession?.AppVersion ?? string.Empty}".Trim();
                 _connectionStatePage.UpdateInformationItems(items);
+
+                var buttons = new List<CPTextButton>();
+
+                // Only ReadErrors, Scan and Start add a leading button titled with the enum name. Any
+                // other value shows only the four fixed buttons.
+                switch (button)
+                {
+                    case ConnectButtonVisible.ReadErrors:
+                    case ConnectButtonVisible.Scan:
+                    case ConnectButtonVisible.Start:
+                        buttons.Add(new CPTextButton(button.ToString(), CPTextButtonStyle.Normal, (btn) =>
+                        {
+                            // The command alert opens first, then the enum name is raised as the clicked
+                            // button id.
+                            ShowCommandsAlert(null);
+                            CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, button.ToString());
+                        }));
+                        break;
+                }
+
+
+                buttons.Add(new CPTextButton("Another Car", CPTextButtonStyle.Normal, (btn) =>
+                {
+                    CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "ClearOBD");
+                }));
+
+                buttons.Add(new CPTextButton("Restart OBD", CPTextButtonStyle.Normal, (btn) =>
+                {
+                    CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "RestartOBD");
+                }));
+
+                buttons.Add(new CPTextButton("Disconnect", CPTextButtonStyle.Normal, (btn) =>
+                {
+                    CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "Disconnect");
+                }));
+
+                buttons.Add(new CPTextButton("Close", CPTextButtonStyle.Normal, (btn) =>
+                {
+                    CarPlayPageManager.Instance.ButtonClicked?.Invoke(this, "Close");
+                }));
+                _connectionStatePage.Actions = buttons.ToArray();
 
                 var isVisible = _interfaceController?.TopTemplate;
                 var isTarget = isVisible == _connectionStatePage;
@@ -864,6 +922,7 @@ namespace CarScannerMaui.iOS
 
                         _interfaceController?.PopToRootTemplateAsync(false);
                         _tabBarTemplate = new([.. newTabs]);
+                        _tabBarTemplate.WeakDelegate = TabChangedDelegate;
 
                         _interfaceController?.SetRootTemplateAsync(_tabBarTemplate, false);
 
@@ -1047,6 +1106,7 @@ namespace CarScannerMaui.iOS
                                     return false;
                                 _ = instance._interfaceController?.PopToRootTemplateAsync(false);
                                 instance._tabBarTemplate = new([instance._connectionStatePage]);
+                                instance._tabBarTemplate.WeakDelegate = instance.TabChangedDelegate;
                                 _ = instance.NavigateTo(instance._connectionStatePage, false);
                                 return true;
                             }, delegateInstance);

@@ -18,6 +18,11 @@ public static class PlatformUtils
 	/// </summary>
 	public static bool? NetworkRelatedPermissionManagerWaiting { get; private set; }
 
+	/// <summary>
+	/// True when a local network the adapter can be reached on is up.
+	/// </summary>
+	public static bool RequestNetworkAccess() => ListenForLocalNetwork();
+
 	public static void StartNetworkRelatedPermissionManager(bool waitForLocalNetwork) =>
 		NetworkRelatedPermissionManagerWaiting = waitForLocalNetwork;
 }

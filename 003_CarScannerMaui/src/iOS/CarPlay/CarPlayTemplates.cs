@@ -60,6 +60,11 @@ sealed class EnhancedElementBinding
     /// </summary>
     public ulong LastRenderSignature { get; private set; }
     public UIImage? CurrentImage { get; private set; }
+    /// <summary>
+    /// The images made for this element's row, released with the row.
+    /// </summary>
+    public List<UIImage> RowImages { get; set; } = [];
+    public UIImage? BackgroundImageOrNull => CurrentImage;
 
     public void SetInitialImage(UIImage image, ulong signature)
     {
@@ -85,26 +90,5 @@ sealed class EnhancedElementBinding
         CurrentImage = null;
         Element.Image = null;
         image?.Dispose();
-    }
-}
-
-class CPTabBarChangedMonitor(CPTabBarTemplate tabBar, Action<CPTemplate> templateChanged) : CPTabBarTemplateDelegate
-{
-    CPTabBarTemplate tabBar = tabBar;
-    /// <summary>
-    /// Assumes the tab bar already has a selected template when this is built.
-    /// </summary>
-    CPTemplate currentTemplate = tabBar.SelectedTemplate!;
-
-    public Action<CPTemplate>? TemplateChanged = templateChanged;
-
-    public override void DidSelectTemplate(CPTabBarTemplate tabBarTemplate, CPTemplate selectedTemplate)
-    {
-        // Picking the tab that is already current does not raise TemplateChanged.
-        if (currentTemplate == selectedTemplate)
-            return;
-
-        currentTemplate = selectedTemplate;
-        TemplateChanged?.Invoke(selectedTemplate);
     }
 }

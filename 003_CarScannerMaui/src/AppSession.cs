@@ -1,0 +1,6 @@
+namespace CarScannerMaui;
+
+/// <summary>
+/// The running app's session: its version.
+/// </summary>
+public record AppSession(string? AppVersion);

@@ -1,3 +1,4 @@
+using CarScannerMaui.Views;
 using System.Reflection;
 using CarPlay;
 using CarScannerMaui;
@@ -249,12 +250,14 @@ public class CarPlayTests : IDisposable
 		Car.OpenEnhancedDashboard(Page(2));
 		Settle();
 		var image = ((CPListImageRowItem)((CPListTemplate)Controller.TopTemplate!).Sections[0].Items[0]).GridImages[0]!;
+		var phonePage = Shell.Current.CurrentPage;
 
 		scene.Disconnect();
 		Settle();
 
 		Assert.True(image.IsDisposed);
 		Assert.Null(CarPlayPageManager.Instance!.Delegate);
+		Assert.True(SpinWait.SpinUntil(() => Shell.Current.CurrentPage is MainPage shown && shown != phonePage, 5000));
 		OpenPagesPublisher.OpenPagesAction!("Dashboard");
 
 		var again = CPTemplateApplicationScene.Connect();

@@ -227,7 +227,7 @@ public class DeviceServicesTests
 		var banner = AppHost.Services.GetRequiredService<IAdmobView>();
 		string? failure = null;
 		banner.OnBannerAdFailedToLoad += (_, message) => failure = message;
-		var page = (ContentPage)Application.Current!.Windows[0].Page!;
+		var page = (ContentPage)Shell.Current.CurrentPage;
 		try
 		{
 			AppHost.OnMain(() => page.Content = (View)banner);

@@ -12,7 +12,7 @@ public class StartTests
 	{
 		_ = AppHost.Services;
 		Assert.IsType<CarScannerMaui.iOS.AppDelegate>(UIApplication.SharedApplication.Delegate);
-		Assert.IsType<MainPage>(Application.Current!.Windows[0].Page);
+		Assert.IsType<MainPage>(Shell.Current.CurrentPage);
 	}
 
 	[Theory]

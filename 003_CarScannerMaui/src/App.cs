@@ -1,7 +1,7 @@
 namespace CarScannerMaui;
 
 /// <summary>
-/// The MAUI application: its one window shows the main page.
+/// The MAUI application: its one window shows the app's Shell.
 /// </summary>
 public class App : Application
 {
@@ -10,5 +10,5 @@ public class App : Application
 	/// </summary>
 	public static AppSession? CurrentSession { get; set; }
 
-	protected override Window CreateWindow(IActivationState? activationState) => new(new Views.MainPage());
+	protected override Window CreateWindow(IActivationState? activationState) => new(new AppShell());
 }

@@ -40,6 +40,7 @@ namespace Microsoft.Maui
 			Window = MauiUIApplicationDelegate.Current.Application.CreateWindow(state);
 			UIApplication.SharedApplication.KeyWindow ??= new UIWindow { RootViewController = new UIViewController() };
 			var page = (Window as Controls.Window)?.Page;
+			page = (page as Controls.Shell)?.CurrentPage ?? page;
 			Console.WriteLine($"[phone] window shows {page?.GetType().Name} \"{page?.Title}\"");
 		}
 	}

@@ -1,5 +1,4 @@
 using CarScannerMaui.Services;
-using CarScannerMaui.ViewModels;
 
 namespace CarScannerMaui.Views;
 
@@ -13,7 +12,6 @@ public class MainPage : ContentPage
 	public MainPage()
 	{
 		Title = "Car Scanner";
-		BindingContext = new MainViewModel();
 	}
 
 	public MainPage(PreferencesService preferences) : this()

@@ -153,14 +153,14 @@ public partial class AppDelegateCar
 		?? Task.CompletedTask;
 
 	/// <summary>
-	/// The window shows the new main page; on a restore, the page asked for is opened over it.
+	/// The Shell's root shows the new main page; on a restore, the page asked for is opened over it.
 	/// </summary>
 	async Task RestoreNavigationOnDisconnectionAsync(MainPage mainPage, bool restoreHostNavigation, string? restoreToPage, bool restoreDashboard)
 	{
 		await MainThread.InvokeOnMainThreadAsync(async () =>
 		{
-			if (Microsoft.Maui.Controls.Application.Current?.Windows.FirstOrDefault() is { } window)
-				window.Page = mainPage;
+			if (Microsoft.Maui.Controls.Shell.Current?.CurrentItem?.CurrentItem?.CurrentItem is { } root)
+				root.Content = mainPage;
 			if (restoreHostNavigation && restoreToPage != null && Microsoft.Maui.Controls.Shell.Current != null)
 				await Microsoft.Maui.Controls.Shell.Current.GoToAsync(restoreToPage);
 		});

@@ -213,8 +213,6 @@ public class CPTabBarTemplate : CPTemplate
 
 	public NSObject? WeakDelegate { get; set; }
 
-	public void UpdateTemplates(CPTemplate[] templates) => Templates = templates;
-
 	/// <summary>The host's part: the driver picks a tab.</summary>
 	public void Select(CPTemplate template)
 	{
@@ -345,8 +343,6 @@ public class CPInterfaceController : NSObject
 		Show("pop", popped);
 		completion?.Invoke(true, null);
 	}
-
-	public Task<bool> PopTemplateAsync(bool animated) => AsTask(done => PopTemplate(animated, done));
 
 	public void PopToRootTemplate(bool animated, Action<bool, NSError?>? completion)
 	{

@@ -68,13 +68,6 @@ public class DispatchQueue
 		}
 		catch (OperationCanceledException) { }
 	}
-
-	/// <summary>Runs what is queued now, on the calling thread (the host's last turn before it ends).</summary>
-	public static void DrainMainQueue()
-	{
-		while (mainWork.TryTake(out var work))
-			work();
-	}
 }
 
 public enum DispatchQueuePriority { High = 2, Default = 0, Low = -2, Background = short.MinValue }

@@ -83,8 +83,6 @@ public class CLLocationManager : NSObject
 
 	public void StartUpdatingLocation() => updating = true;
 
-	public void StopUpdatingLocation() => updating = false;
-
 	/// <summary>The host's part: the user changes the app's location authorization.</summary>
 	public static void SetAuthorization(CLAuthorizationStatus newStatus)
 	{

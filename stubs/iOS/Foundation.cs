@@ -38,8 +38,6 @@ public class NSObject : IDisposable, ObjCRuntime.INativeObject
 
 	public virtual void BeginInvokeOnMainThread(Action action) => DispatchQueue.MainQueue.DispatchAsync(action);
 
-	public static void InvokeInBackground(Action action) => ThreadPool.QueueUserWorkItem(_ => action());
-
 	public void Dispose()
 	{
 		Dispose(true);
@@ -100,8 +98,6 @@ public class NSDictionary : NSObject
 	public NSDictionary(NSObject key, NSObject value) { items[key] = value; }
 
 	public NSObject? this[NSObject key] => items.TryGetValue(key, out var value) ? value : null;
-
-	public NSObject? ObjectForKey(NSObject key) => this[key];
 
 	public int Count => items.Count;
 

@@ -198,12 +198,49 @@ public class CarPlayTests : IDisposable
 		Assert.Equal("RPM", detail.Title);
 		var card = ((CPListImageRowItem)detail.Sections[0].Items[0]).Elements[0];
 		Assert.Equal("RPM: 200 rpm", card.Title);
+		var drawn = card.Image!.AsPNG().ToArray();
 
 		rpm = 250;
 		Car.UpdateEnhancedDashboard(page);
 		Settle();
 		Assert.Equal("RPM: 250 rpm", card.Title);
-		Assert.NotNull(card.Image);
+		Assert.NotEqual(drawn, card.Image!.AsPNG().ToArray());
+	}
+
+	[Fact]
+	public void ATappedDialShowsItsDrawnDetailWhichUpdatesRedrawAndBackPops()
+	{
+		ShowTabs();
+		var rpm = 800;
+		var page = new CarPlayDashboardPage(0, "Engine", new(new(new("p1", DashboardDisplayMode.Grid), "cfg", string.Empty), new HashSet<int>(), 4), new(72, 72), () =>
+			[.. Enumerable.Range(0, 10).Select(i => new PageElement { Key = $"k{i}", Gauge = $"Gauge {i}", ProcessedValue = $"{i}", IsValid = true }),
+				new PageElement { Key = "rpm", Gauge = "Tacho", Units = "rpm", Type = DashboardElementTypes.Graphical, GaugeMode = DashboardGaugeMode.Dial, ProcessedValue = $"{rpm}", IsValid = true }]);
+		Car.OpenEnhancedDashboard(page);
+		Settle();
+		var dashboard = (CPListTemplate)Controller.TopTemplate!;
+		var row = dashboard.Sections[0].Items[1];
+
+		Tap(() => dashboard.Select(row, 3));
+		Settle();
+		Assert.Same(dashboard, Controller.TopTemplate);
+
+		Tap(() => dashboard.Select(row, 2));
+		Settle();
+		var detail = Assert.IsType<CPListTemplate>(Controller.TopTemplate);
+		Assert.Equal("Tacho", detail.Title);
+		var card = ((CPListImageRowItem)detail.Sections[0].Items[0]).Elements[0];
+		var drawn = card.Image!.AsPNG().ToArray();
+		using (var image = SkiaSharp.SKBitmap.Decode(drawn))
+			Assert.Equal((480, 240), (image.Width, image.Height));
+
+		rpm = 3000;
+		Car.UpdateEnhancedDashboard(page);
+		Settle();
+		Assert.NotEqual(drawn, card.Image!.AsPNG().ToArray());
+		Assert.Equal("Tacho: 3000 rpm", detail.Sections[0].Items[1].Text);
+
+		Tap(() => Controller.PopTemplate(true, null));
+		Assert.Same(dashboard, Controller.TopTemplate);
 	}
 
 	[Fact]

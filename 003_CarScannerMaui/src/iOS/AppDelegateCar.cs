@@ -4,6 +4,7 @@ using Strings = CarScannerMaui.Resources.Strings;
 using CarScannerMaui;
 using CarScannerMaui.CarPlay;
 using CarScannerMaui.CarPlay.Pages;
+using CarScannerMaui.Common.Interfaces;
 using CarScannerMaui.Views;
 using CarScannerMaui.Services;
 using Plugin.BLE.Abstractions.Contracts;
@@ -310,7 +311,10 @@ namespace CarScannerMaui.iOS
                     $"CarPlay-Dashboard-Detail: Dashboard item preparation failed gauge='{item.Gauge}' reason='{failureReason}'");
                 DoneWait();
                 MessageBox(item.Gauge.ToString(), failureReason, [Strings.Strings.LabelButtonClose], (_) => { });
+                return;
             }
+
+            ShowEnhancedTextDetail(item);
         }
 
         /// <summary>
@@ -382,7 +386,7 @@ namespace CarScannerMaui.iOS
                 ? null
                 : CarDashboardLabels.Text(currentItem, processedValue);
             // Both stats strings are empty when more than one element remains and all are text.
-            // Otherwise both are null and the stats row stays cleared.
+            // Otherwise both are null and the stats row stays cleared, or shows a drawn gauge's value.
             var detailStatsTitle = gaugeValues.Count > 1 && gaugeValues.All(x => x.Type == DashboardElementTypes.Text)
                 ? string.Empty
                 : null;
@@ -429,6 +433,8 @@ namespace CarScannerMaui.iOS
                     _enhancedDetailStatsRow.SetText(detailStatsTitle);
                     _enhancedDetailStatsRow.SetDetailText(detailStatsValue);
                 }
+                else if (currentItem.NeedsImageRender)
+                    UpdateEnhancedGraphicalStatsRow();
             }
 
             var newDetailSignature = CaptureEnhancedDashboardDetailSignature();
@@ -446,6 +452,12 @@ namespace CarScannerMaui.iOS
             AssertEnhancedDashboardInitialized();
             if (_enhancedDetailItem == null || _enhancedDetailImageRow == null)
                 throw new InvalidOperationException("Uninitialized enhanced dashboard detail state");
+
+            // The gauge is drawn again from the live item, at the detail view's size.
+            ReleaseEnhancedDetailManagedImage();
+            _enhancedDetailImage = CarPlayDashboardImageRenderer.Render(new CarSensorsStatus(),
+                new CarDashboardRenderItem(_enhancedDetailItem.Elements, DashboardDetailImageSize));
+            _enhancedDetailImageRow.Update([_enhancedDetailImage], []);
         }
 
         /// <summary>
@@ -513,7 +525,9 @@ namespace CarScannerMaui.iOS
         void UpdateEnhancedDetailImage()
         {
             AssertEnhancedDashboardInitialized();
-            // One image and no titles.
+            // Drawn again from the live item, so the image follows its value. One image and no titles.
+            ReleaseEnhancedDetailManagedImage();
+            _enhancedDetailImage = CarPlayDashboardImageRenderer.Render(new CarSensorsStatus(), _enhancedDetailItem);
             _enhancedDetailImageRow.Update([_enhancedDetailImage], []);
         }
 
@@ -522,6 +536,9 @@ namespace CarScannerMaui.iOS
             AssertEnhancedDashboardInitialized();
             if (_enhancedDashboardPage == null || _enhancedDetailItem == null || _enhancedDetailStatsRow == null)
                 throw new InvalidOperationException("Uninitialized enhanced dashboard detail state");
+
+            // The drawn gauge's live value, which the card's text does not carry.
+            _enhancedDetailStatsRow.SetText(CarDashboardLabels.Text(_enhancedDetailItem, _enhancedDetailItem.ProcessedValue(0)));
         }
 
         void UpdateEnhancedTextDetail()

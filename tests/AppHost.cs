@@ -25,6 +25,7 @@ public static class AppHost
 				throw new TimeoutException("The app did not show its window");
 			Thread.Sleep(20);
 		}
+		DispatchQueue.MainQueue.DispatchSync(() => { });
 		return IPlatformApplication.Current!.Services;
 	}
 

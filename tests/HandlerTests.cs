@@ -15,25 +15,24 @@ using UIKit;
 namespace Tests;
 
 /// <summary>
-/// The handlers and renderers the program registers, connected as MAUI for iOS does: the test makes
-/// the stand-in platform view and gives the view the handler from the app's handler collection.
+/// The handlers and renderers the program registers, as a run connects them: the test shows a view on
+/// the phone's page and reads the handler it gets.
 /// </summary>
 public class HandlerTests
 {
-	static THandler Connect<THandler>(Element view)
+	static Shell AppShell => (Shell)AppHost.Services.GetRequiredService<IApplication>().Windows[0].Content!;
+
+	static THandler Show<THandler>(View view)
 	{
-		var handler = AppHost.Services.GetRequiredService<IMauiHandlersFactory>().GetHandler(view.GetType())!;
-		handler.SetMauiContext(new MauiContext(AppHost.Services));
-		AppHost.OnMain(() => handler.SetVirtualView(view));
-		return Assert.IsType<THandler>(handler);
+		AppHost.OnMain(() => ((ContentPage)AppShell.CurrentPage).Content = view);
+		return Assert.IsType<THandler>(view.Handler);
 	}
 
 	[Fact]
 	public void PickerHasADoneBarThatClosesItAndOpenDropdownOpensIt()
 	{
-		var picker = new MauiPicker();
-		PickerHandler.PlatformViewFactory = _ => picker;
-		var handler = Connect<CustomPickerHandler>(new Picker());
+		var handler = Show<CustomPickerHandler>(new Picker());
+		var picker = Assert.IsType<MauiPicker>(handler.PlatformView);
 
 		var bar = Assert.IsType<UIToolbar>(picker.InputAccessoryView);
 		var done = bar.Items![^1];
@@ -50,9 +49,7 @@ public class HandlerTests
 	[InlineData(true)]
 	public void EntryIsBorderlessAndTakesInputUnlessInputTransparent(bool inputTransparent)
 	{
-		var field = new MauiTextField { BorderStyle = UITextBorderStyle.RoundedRect };
-		EntryHandler.PlatformViewFactory = _ => field;
-		Connect<CustomEntryHandler>(new Entry { InputTransparent = inputTransparent });
+		var field = Assert.IsType<MauiTextField>(Show<CustomEntryHandler>(new Entry { InputTransparent = inputTransparent }).PlatformView);
 
 		Assert.Equal(UITextBorderStyle.None, field.BorderStyle);
 		Assert.Same(UIColor.Clear, field.BackgroundColor);
@@ -62,10 +59,8 @@ public class HandlerTests
 	[Fact]
 	public void CustomEntryShowsItsPlaceholderAndTakesTheTypedText()
 	{
-		var field = new MauiTextField();
-		EntryHandler.PlatformViewFactory = _ => field;
 		var entry = new CustomEntry { Placeholder = "VIN" };
-		Connect<CustomEntryHandler>(entry);
+		var field = Assert.IsType<MauiTextField>(Show<CustomEntryHandler>(entry).PlatformView);
 
 		Assert.Equal("VIN", field.AttributedPlaceholder!.Value);
 		field.Text = "WVW";
@@ -76,12 +71,10 @@ public class HandlerTests
 	[Fact]
 	public void NineTapsOnTheSettingsGridReachTheSinkAndEightDoNot()
 	{
-		var view = new LayoutView();
-		LayoutHandler.PlatformViewFactory = _ => view;
 		var grid = new SettingsGestureGrid();
 		var requests = 0;
 		grid.SettingsRequested += (_, _) => requests++;
-		Connect<SettingsGestureGridHandler>(grid);
+		var view = Assert.IsType<LayoutView>(Show<SettingsGestureGridHandler>(grid).PlatformView);
 		var recognizer = Assert.Single(view.GestureRecognizers!);
 		void Taps(int count)
 		{
@@ -110,13 +103,17 @@ public class HandlerTests
 	[Fact]
 	public async Task ShellPopsWithoutAnimationAndTheCallerAwaitsThePop()
 	{
-		var shell = new Shell { Items = { new ShellContent { Content = new ContentPage { Title = "root" } } } };
-		Connect<IosNoBackAnimationShellRenderer>(shell);
+		var shell = AppShell;
+		Assert.IsType<IosNoBackAnimationShellRenderer>(shell.Handler);
 		var requests = new List<NavigationRequestedEventArgs>();
 		((IShellSectionController)shell.CurrentItem.CurrentItem).NavigationRequested += (_, e) => requests.Add(e);
 
 		for (var i = 0; i < 3; i++)
-			await shell.Navigation.PushAsync(new ContentPage { Title = $"page {i}" });
+		{
+			var page = new ContentPage { Title = $"page {i}", Content = new Label() };
+			await shell.Navigation.PushAsync(page);
+			Assert.IsType<LabelHandler>(page.Content.Handler);
+		}
 		await shell.Navigation.PopAsync();
 		await shell.Navigation.PopToRootAsync();
 

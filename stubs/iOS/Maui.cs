@@ -32,16 +32,43 @@ namespace Microsoft.Maui
 	{
 		public virtual IWindow? Window { get; set; }
 
-		/// <summary>Creates the MAUI window for the scene and prints the page the phone shows.</summary>
+		/// <summary>Creates the MAUI window for the scene, connects it and every element in it, and each
+		/// element added or pushed later, to its handler, and prints the page the phone shows.</summary>
 		public virtual void WillConnect(UIScene scene, UISceneSession session, UISceneConnectionOptions connectionOptions)
 		{
 			var services = MauiUIApplicationDelegate.Current.Services;
-			var state = new ActivationState(new MauiContext(services));
-			Window = MauiUIApplicationDelegate.Current.Application.CreateWindow(state);
+			var context = new MauiContext(services);
+			Window = MauiUIApplicationDelegate.Current.Application.CreateWindow(new ActivationState(context));
 			UIApplication.SharedApplication.KeyWindow ??= new UIWindow { RootViewController = new UIViewController() };
-			var page = (Window as Controls.Window)?.Page;
+			var window = (Controls.Window)Window;
+			var page = window.Page;
 			page = (page as Controls.Shell)?.CurrentPage ?? page;
+			Connect(window, context);
+			window.DescendantAdded += (_, e) => Connect(e.Element, context);
 			Console.WriteLine($"[phone] window shows {page?.GetType().Name} \"{page?.Title}\"");
+		}
+
+		/// <summary>Gives the element and each one under it that has none the handler that the app registers
+		/// for its type, on a platform view of the kind MAUI for iOS makes (MAUI's plain net10.0 handlers make none).</summary>
+		static void Connect(IVisualTreeElement root, IMauiContext context)
+		{
+			foreach (var element in root.GetVisualTreeDescendants())
+			{
+				if (element is not Controls.Element { Handler: null } item || context.Handlers.GetHandlerType(item.GetType()) is null)
+					continue;
+				var handler = context.Handlers.GetHandler(item.GetType())!;
+				if (handler is Handlers.ElementHandler)
+					typeof(Handlers.ElementHandler).GetProperty(nameof(Handlers.ElementHandler.PlatformView))!.SetValue(handler, item switch
+					{
+						IWindow => UIApplication.SharedApplication.KeyWindow,
+						IPicker => new Platform.MauiPicker(),
+						IEntry => new Platform.MauiTextField(),
+						ILayout => new Platform.LayoutView(),
+						_ => new UIView(),
+					});
+				handler.SetMauiContext(context);
+				item.Handler = handler;
+			}
 		}
 	}
 }
@@ -111,12 +138,19 @@ namespace Microsoft.Maui.Platform
 
 	public class MauiPicker : UITextField { }
 
-	/// <summary>A layout's view. MAUI for iOS maps the layout's background onto it (the package's plain
-	/// net10.0 mapping throws), through the package's mapper, once the first LayoutView is made.</summary>
+	/// <summary>A layout's view. The layout's background is mapped onto it through the package's mapper,
+	/// once the first LayoutView is made; it keeps no children's views, so adding, removing or reordering
+	/// children maps to nothing (the package's plain net10.0 mappings throw). A child gets its handler from
+	/// the scene when it joins the window.</summary>
 	public class LayoutView : UIView
 	{
-		static LayoutView() => Handlers.LayoutHandler.Mapper.ReplaceMapping<ILayout, ILayoutHandler>(nameof(ILayout.Background), (handler, layout) =>
-			((UIView)handler.PlatformView).BackgroundColor = layout.Background is SolidPaint { Color: { } color } ? UIColor.FromRGBA(color.Red, color.Green, color.Blue, color.Alpha) : null);
+		static LayoutView()
+		{
+			Handlers.LayoutHandler.Mapper.ReplaceMapping<ILayout, ILayoutHandler>(nameof(ILayout.Background), (handler, layout) =>
+				((UIView)handler.PlatformView).BackgroundColor = layout.Background is SolidPaint { Color: { } color } ? UIColor.FromRGBA(color.Red, color.Green, color.Blue, color.Alpha) : null);
+			foreach (var command in new[] { nameof(ILayoutHandler.Add), nameof(ILayoutHandler.Remove), nameof(ILayoutHandler.Clear), nameof(ILayoutHandler.Insert), nameof(ILayoutHandler.Update), nameof(ILayoutHandler.UpdateZIndex) })
+				Handlers.LayoutHandler.CommandMapper.ReplaceMapping<ILayout, ILayoutHandler>(command, (handler, layout, args) => { });
+		}
 	}
 }
 
@@ -189,8 +223,18 @@ namespace Microsoft.Maui.Controls.Handlers.Compatibility
 	}
 
 	/// <summary>Shell's handler on iOS: it gives each of the shell's sections a section renderer.</summary>
-	public class ShellRenderer : UIViewController, IShellContext, IElementHandler
+	public class ShellRenderer : UIViewController, IShellContext, IViewHandler
 	{
+		bool IViewHandler.HasContainer { get => false; set { } }
+
+		object? IViewHandler.ContainerView => null;
+
+		IView? IViewHandler.VirtualView => Shell;
+
+		Size IViewHandler.GetDesiredSize(double widthConstraint, double heightConstraint) => new(widthConstraint, heightConstraint);
+
+		void IViewHandler.PlatformArrange(Rect frame) { }
+
 		public Shell Shell { get; private set; } = null!;
 
 		public object? PlatformView => this;

@@ -5,6 +5,7 @@ using CarScannerMaui;
 using CarScannerMaui.CarPlay;
 using CarScannerMaui.CarPlay.Pages;
 using CarScannerMaui.iOS;
+using CarScannerMaui.iOS.CarPlay;
 using CarScannerMaui.Messages;
 using CarScannerMaui.OBD;
 
@@ -205,6 +206,11 @@ public class CarPlayTests : IDisposable
 		Settle();
 		Assert.Equal("RPM: 250 rpm", card.Title);
 		Assert.NotEqual(drawn, card.Image!.AsPNG().ToArray());
+
+		Tap(((CPListImageRowItemCardElement)card).DefaultActionButtons.Single());
+		Car.UpdateEnhancedDashboard(page);
+		Settle();
+		Assert.Same(dashboard, Controller.TopTemplate);
 	}
 
 	[Fact]

@@ -178,7 +178,7 @@ namespace CarScannerMaui.iOS
                         AddEnhancedRows(rows, page.RenderItems, EnhancedDashboardRowStyle.ImageGrid, MaximumGridElements);
                     _enhancedDashboardTemplate.UpdateSections([new CPListSection(rows.ToArray())]);
                     // The detail content is refreshed only when a detail view is open.
-                    if (_enhancedDetailItem != null)
+                    if (_enhancedDetailItem != null && _enhancedDetailCard != null)
                         UpdateEnhancedDetailContent();
                 }
                 finally

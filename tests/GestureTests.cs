@@ -60,8 +60,8 @@ public class GestureTests
 		label.Swiped += (s, e) => seen.Add($"swiped {e.Direction}");
 		label.MouseMoved += (s, e) => seen.Add($"mouse {e.Center} {e.DeltaDistance} {e.Sources[0]}");
 		label.ScrollWheelChanged += (s, e) => seen.Add($"scroll {e.ScrollDelta}");
-		var pan = new UIPanGestureRecognizer();
-		var hover = new UIHoverGestureRecognizer();
+		var pan = new UIPanGestureRecognizer(_ => { });
+		var hover = new UIHoverGestureRecognizer(_ => { });
 		listener = Load(label, new UIView(), pan, hover);
 		pan.Touch(Began, 0, P(0, 0));
 		var panArgs = new iOSPanEventArgs(pan, null);
@@ -81,7 +81,7 @@ public class GestureTests
 		// A cell: rotation, command in code.
 		var cell = new G.ViewCell { RotatingCommand = Recorder(runs), RotatingCommandParameter = "rotating" };
 		cell.Rotating += (s, e) => seen.Add($"rotating {e.Rotation:0} {e.Delta:0} {e.RotationDirection}");
-		var rotation = new UIRotationGestureRecognizer();
+		var rotation = new UIRotationGestureRecognizer(_ => { });
 		listener = Load(cell, new UIView(), rotation);
 		rotation.Touch(Began, 0, P(0, 0), P(100, 0));
 		var rotateArgs = new iOSRotateEventArgs(rotation, null);
@@ -92,7 +92,7 @@ public class GestureTests
 		// A page: pinch with the fingers spreading and turning.
 		var page = new G.ContentPage { PinchingCommand = Recorder(runs), PinchingCommandParameter = "pinching" };
 		page.Pinching += (s, e) => seen.Add($"pinching {e.Scale} {e.Delta} {e.ScaleDirection} {e.RotationDirection}");
-		var pinch = new UIPinchGestureRecognizer();
+		var pinch = new UIPinchGestureRecognizer(_ => { });
 		listener = Load(page, new UIView(), pinch);
 		pinch.Touch(Began, 0, P(100, 100), P(200, 100));
 		var pinchArgs = new iOSPinchEventArgs(pinch, new PinchEventArgs());
@@ -116,7 +116,7 @@ public class GestureTests
 		var layout = new G.AbsoluteLayout { PanningCommand = Recorder(raised), PannedCommand = Recorder(raised) };
 		layout.Panning += (s, e) => raised.Add(e);
 		layout.Panned += (s, e) => raised.Add(e);
-		var pan = new UIPanGestureRecognizer();
+		var pan = new UIPanGestureRecognizer(_ => { });
 		var listener = Load(layout, new UIView(), pan);
 		Settings.MinimumDeltaDistance = 10;
 		try
@@ -144,9 +144,9 @@ public class GestureTests
 		view.Pinching += (s, e) => seen.Add($"pinch {e.Scale:0.00}");
 		view.Rotating += (s, e) => seen.Add($"rotate {e.Rotation:0}");
 		view.MouseMoved += (s, e) => seen.Add($"mouse {e.Center}");
-		var pinch = new UIPinchGestureRecognizer();
-		var rotation = new UIRotationGestureRecognizer();
-		var hover = new UIHoverGestureRecognizer();
+		var pinch = new UIPinchGestureRecognizer(_ => { });
+		var rotation = new UIRotationGestureRecognizer(_ => { });
+		var hover = new UIHoverGestureRecognizer(_ => { });
 		var listener = Load(view, new UIView(), pinch, rotation, hover);
 
 		pinch.Touch(Began, 0, P(0, 0), P(10, 0));

@@ -457,11 +457,13 @@ public class UIImagePickerController : UINavigationController
 }
 
 // Gesture recognizers. The host's part (the touch screen, the mouse) is Touch: it hands a recognizer its
-// state and the touch locations in its view at a time in seconds; the recognizer works out what UIKit's does.
+// state and the touch locations in its view at a time in seconds; the recognizer works out what UIKit's does,
+// is handed the touches and sends its action to its targets.
 public enum UIGestureRecognizerState : long { Possible, Began, Changed, Ended, Cancelled, Failed }
 
 public partial class UIGestureRecognizer
 {
+	readonly List<Action> actions = new();
 	protected CGPoint[] Touches = [];
 	protected CGPoint Start, Previous;
 	protected double StartTime, PreviousTime, Time;
@@ -489,6 +491,27 @@ public partial class UIGestureRecognizer
 			StartTime = PreviousTime = seconds;
 			Began();
 		}
+
+		// As in UIKit: the recognizer is handed the touches of the phase, then its targets get the action
+		// message on each change to a reported state.
+		Action<NSSet, UIEvent>? phase = state switch
+		{
+			UIGestureRecognizerState.Began => TouchesBegan,
+			UIGestureRecognizerState.Changed => TouchesMoved,
+			UIGestureRecognizerState.Ended => TouchesEnded,
+			UIGestureRecognizerState.Cancelled => TouchesCancelled,
+			_ => null,
+		};
+		phase?.Invoke(new NSSet(Array.ConvertAll(touches, t => (NSObject)new UITouch(t))), new UIEvent());
+		if (phase != null)
+			foreach (var action in actions)
+				action();
+	}
+
+	public NSObject AddTarget(Action action)
+	{
+		actions.Add(action);
+		return new NSObject();
 	}
 
 	protected virtual void Began() { }
@@ -500,11 +523,24 @@ public partial class UIGestureRecognizer
 
 public class UITapGestureRecognizer : UIGestureRecognizer
 {
+	public UITapGestureRecognizer() { }
+
+	public UITapGestureRecognizer(Action<UITapGestureRecognizer> action) => AddTarget(() => action(this));
+
 	public nuint NumberOfTapsRequired { get; set; } = 1;
 }
 
+public enum UIScrollTypeMask : long { Discrete = 1, Continuous = 2, All = 3 }
+
 public class UIPanGestureRecognizer : UIGestureRecognizer
 {
+	public UIPanGestureRecognizer(Action<UIPanGestureRecognizer> action) => AddTarget(() => action(this));
+
+	/// <summary>Zero with a scroll type: the pan follows the mouse's scroll wheel, not fingers.</summary>
+	public nuint MaximumNumberOfTouches { get; set; } = nuint.MaxValue;
+
+	public UIScrollTypeMask AllowedScrollTypesMask { get; set; }
+
 	public CGPoint TranslationInView(UIView? view)
 	{
 		var at = LocationInView(view);
@@ -522,6 +558,8 @@ public class UIPanGestureRecognizer : UIGestureRecognizer
 
 public class UIPinchGestureRecognizer : UIGestureRecognizer
 {
+	public UIPinchGestureRecognizer(Action<UIPinchGestureRecognizer> action) => AddTarget(() => action(this));
+
 	double startDistance;
 
 	protected override void Began() => startDistance = Distance(Touches[0], Touches[1]);
@@ -531,6 +569,8 @@ public class UIPinchGestureRecognizer : UIGestureRecognizer
 
 public class UIRotationGestureRecognizer : UIGestureRecognizer
 {
+	public UIRotationGestureRecognizer(Action<UIRotationGestureRecognizer> action) => AddTarget(() => action(this));
+
 	double startAngle;
 
 	protected override void Began() => startAngle = Angle(Touches[0], Touches[1]);
@@ -541,4 +581,11 @@ public class UIRotationGestureRecognizer : UIGestureRecognizer
 
 public class UIHoverGestureRecognizer : UIGestureRecognizer
 {
+	public UIHoverGestureRecognizer(Action<UIHoverGestureRecognizer> action) => AddTarget(() => action(this));
+}
+
+/// <summary>The host begins it once the finger has been held long enough (in UIKit, half a second).</summary>
+public class UILongPressGestureRecognizer : UIGestureRecognizer
+{
+	public UILongPressGestureRecognizer(Action<UILongPressGestureRecognizer> action) => AddTarget(() => action(this));
 }

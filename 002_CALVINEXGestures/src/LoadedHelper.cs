@@ -24,7 +24,8 @@ namespace CALVINEX.Gestures
         public static IGestureListener GetListener(object element) => listeners.TryGetValue(element, out var listener) ? listener : null;
 
         /// <summary>
-        /// Event handler for when an element is loaded.
+        /// Event handler for when an element is loaded: its gestures go to a new listener, from
+        /// recognizers on its platform view.
         /// </summary>
         /// <param name="sender">The sender of the event.</param>
         /// <param name="e">The event arguments.</param>
@@ -34,11 +35,12 @@ namespace CALVINEX.Gestures
             if (sender is IGestureAwareControl control)
             {
                 listeners[sender] = new GestureThrottler(new GestureFilter(control, control.GestureHandler));
+                iOS.iOSGestureRecognizers.Add(sender);
             }
         }
 
         /// <summary>
-        /// Event handler for when an element is unloaded.
+        /// Event handler for when an element is unloaded: its listener and recognizers go.
         /// </summary>
         /// <param name="sender">The sender of the event.</param>
         /// <param name="e">The event arguments.</param>
@@ -46,6 +48,7 @@ namespace CALVINEX.Gestures
         public static void Element_Unloaded(object sender, EventArgs e)
         {
             listeners.TryRemove(sender, out _);
+            iOS.iOSGestureRecognizers.Remove(sender);
         }
     }
 }

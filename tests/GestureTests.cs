@@ -1,206 +1,274 @@
 using CALVINEX.Gestures;
-using CALVINEX.Gestures.iOS.EventArgs;
 using CoreGraphics;
 using Microsoft.Maui.Hosting;
 using UIKit;
+using ContentPage = Microsoft.Maui.Controls.ContentPage;
 using G = CALVINEX.Gestures;
+using TableView = Microsoft.Maui.Controls.TableView;
 
 namespace Tests;
 
+/// <summary>
+/// The gesture library in a run: a control is shown on the phone's page (a cell in a table on it, a
+/// page pushed onto the Shell), gets its handler from the scene and its recognizers as it loads; the
+/// test plays the host, handing touches to the recognizers on the control's platform view.
+/// </summary>
 public class GestureTests
 {
 	const UIGestureRecognizerState Began = UIGestureRecognizerState.Began, Changed = UIGestureRecognizerState.Changed, Ended = UIGestureRecognizerState.Ended;
 
 	static CGPoint P(double x, double y) => new(x, y);
 
-	/// <summary>The host's part: the element is loaded onto a view that holds the recognizers.</summary>
-	static IGestureListener Load(object element, UIView view, params UIGestureRecognizer[] recognizers)
+	static Shell AppShell => (Shell)Application.Current!.Windows[0].Page!;
+
+	/// <summary>Shows the control as a run does (the push completes at once); returns its platform view, or
+	/// null where it gets no handler here. Run it and the touches in one go on the main queue, so that nothing
+	/// the app does meanwhile (a CarPlay disconnect gives the Shell a new root page) comes between.</summary>
+	static UIView? Show(Element control)
 	{
-		foreach (var recognizer in recognizers)
-			view.AddGestureRecognizer(recognizer);
-		LoadedHelper.Element_Loaded(element, EventArgs.Empty);
-		return LoadedHelper.GetListener(element);
+		if (control is Page page)
+			_ = AppShell.Navigation.PushAsync(page);
+		else
+			((ContentPage)AppShell.CurrentPage).Content = control as View ?? new TableView { Root = new TableRoot { new TableSection { (Cell)control } } };
+		return control.Handler?.PlatformView as UIView;
 	}
 
-	class Raised : List<object>
+	static async Task Hide(Element control)
 	{
-		public void On(object sender, object e) => AddRange([sender, e]);
+		var hidden = Task.CompletedTask;
+		AppHost.OnMain(() =>
+		{
+			if (control is Page)
+				hidden = AppShell.Navigation.PopAsync();
+			else
+				((ContentPage)AppShell.CurrentPage).Content = null;
+		});
+		await hidden;
 	}
+
+	static T On<T>(UIView view, Func<T, bool>? which = null) where T : UIGestureRecognizer =>
+		view.GestureRecognizers!.OfType<T>().Single(r => which?.Invoke(r) ?? true);
+
+	static UITapGestureRecognizer Finger(UIView view) => On<UITapGestureRecognizer>(view, r => r.NumberOfTapsRequired == 1);
+
+	static UIPanGestureRecognizer Pan(UIView view) => On<UIPanGestureRecognizer>(view, r => r.MaximumNumberOfTouches > 0);
+
+	/// <summary>The host's part: a finger taps, double taps, holds, pans fast, pinches and turns two fingers;
+	/// the mouse scrolls its wheel and passes over the view.</summary>
+	static void PlayEveryGesture(UIView view)
+	{
+		Finger(view).Touch(Began, 0, P(10, 20));
+		Finger(view).Touch(Ended, 0.1, P(10, 20));
+		On<UITapGestureRecognizer>(view, r => r.NumberOfTapsRequired == 2).Touch(Ended, 0.3, P(10, 20));
+		On<UILongPressGestureRecognizer>(view).Touch(Began, 1, P(10, 20));
+		Thread.Sleep(20);
+		On<UILongPressGestureRecognizer>(view).Touch(Ended, 1.02, P(10, 20));
+		Pan(view).Touch(Began, 2, P(0, 0));
+		Pan(view).Touch(Changed, 2.25, P(30, 40));
+		Pan(view).Touch(Ended, 2.5, P(60, 80));
+		var wheel = On<UIPanGestureRecognizer>(view, r => r.MaximumNumberOfTouches == 0 && r.AllowedScrollTypesMask == UIScrollTypeMask.All);
+		wheel.Touch(Began, 3, P(5, 5));
+		wheel.Touch(Changed, 3.1, P(5, -10));
+		wheel.Touch(Ended, 3.2, P(5, -10));
+		On<UIPinchGestureRecognizer>(view).Touch(Began, 4, P(100, 100), P(200, 100));
+		On<UIPinchGestureRecognizer>(view).Touch(Changed, 4.1, P(100, 100), P(260, 220));
+		On<UIPinchGestureRecognizer>(view).Touch(Ended, 4.2, P(100, 100), P(260, 220));
+		On<UIRotationGestureRecognizer>(view).Touch(Began, 5, P(0, 0), P(100, 0));
+		On<UIRotationGestureRecognizer>(view).Touch(Changed, 5.1, P(0, 0), P(0, 100));
+		On<UIRotationGestureRecognizer>(view).Touch(Ended, 5.2, P(0, 0), P(0, 100));
+		On<UIHoverGestureRecognizer>(view).Touch(Began, 6, P(5, 5));
+		On<UIHoverGestureRecognizer>(view).Touch(Changed, 6.1, P(8, 9));
+		On<UIHoverGestureRecognizer>(view).Touch(Ended, 6.2, P(8, 9));
+	}
+
+	/// <summary>Each event the control raises, with its args, if the control is the sender.</summary>
+	class Raised(object control) : List<string>
+	{
+		public void On(string name, object sender, object e) => Add(name + (sender == control ? " " : " by another ") + e switch
+		{
+			DownUpEventArgs d => $"{d.Touches[0]} {d.Center}",
+			TapEventArgs t => $"{t.NumberOfTaps} {t.Center}",
+			// Held at least the 20 ms the host waited.
+			LongPressEventArgs l => $"{l.Center} {Math.Min(l.Duration, 20)}",
+			SwipeEventArgs s => $"{s.Direction} {s.Velocity}",
+			PanEventArgs p => $"{p.TotalDistance} {p.DeltaDistance} {p.Velocity}",
+			PinchEventArgs p => $"{p.Scale} {p.Delta} {p.ScaleDirection} {p.RotationDirection}",
+			RotateEventArgs r => $"{r.Rotation:0} {r.Delta:0} {r.RotationDirection}",
+			MouseEventArgs m => $"{m.Center} {m.DeltaDistance} {m.Sources[0]}",
+			ScrollWheelEventArgs w => $"{w.ScrollDelta}",
+			_ => "?",
+		});
+
+		/// <summary>Subscribes to the control's gesture events of these names.</summary>
+		public Raised Subscribe(params string[] names)
+		{
+			foreach (var name in names)
+			{
+				var @event = control.GetType().GetEvent(name)!;
+				Action<object, object> raise = (sender, e) => On(name, sender, e);
+				@event.AddEventHandler(control, Delegate.CreateDelegate(@event.EventHandlerType!, raise.Target, raise.Method));
+			}
+			return this;
+		}
+	}
+
+	static readonly string[] Gestures = typeof(IGestureListener).GetMethods().Select(m => m.Name[2..]).ToArray();
 
 	static Command Recorder(List<object> runs) => new(p => runs.Add(p));
 
 	[Fact]
-	public void UIKitGesturesRaiseEventsAndCommandsOnLayoutViewCellAndPage() => AppHost.OnMain(() =>
+	public async Task EveryGestureOnEveryShownControlRaisesItsEventAndRunsItsCommand()
 	{
-		var runs = new List<object>();
-		var seen = new List<string>();
+		var expected = new[]
+		{
+			"Down {X=10 Y=20} {X=10 Y=20}", "Tapping 1 {X=10 Y=20}", "Up {X=10 Y=20} {X=10 Y=20}", "Tapped 1 {X=10 Y=20}", "DoubleTapped 2 {X=10 Y=20}",
+			"LongPressing {X=10 Y=20} 0", "LongPressed {X=10 Y=20} 20",
+			"Panning {X=30 Y=40} {X=30 Y=40} {X=120 Y=160}", "Panned {X=60 Y=80} {X=30 Y=40} {X=120 Y=160}", "Swiped Down {X=120 Y=160}",
+			"ScrollWheelChanged {X=0 Y=0}", "ScrollWheelChanged {X=0 Y=-15}",
+			"Pinching 2 100 Outwards Clockwise", "Pinched 2 0 None None", "Rotating 90 90 Clockwise", "Rotated 90 0 None",
+			"MouseEntered {X=5 Y=5} {X=0 Y=0} Mouse", "MouseMoved {X=8 Y=9} {X=3 Y=4} Mouse", "MouseExited {X=8 Y=9} {X=0 Y=0} Mouse",
+		};
+		var noHandlerHere = new List<string>();
+		var types = typeof(IGestureAwareControl).Assembly.GetTypes().Where(t => typeof(IGestureAwareControl).IsAssignableFrom(t) && t.IsClass).ToList();
+		Assert.Equal(39, types.Count);
+		for (var i = 0; i < types.Count; i++)
+		{
+			var control = (Element)Activator.CreateInstance(types[i])!;
+			var raised = new Raised(control).Subscribe(Gestures);
+			var runs = new List<object>();
+			// Commands by binding and set in code, each gesture both ways across the controls.
+			control.BindingContext = new { Command = Recorder(runs) };
+			foreach (var (name, n) in Gestures.Select((name, n) => (name, n)))
+			{
+				if ((n + i) % 2 == 0)
+					control.SetBinding((BindableProperty)types[i].GetField(name + "CommandProperty")!.GetValue(null)!, "Command");
+				else
+					types[i].GetProperty(name + "Command")!.SetValue(control, Recorder(runs));
+				types[i].GetProperty(name + "CommandParameter")!.SetValue(control, name);
+			}
 
-		// A layout: taps and down/up; commands by binding.
-		var grid = new G.Grid { BindingContext = new { Command = Recorder(runs) } };
-		grid.SetBinding(G.Grid.TappedCommandProperty, "Command");
-		grid.SetBinding(G.Grid.DownCommandProperty, "Command");
-		grid.TappedCommandParameter = "tapped";
-		grid.DownCommandParameter = "down";
-		grid.Tapped += (s, e) => seen.Add($"tapped {e.NumberOfTaps} at {e.Center} by {s.GetType().Name}");
-		grid.DoubleTapped += (s, e) => seen.Add($"double {e.NumberOfTaps}");
-		grid.Down += (s, e) => seen.Add($"down {e.Touches[0]}");
-		var tap = new UITapGestureRecognizer();
-		var listener = Load(grid, new UIView(), tap);
-		tap.Touch(Ended, 0, P(10, 20));
-		listener.OnDown(new iOSDownUpEventArgs(tap, [new UITouch(P(10, 20))]));
-		listener.OnTapped(new iOSTapEventArgs(tap, 1));
-		listener.OnDoubleTapped(new iOSTapEventArgs(tap, 2));
+			UIView? view = null;
+			AppHost.OnMain(() =>
+			{
+				view = Show(control);
+				if (view != null)
+					PlayEveryGesture(view);
+			});
+			await Hide(control);
+			if (view == null)
+			{
+				noHandlerHere.Add(types[i].Name);
+				continue;
+			}
 
-		// A view: pan, swipe and the mouse; commands by style and in code.
-		var label = new G.Label { Style = new Style(typeof(G.Label)) { Setters = { new Setter { Property = G.Label.PannedCommandProperty, Value = Recorder(runs) } } } };
-		label.PannedCommandParameter = "panned";
-		label.MouseMovedCommand = Recorder(runs);
-		label.MouseMovedCommandParameter = "moved";
-		label.Panning += (s, e) => seen.Add($"panning {e.TotalDistance} {e.DeltaDistance} {e.Velocity}");
-		label.Swiped += (s, e) => seen.Add($"swiped {e.Direction}");
-		label.MouseMoved += (s, e) => seen.Add($"mouse {e.Center} {e.DeltaDistance} {e.Sources[0]}");
-		label.ScrollWheelChanged += (s, e) => seen.Add($"scroll {e.ScrollDelta}");
-		var pan = new UIPanGestureRecognizer(_ => { });
-		var hover = new UIHoverGestureRecognizer(_ => { });
-		listener = Load(label, new UIView(), pan, hover);
-		pan.Touch(Began, 0, P(0, 0));
-		var panArgs = new iOSPanEventArgs(pan, null);
-		listener.OnPanning(panArgs);
-		pan.Touch(Changed, 0.1, P(30, 40));
-		listener.OnPanning(panArgs = new iOSPanEventArgs(pan, panArgs));
-		listener.OnSwiped(new iOSSwipeEventArgs(pan, iOSEventArgsHelper.GetSwipeDirection(pan), panArgs));
-		pan.Touch(Ended, 0.2, P(30, 40));
-		listener.OnPanned(new iOSPanEventArgs(pan, panArgs));
-		listener.OnScrollWheelChanged(new iOSScrollWheelEventArgs(pan));
-		hover.Touch(Began, 0, P(5, 5));
-		var mouse = new iOSMouseEventArgs(hover, null);
-		listener.OnMouseEntered(mouse);
-		hover.Touch(Changed, 0.1, P(8, 9));
-		listener.OnMouseMoved(new iOSMouseEventArgs(hover, mouse));
+			Assert.True(expected.SequenceEqual(raised), $"{types[i].Name}: {string.Join("; ", raised)}");
+			Assert.True(expected.Select(e => e.Split(' ')[0]).SequenceEqual(runs.Cast<string>()), $"{types[i].Name}: {string.Join(", ", runs)}");
+			if (control is not Cell)
+				Assert.Empty(view.GestureRecognizers!);
+		}
+		// Their iOS renderers are not in this machine's MAUI package.
+		Assert.Equal(new[] { "ImageCell", "ListView", "SwitchCell", "TableView", "TextCell", "ViewCell" }, noHandlerHere.Order());
+	}
 
-		// A cell: rotation, command in code.
-		var cell = new G.ViewCell { RotatingCommand = Recorder(runs), RotatingCommandParameter = "rotating" };
-		cell.Rotating += (s, e) => seen.Add($"rotating {e.Rotation:0} {e.Delta:0} {e.RotationDirection}");
-		var rotation = new UIRotationGestureRecognizer(_ => { });
-		listener = Load(cell, new UIView(), rotation);
-		rotation.Touch(Began, 0, P(0, 0), P(100, 0));
-		var rotateArgs = new iOSRotateEventArgs(rotation, null);
-		listener.OnRotating(rotateArgs);
-		rotation.Touch(Changed, 0.1, P(0, 0), P(0, 100));
-		listener.OnRotating(new iOSRotateEventArgs(rotation, rotateArgs));
+	[Fact]
+	public async Task DisabledOrInvisibleControlsGetNothingUntilEnabledAndVisible()
+	{
+		var button = new G.Button { IsEnabled = false };
+		var grid = new G.Grid { IsVisible = false };
+		var cell = new G.EntryCell { IsEnabled = false };
+		var taps = new List<string>();
+		button.Tapped += (s, e) => taps.Add("button");
+		grid.Tapped += (s, e) => taps.Add("grid");
+		cell.Tapped += (s, e) => taps.Add("cell");
+		foreach (var control in new Element[] { button, grid, cell })
+		{
+			AppHost.OnMain(() =>
+			{
+				var view = Show(control)!;
+				void Tap()
+				{
+					Finger(view).Touch(Began, 0, P(1, 1));
+					Finger(view).Touch(Ended, 0.1, P(1, 1));
+				}
+				Tap();
+				button.IsEnabled = grid.IsVisible = cell.IsEnabled = true;
+				Tap();
+				button.IsEnabled = grid.IsVisible = cell.IsEnabled = false;
+			});
+			await Hide(control);
+		}
+		Assert.Equal(new[] { "button", "grid", "cell" }, taps);
+	}
 
-		// A page: pinch with the fingers spreading and turning.
-		var page = new G.ContentPage { PinchingCommand = Recorder(runs), PinchingCommandParameter = "pinching" };
-		page.Pinching += (s, e) => seen.Add($"pinching {e.Scale} {e.Delta} {e.ScaleDirection} {e.RotationDirection}");
-		var pinch = new UIPinchGestureRecognizer(_ => { });
-		listener = Load(page, new UIView(), pinch);
-		pinch.Touch(Began, 0, P(100, 100), P(200, 100));
-		var pinchArgs = new iOSPinchEventArgs(pinch, new PinchEventArgs());
-		listener.OnPinching(pinchArgs);
-		pinch.Touch(Changed, 0.1, P(100, 100), P(260, 220));
-		listener.OnPinching(new iOSPinchEventArgs(pinch, pinchArgs));
+	[Fact]
+	public async Task ChangedSettingsChangeWhatFires()
+	{
+		var label = new G.Label();
+		var raised = new Raised(label).Subscribe("Panning", "Panned", "Swiped", "Tapped");
+		void Play(UIView view)
+		{
+			Pan(view).Touch(Began, 0, P(0, 0));
+			Pan(view).Touch(Changed, 0.25, P(3, 4));
+			Pan(view).Touch(Ended, 0.5, P(3, 4));
+			Pan(view).Touch(Began, 1, P(0, 0));
+			Pan(view).Touch(Changed, 1.25, P(30, 40));
+			Pan(view).Touch(Ended, 1.5, P(60, 80));
+			Finger(view).Touch(Began, 2, P(1, 1));
+			Thread.Sleep(30);
+			Finger(view).Touch(Ended, 2.03, P(1, 1));
+			raised.Add("--");
+		}
+		AppHost.OnMain(() =>
+		{
+			var view = Show(label)!;
+			Play(view);
+			Settings.MinimumDeltaDistance = 10;
+			G.iOS.Settings.SwipeVelocityThreshold = new(1000, 1000);
+			Settings.MsUntilTapped = 10;
+			try
+			{
+				Play(view);
+			}
+			finally
+			{
+				Settings.MinimumDeltaDistance = 2;
+				G.iOS.Settings.SwipeVelocityThreshold = new(100, 100);
+				Settings.MsUntilTapped = 250;
+			}
+		});
+		await Hide(label);
 
 		Assert.Equal(new[]
 		{
-			"down {X=10 Y=20}", "tapped 1 at {X=10 Y=20} by Grid", "double 2",
-			"panning {X=30 Y=40} {X=30 Y=40} {X=300 Y=400}", "swiped Down", "scroll {X=30 Y=40}", "mouse {X=8 Y=9} {X=3 Y=4} Mouse",
-			"rotating 90 90 Clockwise", "pinching 2 100 Outwards Clockwise",
-		}, seen);
-		Assert.Equal(new object[] { "down", "tapped", "panned", "moved", "rotating", "pinching" }, runs);
-	});
+			"Panning {X=3 Y=4} {X=3 Y=4} {X=12 Y=16}", "Panned {X=3 Y=4} {X=0 Y=0} {X=0 Y=0}",
+			"Panning {X=30 Y=40} {X=30 Y=40} {X=120 Y=160}", "Panned {X=60 Y=80} {X=30 Y=40} {X=120 Y=160}", "Swiped Down {X=120 Y=160}",
+			"Tapped 1 {X=1 Y=1}", "--",
+			"Panning {X=30 Y=40} {X=30 Y=40} {X=120 Y=160}", "Panned {X=60 Y=80} {X=30 Y=40} {X=120 Y=160}", "--",
+		}, raised);
+	}
 
 	[Fact]
-	public void ThrottledPanUnderMinimumDeltaDistanceRaisesNothing() => AppHost.OnMain(() =>
+	public async Task ThrottlerPassesPinchRotateAndMouseOnlyPastTheirThresholds()
 	{
-		var raised = new List<object>();
-		var layout = new G.AbsoluteLayout { PanningCommand = Recorder(raised), PannedCommand = Recorder(raised) };
-		layout.Panning += (s, e) => raised.Add(e);
-		layout.Panned += (s, e) => raised.Add(e);
-		var pan = new UIPanGestureRecognizer(_ => { });
-		var listener = Load(layout, new UIView(), pan);
-		Settings.MinimumDeltaDistance = 10;
-		try
+		var box = new G.BoxView();
+		var raised = new Raised(box).Subscribe("Pinching", "Rotating", "MouseMoved");
+		AppHost.OnMain(() =>
 		{
-			pan.Touch(Began, 0, P(0, 0));
-			var args = new iOSPanEventArgs(pan, null);
-			listener.OnPanning(args);
-			pan.Touch(Changed, 0.1, P(3, 4));
-			listener.OnPanning(args = new iOSPanEventArgs(pan, args));
-			pan.Touch(Ended, 0.2, P(3, 4));
-			listener.OnPanned(new iOSPanEventArgs(pan, args));
-		}
-		finally
-		{
-			Settings.MinimumDeltaDistance = 2;
-		}
-		Assert.Empty(raised);
-	});
+			var view = Show(box)!;
+			On<UIPinchGestureRecognizer>(view).Touch(Began, 0, P(0, 0), P(10, 0));
+			On<UIPinchGestureRecognizer>(view).Touch(Changed, 0.1, P(0, 0), P(15, 0));      // fingers 15 apart: a two-finger pan
+			On<UIPinchGestureRecognizer>(view).Touch(Changed, 0.2, P(0, 0), P(100, 0));
+			On<UIRotationGestureRecognizer>(view).Touch(Began, 0, P(0, 0), P(100, 0));
+			On<UIRotationGestureRecognizer>(view).Touch(Changed, 0.1, P(0, 0), P(100, 1));  // about 0.6°, under a degree
+			On<UIRotationGestureRecognizer>(view).Touch(Changed, 0.2, P(0, 0), P(100, -100));
+			On<UIHoverGestureRecognizer>(view).Touch(Began, 0, P(1, 1));
+			On<UIHoverGestureRecognizer>(view).Touch(Changed, 0.1, P(1.5, 1));             // half a point
+			On<UIHoverGestureRecognizer>(view).Touch(Changed, 0.2, P(3, 1));
+		});
+		await Hide(box);
 
-	[Fact]
-	public void ThrottlerPassesPinchRotateAndMouseOnlyPastTheirThresholds() => AppHost.OnMain(() =>
-	{
-		var seen = new List<string>();
-		var view = new G.BoxView();
-		view.Pinching += (s, e) => seen.Add($"pinch {e.Scale:0.00}");
-		view.Rotating += (s, e) => seen.Add($"rotate {e.Rotation:0}");
-		view.MouseMoved += (s, e) => seen.Add($"mouse {e.Center}");
-		var pinch = new UIPinchGestureRecognizer(_ => { });
-		var rotation = new UIRotationGestureRecognizer(_ => { });
-		var hover = new UIHoverGestureRecognizer(_ => { });
-		var listener = Load(view, new UIView(), pinch, rotation, hover);
-
-		pinch.Touch(Began, 0, P(0, 0), P(10, 0));
-		listener.OnPinching(new iOSPinchEventArgs(pinch, new PinchEventArgs()));
-		pinch.Touch(Changed, 0.1, P(0, 0), P(15, 0));
-		listener.OnPinching(new iOSPinchEventArgs(pinch, new PinchEventArgs()));   // fingers 15 apart: a two-finger pan
-		pinch.Touch(Changed, 0.2, P(0, 0), P(100, 0));
-		listener.OnPinching(new iOSPinchEventArgs(pinch, new PinchEventArgs()));
-
-		rotation.Touch(Began, 0, P(0, 0), P(100, 0));
-		rotation.Touch(Changed, 0.1, P(0, 0), P(100, 1));      // about 0.6°, under a degree
-		listener.OnRotating(new iOSRotateEventArgs(rotation, null));
-		rotation.Touch(Changed, 0.2, P(0, 0), P(100, -100));
-		listener.OnRotating(new iOSRotateEventArgs(rotation, null));
-
-		hover.Touch(Began, 0, P(1, 1));
-		listener.OnMouseMoved(new iOSMouseEventArgs(hover, null));
-		hover.Touch(Changed, 0.1, P(1.5, 1));
-		listener.OnMouseMoved(new iOSMouseEventArgs(hover, null));
-
-		Assert.Equal(new[] { "pinch 10.00", "rotate -45", "mouse {X=1 Y=1}" }, seen);
-	});
-
-	[Fact]
-	public void FilterPassesGesturesOnlyWhileTheElementIsEnabledAndVisible() => AppHost.OnMain(() =>
-	{
-		var taps = 0;
-		var button = new G.Button();
-		var cell = new G.TextCell();
-		button.Tapped += (s, e) => taps++;
-		cell.Tapped += (s, e) => taps += 10;
-		var tap = new UITapGestureRecognizer();
-		var buttonListener = Load(button, new UIView(), tap);
-		var cellListener = Load(cell, new UIView());
-		tap.Touch(Ended, 0, P(1, 1));
-
-		button.IsEnabled = false;
-		cell.IsEnabled = false;
-		buttonListener.OnTapped(new iOSTapEventArgs(tap, 1));
-		cellListener.OnTapped(new iOSTapEventArgs(tap, 1));
-		button.IsEnabled = true;
-		button.IsVisible = false;
-		buttonListener.OnTapped(new iOSTapEventArgs(tap, 1));
-		Assert.Equal(0, taps);
-
-		button.IsVisible = true;
-		cell.IsEnabled = true;
-		buttonListener.OnTapped(new iOSTapEventArgs(tap, 1));
-		cellListener.OnTapped(new iOSTapEventArgs(tap, 1));
-		Assert.Equal(11, taps);
-
-		LoadedHelper.Element_Unloaded(button, EventArgs.Empty);
-		Assert.Null(LoadedHelper.GetListener(button));
-	});
+		Assert.Equal(new[] { "Pinching 10 127.5 Outwards None", "Rotating -45 -46 Counterclockwise", "MouseMoved {X=3 Y=1} {X=1.5 Y=0} Mouse" }, raised);
+	}
 
 	[Fact]
 	public void UseMRGesturesRegistersTheLibrarysHandlers()
@@ -223,33 +291,4 @@ public class GestureTests
 		Thread.Sleep(200);
 		Assert.Equal(new[] { (3, true) }, runs);
 	}
-
-	[Fact]
-	public void EveryControlRaisesEveryGestureAndRunsItsCommandSetInCodeOrBound() => AppHost.OnMain(() =>
-	{
-		var controls = typeof(IGestureAwareControl).Assembly.GetTypes().Where(t => typeof(IGestureAwareControl).IsAssignableFrom(t) && t.IsClass).ToList();
-		Assert.Equal(39, controls.Count);
-		foreach (var type in controls)
-		{
-			var control = (BindableObject)Activator.CreateInstance(type)!;
-			var handler = ((IGestureAwareControl)control).GestureHandler;
-			foreach (var callback in typeof(IGestureListener).GetMethods())
-			{
-				var name = callback.Name[2..];
-				var runs = new List<object>();
-				var raised = new Raised();
-				var bound = name.Length % 2 == 0;
-				if (bound)
-					control.SetValue((BindableProperty)type.GetField(name + "CommandProperty")!.GetValue(null)!, Recorder(runs));
-				else
-					type.GetProperty(name + "Command")!.SetValue(control, Recorder(runs));
-				type.GetProperty(name + "CommandParameter")!.SetValue(control, name);
-				var @event = type.GetEvent(name)!;
-				@event.AddEventHandler(control, Delegate.CreateDelegate(@event.EventHandlerType!, raised, typeof(Raised).GetMethod(nameof(Raised.On))!));
-				var args = Activator.CreateInstance(callback.GetParameters()[0].ParameterType)!;
-				callback.Invoke(handler, [args]);
-				Assert.True(raised.SequenceEqual([control, args]) && runs.SequenceEqual([name]), $"{type.Name}.{name}{(bound ? " bound" : "")}: {raised.Count} {string.Join(",", runs)}");
-			}
-		}
-	});
 }

@@ -38,6 +38,8 @@ public sealed class ReceiptVerificationServer : IDisposable
 			try { context = await listener.GetContextAsync(); }
 			catch (Exception) { return; }
 			using var response = context.Response;
+			// Each answer ends its connection, so the app's next post never meets a closed one.
+			response.KeepAlive = false;
 			if (!Accepts)
 			{
 				response.StatusCode = (int)HttpStatusCode.Forbidden;

@@ -21,16 +21,16 @@ public class GestureTests
 
 	static Shell AppShell => (Shell)Application.Current!.Windows[0].Page!;
 
-	/// <summary>Shows the control as a run does (the push completes at once); returns its platform view, or
-	/// null where it gets no handler here. Run it and the touches in one go on the main queue, so that nothing
+	/// <summary>Shows the control as a run does (the push completes at once); returns its platform view.
+	/// Run it and the touches in one go on the main queue, so that nothing
 	/// the app does meanwhile (a CarPlay disconnect gives the Shell a new root page) comes between.</summary>
-	static UIView? Show(Element control)
+	static UIView Show(Element control)
 	{
 		if (control is Page page)
 			_ = AppShell.Navigation.PushAsync(page);
 		else
 			((ContentPage)AppShell.CurrentPage).Content = control as View ?? new TableView { Root = new TableRoot { new TableSection { (Cell)control } } };
-		return control.Handler?.PlatformView as UIView;
+		return (UIView)control.Handler!.PlatformView!;
 	}
 
 	static async Task Hide(Element control)
@@ -128,7 +128,6 @@ public class GestureTests
 			"Pinching 2 100 Outwards Clockwise", "Pinched 2 0 None None", "Rotating 90 90 Clockwise", "Rotated 90 0 None",
 			"MouseEntered {X=5 Y=5} {X=0 Y=0} Mouse", "MouseMoved {X=8 Y=9} {X=3 Y=4} Mouse", "MouseExited {X=8 Y=9} {X=0 Y=0} Mouse",
 		};
-		var noHandlerHere = new List<string>();
 		var types = typeof(IGestureAwareControl).Assembly.GetTypes().Where(t => typeof(IGestureAwareControl).IsAssignableFrom(t) && t.IsClass).ToList();
 		Assert.Equal(39, types.Count);
 		for (var i = 0; i < types.Count; i++)
@@ -147,27 +146,70 @@ public class GestureTests
 				types[i].GetProperty(name + "CommandParameter")!.SetValue(control, name);
 			}
 
-			UIView? view = null;
+			UIView view = null!;
 			AppHost.OnMain(() =>
 			{
 				view = Show(control);
-				if (view != null)
-					PlayEveryGesture(view);
+				PlayEveryGesture(view);
 			});
 			await Hide(control);
-			if (view == null)
-			{
-				noHandlerHere.Add(types[i].Name);
-				continue;
-			}
-
 			Assert.True(expected.SequenceEqual(raised), $"{types[i].Name}: {string.Join("; ", raised)}");
 			Assert.True(expected.Select(e => e.Split(' ')[0]).SequenceEqual(runs.Cast<string>()), $"{types[i].Name}: {string.Join(", ", runs)}");
-			if (control is not Cell)
-				Assert.Empty(view.GestureRecognizers!);
+			Assert.Empty(view.GestureRecognizers!);
+			Assert.Null(LoadedHelper.GetListener(control));
 		}
-		// Their iOS renderers are not in this machine's MAUI package.
-		Assert.Equal(new[] { "ImageCell", "ListView", "SwitchCell", "TableView", "TextCell", "ViewCell" }, noHandlerHere.Order());
+	}
+
+	[Fact]
+	public void ListAndTableConnectTheirCellsWhileShownAndAsItemsChange()
+	{
+		var codes = new System.Collections.ObjectModel.ObservableCollection<string> { "P0300", "P0171" };
+		var runs = new List<object>();
+		var list = new G.ListView
+		{
+			ItemsSource = codes,
+			ItemTemplate = new DataTemplate(() =>
+			{
+				var item = new G.TextCell { TappedCommand = Recorder(runs) };
+				item.SetBinding(G.TextCell.TextProperty, ".");
+				item.SetBinding(G.TextCell.TappedCommandParameterProperty, ".");
+				return item;
+			}),
+		};
+		var cell = new G.TextCell { BindingContext = new { Command = Recorder(runs) }, TappedCommandParameter = "cell" };
+		cell.SetBinding(G.TextCell.TappedCommandProperty, "Command");
+		var table = new G.TableView { Root = new TableRoot { new TableSection { new G.EntryCell(), cell, new G.SwitchCell(), new G.ImageCell(), new G.ViewCell() } } };
+		list.Tapped += (s, e) => runs.Add("list");
+		table.Swiped += (s, e) => runs.Add($"swiped {e.Direction}");
+		var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+		var shown = new List<Element> { list, table };
+		static void Tap(Element control)
+		{
+			Finger((UIView)control.Handler!.PlatformView!).Touch(Began, 0, P(1, 1));
+			Finger((UIView)control.Handler!.PlatformView!).Touch(Ended, 0.1, P(1, 1));
+		}
+		AppHost.OnMain(() =>
+		{
+			((ContentPage)AppShell.CurrentPage).Content = new G.VerticalStackLayout { table, list };
+			shown.AddRange(table.Root[0].Concat(items));
+			Assert.All(shown, control => Assert.NotNull(LoadedHelper.GetListener(control)));
+			Tap(cell);
+			Tap(list);
+			Tap(items[1]);
+			var view = (UIView)table.Handler!.PlatformView!;
+			Pan(view).Touch(Began, 0, P(100, 0));
+			Pan(view).Touch(Changed, 0.25, P(70, 0));
+			Pan(view).Touch(Ended, 0.5, P(40, 0));
+			codes.Add("P0420");
+			Tap(items[2]);
+			codes.RemoveAt(0);
+			Assert.Null(LoadedHelper.GetListener(shown[^2]));
+			shown.Add(items[1]);
+			((ContentPage)AppShell.CurrentPage).Content = null;
+		});
+
+		Assert.Equal(new[] { "cell", "list", "P0171", "swiped Left", "P0420" }, runs);
+		Assert.All(shown, control => Assert.Null(LoadedHelper.GetListener(control)));
 	}
 
 	[Fact]
@@ -184,7 +226,7 @@ public class GestureTests
 		{
 			AppHost.OnMain(() =>
 			{
-				var view = Show(control)!;
+				var view = Show(control);
 				void Tap()
 				{
 					Finger(view).Touch(Began, 0, P(1, 1));
@@ -220,7 +262,7 @@ public class GestureTests
 		}
 		AppHost.OnMain(() =>
 		{
-			var view = Show(label)!;
+			var view = Show(label);
 			Play(view);
 			Settings.MinimumDeltaDistance = 10;
 			G.iOS.Settings.SwipeVelocityThreshold = new(1000, 1000);
@@ -254,7 +296,7 @@ public class GestureTests
 		var raised = new Raised(box).Subscribe("Pinching", "Rotating", "MouseMoved");
 		AppHost.OnMain(() =>
 		{
-			var view = Show(box)!;
+			var view = Show(box);
 			On<UIPinchGestureRecognizer>(view).Touch(Began, 0, P(0, 0), P(10, 0));
 			On<UIPinchGestureRecognizer>(view).Touch(Changed, 0.1, P(0, 0), P(15, 0));      // fingers 15 apart: a two-finger pan
 			On<UIPinchGestureRecognizer>(view).Touch(Changed, 0.2, P(0, 0), P(100, 0));

@@ -50,13 +50,12 @@ namespace Microsoft.Maui
 
 		/// <summary>Gives the element and each one under it that has none the handler that the app registers
 		/// for its type, on a platform view of the kind MAUI for iOS makes (MAUI's plain net10.0 handlers make none).</summary>
-		static void Connect(IVisualTreeElement root, IMauiContext context)
+		internal static void Connect(IVisualTreeElement root, IMauiContext context)
 		{
 			foreach (var element in root.GetVisualTreeDescendants())
 			{
-				if (element is not Controls.Element { Handler: null } item || context.Handlers.GetHandlerType(item.GetType()) is null)
+				if (element is not Controls.Element { Handler: null } item || (context.Handlers.GetHandlerType(item.GetType()) is null ? Renderer(item) : context.Handlers.GetHandler(item.GetType())) is not { } handler)
 					continue;
-				var handler = context.Handlers.GetHandler(item.GetType())!;
 				if (handler is Handlers.ElementHandler)
 					typeof(Handlers.ElementHandler).GetProperty(nameof(Handlers.ElementHandler.PlatformView))!.SetValue(handler, item switch
 					{
@@ -70,6 +69,18 @@ namespace Microsoft.Maui
 				item.Handler = handler;
 			}
 		}
+
+		/// <summary>The renderer MAUI for iOS registers for a list, a table or a cell, where the app registers none.</summary>
+		static IElementHandler? Renderer(Controls.Element item) => item switch
+		{
+			Controls.ListView => new Controls.Handlers.Compatibility.ListViewRenderer(),
+			Controls.TableView => new Controls.Handlers.Compatibility.TableViewRenderer(),
+			Controls.ImageCell => new Controls.Handlers.Compatibility.ImageCellRenderer(),
+			Controls.TextCell => new Controls.Handlers.Compatibility.TextCellRenderer(),
+			Controls.SwitchCell => new Controls.Handlers.Compatibility.SwitchCellRenderer(),
+			Controls.ViewCell => new Controls.Handlers.Compatibility.ViewCellRenderer(),
+			_ => null,
+		};
 	}
 }
 
@@ -214,12 +225,87 @@ namespace Microsoft.Maui.Controls.Handlers.Compatibility
 {
 	using Microsoft.Maui.Controls.Platform.Compatibility;
 
-	/// <summary>The iOS renderer of an EntryCell: its platform view is a plain UIView here.</summary>
-	public class EntryCellRenderer : Microsoft.Maui.Handlers.ElementHandler<Cell, UIView>
+	/// <summary>The iOS renderer of a cell: its platform view is a plain UIView here.</summary>
+	public class CellRenderer : Microsoft.Maui.Handlers.ElementHandler<Cell, UIView>
 	{
-		public EntryCellRenderer() : base(ElementMapper) { }
+		public CellRenderer() : base(ElementMapper) { }
 
 		protected override UIView CreatePlatformElement() => new();
+	}
+
+	public class EntryCellRenderer : CellRenderer { }
+
+	public class TextCellRenderer : CellRenderer { }
+
+	public class ImageCellRenderer : TextCellRenderer { }
+
+	public class SwitchCellRenderer : CellRenderer { }
+
+	public class ViewCellRenderer : CellRenderer { }
+
+	/// <summary>The iOS renderer of a view of cells, a plain UIView here (no drawing, no scrolling, no cell
+	/// reuse): while the view is loaded its cells are connected to their handlers, and as it unloads or loses
+	/// this renderer, or a cell goes, the cell's handler is disconnected.</summary>
+	public abstract class CellsViewRenderer<TView> : Microsoft.Maui.Handlers.ViewHandler<TView, UIView> where TView : View
+	{
+		List<Cell> connected = [];
+
+		protected CellsViewRenderer() : base(ViewMapper) { }
+
+		protected abstract IEnumerable<Cell> Cells { get; }
+
+		protected override UIView CreatePlatformView() => new();
+
+		protected override void ConnectHandler(UIView platformView)
+		{
+			VirtualView.Loaded += Update;
+			VirtualView.Unloaded += Update;
+			Update(null, EventArgs.Empty);
+		}
+
+		protected override void DisconnectHandler(UIView platformView)
+		{
+			VirtualView.Loaded -= Update;
+			VirtualView.Unloaded -= Update;
+			foreach (var cell in connected)
+				cell.Handler?.DisconnectHandler();
+			connected = [];
+		}
+
+		protected void Update(object? sender, EventArgs e)
+		{
+			var shown = VirtualView.IsLoaded ? Cells.ToList() : [];
+			foreach (var cell in connected.Except(shown))
+				cell.Handler?.DisconnectHandler();
+			foreach (var cell in shown)
+				MauiUISceneDelegate.Connect(cell, MauiContext!);
+			connected = shown;
+		}
+	}
+
+	public class TableViewRenderer : CellsViewRenderer<TableView>
+	{
+		protected override IEnumerable<Cell> Cells => VirtualView.Root.SelectMany(section => section);
+	}
+
+	/// <summary>Shows each of the list's templated items, and follows them as they change.</summary>
+	public class ListViewRenderer : CellsViewRenderer<ListView>
+	{
+		ITemplatedItemsList<Cell> Items => ((ITemplatedItemsView<Cell>)VirtualView).TemplatedItems;
+
+		protected override IEnumerable<Cell> Cells => Enumerable.Range(0, Items.Count).Select(i => Items[i]);
+
+		protected override void ConnectHandler(UIView platformView)
+		{
+			Items.CollectionChanged += Update;
+			base.ConnectHandler(platformView);
+		}
+
+		protected override void DisconnectHandler(UIView platformView)
+		{
+			Items.CollectionChanged -= Update;
+			base.DisconnectHandler(platformView);
+		}
 	}
 
 	/// <summary>Shell's handler on iOS: it gives each of the shell's sections a section renderer.</summary>

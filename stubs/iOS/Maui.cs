@@ -75,10 +75,7 @@ namespace Microsoft.Maui
 		{
 			Controls.ListView => new Controls.Handlers.Compatibility.ListViewRenderer(),
 			Controls.TableView => new Controls.Handlers.Compatibility.TableViewRenderer(),
-			Controls.ImageCell => new Controls.Handlers.Compatibility.ImageCellRenderer(),
-			Controls.TextCell => new Controls.Handlers.Compatibility.TextCellRenderer(),
-			Controls.SwitchCell => new Controls.Handlers.Compatibility.SwitchCellRenderer(),
-			Controls.ViewCell => new Controls.Handlers.Compatibility.ViewCellRenderer(),
+			Controls.Cell => new Controls.Handlers.Compatibility.CellRenderer(),
 			_ => null,
 		};
 	}
@@ -234,14 +231,6 @@ namespace Microsoft.Maui.Controls.Handlers.Compatibility
 	}
 
 	public class EntryCellRenderer : CellRenderer { }
-
-	public class TextCellRenderer : CellRenderer { }
-
-	public class ImageCellRenderer : TextCellRenderer { }
-
-	public class SwitchCellRenderer : CellRenderer { }
-
-	public class ViewCellRenderer : CellRenderer { }
 
 	/// <summary>The iOS renderer of a view of cells, a plain UIView here (no drawing, no scrolling, no cell
 	/// reuse): while the view is loaded its cells are connected to their handlers, and as it unloads or loses

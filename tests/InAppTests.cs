@@ -93,6 +93,19 @@ public class InAppTests
 			Assert.True(finished.Wait(Timeout));
 			Assert.Null(Option("IsPurchased"));
 
+			// Freed, the manager hears no payment; initialized again, it reports each result once.
+			manager.Value.FreeResources();
+			manager.Value.Purchase("test.full");
+			AppHost.OnMain(() => { });
+			Assert.Empty(errors);
+			manager.Value.Initialize();
+			manager.Value.Purchase("test.full");
+			Assert.True(errors.TryTake(out _, Timeout));
+			Assert.True(finished.Wait(Timeout));
+			AppHost.OnMain(() => { });
+			Assert.Empty(errors);
+			Assert.Equal(0, finished.CurrentCount);
+
 			// Paid, but the server refuses the receipt: nothing unlocked, the transaction stays open.
 			AppStore.PaymentsSucceed = true;
 			manager.Value.Purchase("test.full");

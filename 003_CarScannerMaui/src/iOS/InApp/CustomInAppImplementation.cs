@@ -69,6 +69,8 @@ public class CustomInAppImplementation : SKProductsRequestDelegate, ICustomInApp
     public void FreeResources()
     {
         NewPaymentObserver.RemoveObserverFromQueue();
+        PurchaseManager.Instance.ActionFinished -= Instance_ActionFinished;
+        PurchaseManager.Instance.OnError -= Instance_OnError;
     }
 
     public void RequestProductData(List<string> productIds)

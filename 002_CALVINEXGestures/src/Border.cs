@@ -65,9 +65,9 @@ namespace CALVINEX.Gestures
             // defined background value. Setting another background color here changes how every
             // screen using this control looks.
             this.BackgroundColor = Microsoft.Maui.Graphics.Colors.Transparent;
-            // The border itself is set to ignore touch, so platform hit testing does not stop at
-            // it. Gestures come through the gesture handler instead.
-            this.InputTransparent = true;
+            // The border itself takes part in touch, so platform hit testing stops at it and
+            // gestures reach the gesture handler.
+            this.InputTransparent = false;
             GestureHandler.Down += (sender, e) => Down?.Invoke(this, e);
             GestureHandler.Up += (sender, e) => Up?.Invoke(this, e);
             GestureHandler.Tapping += (sender, e) => Tapping?.Invoke(this, e);

@@ -64,7 +64,9 @@ internal class ShiftStream2 : Stream
 		Array.Copy(buffer, bufferBlock, bufferBlock.Length);
 		DebugClass.logger.Add("Receive <<<<<<<<<<<<" + Encoding.UTF8.GetString(bufferBlock));
 #endif
-		Program.ParseMessage2(buffer, false);
+		byte[] written = new byte[count];
+		Array.Copy(buffer, offset, written, 0, count);
+		Program.ParseMessage2(written, false);
 		baseStream.Write(buffer, offset, count);
 	}
 }

@@ -68,7 +68,10 @@ internal class ShiftStream3 : Stream
 		Array.Copy(buffer, bufferBlock, bufferBlock.Length);
 		DebugClass.logger.Add("Receive <<<<<<<<<<<<" + Encoding.UTF8.GetString(bufferBlock));
 #endif
-		Program.ParseMessage2(buffer, false, b1, b2);
+		byte[] block = new byte[count];
+		Array.Copy(buffer, offset, block, 0, count);
+		Program.ParseMessage2(block, false, b1, b2);
+		Array.Copy(block, 0, buffer, offset, count);
 		baseStream.Write(buffer, offset, count);
 	}
 }

@@ -139,6 +139,12 @@ public class HandlerTests
 		Thread.Sleep(200);
 		Assert.Empty(deltas);
 		Assert.False(ticker.IsRunning);
+
+		// The first delta after a resume is one frame, not the pause.
+		ticker.Start();
+		Assert.True(SpinWait.SpinUntil(() => deltas.Count > 0, 5000));
+		Assert.True(deltas.First() < 0.1, $"{deltas.First()}");
+		AppHost.OnMain(ticker.Stop);
 	}
 
 	[Fact]

@@ -61,9 +61,9 @@ internal sealed class IOSDisplayLinkTicker : IFrameTicker, IDisposable
             if (_displayLink is null) return;
 
             var timestamp = _displayLink.Timestamp;
-            // _lastTimestamp is not reset on resume, so the first delta after a pause spans the
-            // pause. The first delta after creation equals the timestamp itself.
-            var delta = timestamp - _lastTimestamp;
+            // _lastTimestamp is reset on resume, so the first delta after creation or a pause
+            // uses the nominal frame duration.
+            var delta = _lastTimestamp == 0 ? _displayLink.Duration : timestamp - _lastTimestamp;
             _lastTimestamp = timestamp;
             Tick?.Invoke(delta);
         });
@@ -128,6 +128,7 @@ internal sealed class IOSDisplayLinkTicker : IFrameTicker, IDisposable
 
                 if (_isRunning)
                 {
+                    _lastTimestamp = 0;
                     _displayLink.Paused = false;
                 }
             }

@@ -27,6 +27,9 @@ public class CADisplayLink : NSObject
 	/// <summary>Seconds of the last frame, on the host's clock.</summary>
 	public double Timestamp { get; private set; }
 
+	/// <summary>Seconds between two frames of the screen.</summary>
+	public double Duration => 1 / 60.0;
+
 	public bool Paused { get; set; }
 
 	public nint FrameInterval { get; set; } = 1;

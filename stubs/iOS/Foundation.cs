@@ -521,7 +521,7 @@ public abstract class NSStream : NSObject
 
 	public NSStreamDelegate? Delegate { get; set; }
 
-	public NSStreamStatus Status { get; private set; }
+	public NSStreamStatus Status { get; protected set; }
 
 	public void Schedule(NSRunLoop aRunLoop, NSRunLoopMode mode) => runLoop = aRunLoop;
 
@@ -559,12 +559,16 @@ public class NSInputStream : NSStream
 {
 	internal NSInputStream(System.Net.Sockets.Socket socket) : base(socket) { }
 
-	public bool HasBytesAvailable() => Ready(() => socket.Available > 0);
-
-	/// <summary>Reads what waits (blocking until a byte comes); 0 at the end, -1 on an error.</summary>
+	/// <summary>Reads what waits (blocking until a byte comes); 0 at the end, which the status then tells, -1 on an error.</summary>
 	public nint Read(byte[] buffer, nuint len)
 	{
-		try { return socket.Receive(buffer, 0, (int)len, System.Net.Sockets.SocketFlags.None); }
+		try
+		{
+			var read = socket.Receive(buffer, 0, (int)len, System.Net.Sockets.SocketFlags.None);
+			if (read == 0)
+				Status = NSStreamStatus.AtEnd;
+			return read;
+		}
 		catch (Exception e) when (e is ObjectDisposedException or System.Net.Sockets.SocketException) { return -1; }
 	}
 }

@@ -54,12 +54,11 @@ namespace CarScannerMaui.iOS.OBD2
         {
             if (started)
             {
-                // Each read runs on the main run loop and then queues the next one; clearing
-                // started ends the chain at the next pass.
-                NSRunLoop.Main.BeginInvokeOnMainThread(() =>
+                // Each read runs on a background task and then queues the next one; clearing
+                // started or reaching the end of the stream ends the chain at the next pass.
+                Task.Run(() =>
                 {
-                    // Reads only when bytes wait, as a read on an empty stream blocks the main run loop.
-                    var len = inputStream.HasBytesAvailable() ? inputStream.Read(buffer, (nuint)buffer.Length) : 0;
+                    var len = inputStream.Read(buffer, (nuint)buffer.Length);
                     // Read gives -1 on error and 0 when nothing was read; neither is queued.
                     if (len > 0)
                     {
@@ -68,6 +67,10 @@ namespace CarScannerMaui.iOS.OBD2
                         byte[] b = new byte[len];
                         Array.Copy(buffer, b, len);
                         queue.Enqueue(b);
+                    }
+                    else if (inputStream.Status == NSStreamStatus.AtEnd)
+                    {
+                        return;
                     }
                     ReadLoop();
                 });

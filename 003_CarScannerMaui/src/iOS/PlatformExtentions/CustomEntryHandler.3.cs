@@ -9,6 +9,6 @@ public class CustomEntryHandler : Microsoft.Maui.Handlers.EntryHandler
         base.ConnectHandler(platformView);
         // Read only when the handler connects, so later changes to InputTransparent are not
         // reapplied here.
-        platformView.UserInteractionEnabled = VirtualView.InputTransparent;
+        platformView.UserInteractionEnabled = !VirtualView.InputTransparent;
     }
 }

@@ -32,13 +32,13 @@ namespace PRIRONOR.Admob
 	interface GADMediationInterscrollerAd : IGADMediationAd, IGADMediationBannerAd
 	{
 		/// <summary>
-		/// Required member with only a setter, so every interscroller adapter must implement it and
-		/// the SDK can assign the value while the binding exposes no way to read it back. An
-		/// adapter that needs the value later has to keep its own copy when the setter runs.
+		/// Required member with a getter and a setter, so every interscroller adapter must implement it and
+		/// the SDK can both assign the value and read it back. An
+		/// adapter keeps its own copy when the setter runs and returns it from the getter.
 		/// </summary>
 		[Abstract]
 		[Export ("delegateInterscrollerEffect")]
-		bool DelegateInterscrollerEffect { set; }
+		bool DelegateInterscrollerEffect { get; set; }
 	}
 
 	// @protocol GADMediationInterstitialAd <GADMediationAd>

@@ -76,7 +76,11 @@ public class GADMediationInterstitialAdEventDelegate : NSObject, IGADMediationIn
 	[Export ("reportImpression")]
 	public virtual void ReportImpression ()
 	{
-		Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("reportImpression"));
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("reportImpression"));
+		} else {
+			Messaging.void_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("reportImpression"));
+		}
 	}
 
 	// virtual void GADMediationInterstitialAdEventDelegate::reportClick ();
@@ -100,7 +104,11 @@ public class GADMediationInterstitialAdEventDelegate : NSObject, IGADMediationIn
 	[Export ("willPresentFullScreenView")]
 	public virtual void WillPresentFullScreenView ()
 	{
-		Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("willPresentFullScreenView"));
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("willPresentFullScreenView"));
+		} else {
+			Messaging.void_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("willPresentFullScreenView"));
+		}
 	}
 
 	// virtual void GADMediationInterstitialAdEventDelegate::willDismissFullScreenView ();
@@ -110,7 +118,11 @@ public class GADMediationInterstitialAdEventDelegate : NSObject, IGADMediationIn
 	[Export ("willDismissFullScreenView")]
 	public virtual void WillDismissFullScreenView ()
 	{
-		Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("willDismissFullScreenView"));
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("willDismissFullScreenView"));
+		} else {
+			Messaging.void_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("willDismissFullScreenView"));
+		}
 	}
 
 	// virtual void GADMediationInterstitialAdEventDelegate::didFailToPresentWithError (Foundation.NSError);
@@ -120,7 +132,11 @@ public class GADMediationInterstitialAdEventDelegate : NSObject, IGADMediationIn
 	[Export ("didFailToPresentWithError:")]
 	public virtual void DidFailToPresent (NSError error)
 	{
-		Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("didFailToPresentWithError:"), error.Handle);
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("didFailToPresentWithError:"), error.Handle);
+		} else {
+			Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("didFailToPresentWithError:"), error.Handle);
+		}
 	}
 
 	// virtual void GADMediationInterstitialAdEventDelegate::didDismissFullScreenView ();
@@ -130,7 +146,11 @@ public class GADMediationInterstitialAdEventDelegate : NSObject, IGADMediationIn
 	[Export ("didDismissFullScreenView")]
 	public virtual void DidDismissFullScreenView ()
 	{
-		Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("didDismissFullScreenView"));
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("didDismissFullScreenView"));
+		} else {
+			Messaging.void_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("didDismissFullScreenView"));
+		}
 	}
 
 	internal GADMediationInterstitialAdEventDelegate (nint nativeHandle, IManagedRegistrar dummy) : base (nativeHandle)

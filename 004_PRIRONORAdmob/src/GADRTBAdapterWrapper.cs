@@ -37,7 +37,7 @@ internal sealed class GADRTBAdapterWrapper : BaseWrapper, IGADRTBAdapter
 		// The block lives on the stack and is disposed when the method returns, so the native side
 		// must copy it to call it later. A null handler yields a null block.
 		using var block_completionHandler = Trampolines.SDGADRTBSignalCompletionHandler.CreateNullableBlock (completionHandler);
-		BlockLiteral* block_ptr_completionHandler = &block_completionHandler;
+		BlockLiteral* block_ptr_completionHandler = completionHandler is null ? null : &block_completionHandler;
 		// The null-forgiving operator only quiets the compiler; a null params object throws on
 		// reading Handle, after the block has been built.
 		Messaging.void_objc_msgSend_IntPtr_IntPtr (this.Handle, selector, @params!.Handle, (IntPtr) block_ptr_completionHandler);

@@ -72,7 +72,7 @@ public class GADVideoControllerDelegate : NSObject, IGADVideoControllerDelegate
 	{
 		if (videoController is null)
 			throw new ArgumentNullException (nameof (videoController));
-		Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("videoControllerDidPlayVideo:"), videoController.Handle);
+		throw new You_Should_Not_Call_base_In_This_Method ();
 	}
 
 	// virtual void GADVideoControllerDelegate::videoControllerDidPauseVideo (PRIRONOR.Admob.GADVideoController);
@@ -84,7 +84,7 @@ public class GADVideoControllerDelegate : NSObject, IGADVideoControllerDelegate
 	{
 		if (videoController is null)
 			throw new ArgumentNullException (nameof (videoController));
-		Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("videoControllerDidPauseVideo:"), videoController.Handle);
+		throw new You_Should_Not_Call_base_In_This_Method ();
 	}
 
 	// virtual void GADVideoControllerDelegate::videoControllerDidEndVideoPlayback (PRIRONOR.Admob.GADVideoController);
@@ -96,7 +96,7 @@ public class GADVideoControllerDelegate : NSObject, IGADVideoControllerDelegate
 	{
 		if (videoController is null)
 			throw new ArgumentNullException (nameof (videoController));
-		Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("videoControllerDidEndVideoPlayback:"), videoController.Handle);
+		throw new You_Should_Not_Call_base_In_This_Method ();
 	}
 
 	// virtual void GADVideoControllerDelegate::videoControllerDidMuteVideo (PRIRONOR.Admob.GADVideoController);
@@ -108,7 +108,7 @@ public class GADVideoControllerDelegate : NSObject, IGADVideoControllerDelegate
 	{
 		if (videoController is null)
 			throw new ArgumentNullException (nameof (videoController));
-		Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("videoControllerDidMuteVideo:"), videoController.Handle);
+		throw new You_Should_Not_Call_base_In_This_Method ();
 	}
 
 	// virtual void GADVideoControllerDelegate::videoControllerDidUnmuteVideo (PRIRONOR.Admob.GADVideoController);
@@ -120,7 +120,7 @@ public class GADVideoControllerDelegate : NSObject, IGADVideoControllerDelegate
 	{
 		if (videoController is null)
 			throw new ArgumentNullException (nameof (videoController));
-		Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("videoControllerDidUnmuteVideo:"), videoController.Handle);
+		throw new You_Should_Not_Call_base_In_This_Method ();
 	}
 
 	internal GADVideoControllerDelegate (nint nativeHandle, IManagedRegistrar dummy) : base (nativeHandle)

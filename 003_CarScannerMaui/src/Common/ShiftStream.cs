@@ -69,8 +69,8 @@ internal class ShiftStream : Stream
 			throw new ArgumentOutOfRangeException("count", "Non-negative number required.");
 		if (buffer.Length - offset < count)
 			throw new ArgumentException("Invalid offset length.");
-		byte[] bufferBlock = new byte[CountedBuffer.Length];
-		Array.Copy(buffer, bufferBlock, bufferBlock.Length);
+		byte[] bufferBlock = new byte[count];
+		Array.Copy(buffer, offset, bufferBlock, 0, count);
 		// Parsing comes first. If ParseMessage throws, the bytes are never written to the wrapped
 		// stream.
 		Program.ParseMessage(Encoding.UTF8.GetString(bufferBlock));

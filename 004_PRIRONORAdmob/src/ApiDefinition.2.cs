@@ -169,7 +169,7 @@ namespace PRIRONOR.Admob {
 interface GADMediationInterscrollerAdWrapper : IGADMediationInterscrollerAd {
 	// @property (assign, nonatomic) BOOL delegateInterscrollerEffect;
 	[Export ("delegateInterscrollerEffect", ArgumentSemantic.Assign)]
-	bool DelegateInterscrollerEffect { [Bind ("setDelegateInterscrollerEffect:")] set; }
+	bool DelegateInterscrollerEffect { get; [Bind ("setDelegateInterscrollerEffect:")] set; }
 } /* interface GADMediationInterscrollerAdWrapper */
 }
 namespace PRIRONOR.Admob {

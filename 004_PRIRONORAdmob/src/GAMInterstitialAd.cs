@@ -32,7 +32,7 @@ public class GAMInterstitialAd : InterstitialAd
 		if (request is null)
 			throw new ArgumentNullException ("request");
 		using var block_completionHandler = Trampolines.SDGAMInterstitialAdLoadCompletionHandler.CreateNullableBlock (completionHandler);
-		BlockLiteral* block_ptr_completionHandler = &block_completionHandler;
+		BlockLiteral* block_ptr_completionHandler = completionHandler is null ? null : &block_completionHandler;
 		try {
 			Messaging.void_objc_msgSend_IntPtr_IntPtr_IntPtr (class_ptr, Selector.GetHandle ("loadWithAdManagerAdUnitID:request:completionHandler:"), intPtr, request.Handle, (IntPtr) block_ptr_completionHandler);
 		} finally {

@@ -60,7 +60,13 @@ public class GADSearchBannerView : BannerView
 #endif
 	public virtual NSObject WeakAdSizeDelegate {
 		[Export ("setAdSizeDelegate:", ArgumentSemantic.Weak)]
-		set => Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdSizeDelegate:"), value.GetHandle ());
+		set {
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdSizeDelegate:"), value.GetHandle ());
+			} else {
+				Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setAdSizeDelegate:"), value.GetHandle ());
+			}
+		}
 	}
 
 #if NET && __IOS__

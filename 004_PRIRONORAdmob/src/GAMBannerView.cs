@@ -52,7 +52,11 @@ public class GAMBannerView : BannerView
 		set {
 			IntPtr nsvalue = NSString.CreateNative (value);
 			try {
-				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdUnitID:"), nsvalue);
+				if (IsDirectBinding) {
+					Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdUnitID:"), nsvalue);
+				} else {
+					Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setAdUnitID:"), nsvalue);
+				}
 			} finally {
 				NSString.ReleaseNative (nsvalue);
 			}
@@ -87,7 +91,13 @@ public class GAMBannerView : BannerView
 #endif
 	public virtual bool EnableManualImpressions {
 		[Export ("setEnableManualImpressions:")]
-		set => Messaging.void_objc_msgSend_bool (this.Handle, Selector.GetHandle ("setEnableManualImpressions:"), value);
+		set {
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_bool (this.Handle, Selector.GetHandle ("setEnableManualImpressions:"), value);
+			} else {
+				Messaging.void_objc_msgSendSuper_bool (this.SuperHandle, Selector.GetHandle ("setEnableManualImpressions:"), value);
+			}
+		}
 	}
 
 	/// <summary>The ad sizes the banner view accepts.</summary>
@@ -98,7 +108,11 @@ public class GAMBannerView : BannerView
 		[Export ("setValidAdSizes:", ArgumentSemantic.Copy)]
 		set {
 			NSArray nsa_value = value is null ? null : NSArray.FromNSObjects (value);
-			Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setValidAdSizes:"), nsa_value.GetHandle ());
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setValidAdSizes:"), nsa_value.GetHandle ());
+			} else {
+				Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setValidAdSizes:"), nsa_value.GetHandle ());
+			}
 			nsa_value?.Dispose ();
 		}
 	}
@@ -109,7 +123,13 @@ public class GAMBannerView : BannerView
 #endif
 	public virtual NSObject WeakAdSizeDelegate {
 		[Export ("setAdSizeDelegate:", ArgumentSemantic.Weak)]
-		set => Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdSizeDelegate:"), value.GetHandle ());
+		set {
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdSizeDelegate:"), value.GetHandle ());
+			} else {
+				Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setAdSizeDelegate:"), value.GetHandle ());
+			}
+		}
 	}
 
 	/// <summary>The delegate that is used to handle app events from Google Ad Manager ads.</summary>
@@ -128,7 +148,13 @@ public class GAMBannerView : BannerView
 #endif
 	public virtual NSObject WeakAppEventDelegate {
 		[Export ("setAppEventDelegate:", ArgumentSemantic.Weak)]
-		set => Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAppEventDelegate:"), value.GetHandle ());
+		set {
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAppEventDelegate:"), value.GetHandle ());
+			} else {
+				Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setAppEventDelegate:"), value.GetHandle ());
+			}
+		}
 	}
 
 #if NET && __IOS__
@@ -202,7 +228,11 @@ public class GAMBannerView : BannerView
 	[Export ("recordImpression")]
 	public virtual void RecordImpression ()
 	{
-		Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("recordImpression"));
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend (this.Handle, Selector.GetHandle ("recordImpression"));
+		} else {
+			Messaging.void_objc_msgSendSuper (this.SuperHandle, Selector.GetHandle ("recordImpression"));
+		}
 	}
 
 	/// <summary>Resizes the banner ad view to accomodate the specified size.</summary>
@@ -213,7 +243,11 @@ public class GAMBannerView : BannerView
 	[Export ("resize:")]
 	public virtual void Resize (AdSize size)
 	{
-		Messaging.void_objc_msgSend_AdSize (this.Handle, Selector.GetHandle ("resize:"), size);
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend_AdSize (this.Handle, Selector.GetHandle ("resize:"), size);
+		} else {
+			Messaging.void_objc_msgSendSuper_AdSize (this.SuperHandle, Selector.GetHandle ("resize:"), size);
+		}
 	}
 
 	/// <summary>Sets the ad loader options.</summary>
@@ -227,7 +261,11 @@ public class GAMBannerView : BannerView
 		if (adOptions is null)
 			throw new ArgumentNullException ("adOptions");
 		NSArray nSArray = NSArray.FromNSObjects (adOptions);
-		Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdOptions:"), nSArray.Handle);
+		if (IsDirectBinding) {
+			Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAdOptions:"), nSArray.Handle);
+		} else {
+			Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setAdOptions:"), nSArray.Handle);
+		}
 	}
 
 #if NET && __IOS__

@@ -64,7 +64,13 @@ public class GAMInterstitialAd : InterstitialAd
 #endif
 	public virtual NSObject WeakAppEventDelegate {
 		[Export ("setAppEventDelegate:", ArgumentSemantic.Weak)]
-		set => Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAppEventDelegate:"), value.GetHandle ());
+		set {
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setAppEventDelegate:"), value.GetHandle ());
+			} else {
+				Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setAppEventDelegate:"), value.GetHandle ());
+			}
+		}
 	}
 
 #if NET && __IOS__

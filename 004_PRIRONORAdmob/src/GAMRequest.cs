@@ -24,7 +24,11 @@ public class GAMRequest : Request
 		[Export ("setCategoryExclusions:", ArgumentSemantic.Copy)]
 		set {
 			NSArray nsa_value = value is null ? null : NSArray.FromStrings (value);
-			Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setCategoryExclusions:"), nsa_value.GetHandle ());
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setCategoryExclusions:"), nsa_value.GetHandle ());
+			} else {
+				Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setCategoryExclusions:"), nsa_value.GetHandle ());
+			}
 			nsa_value?.Dispose ();
 		}
 	}
@@ -35,7 +39,13 @@ public class GAMRequest : Request
 #endif
 	public virtual NSDictionary<NSString, NSString> CustomTargeting {
 		[Export ("setCustomTargeting:", ArgumentSemantic.Copy)]
-		set => Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setCustomTargeting:"), value.GetHandle ());
+		set {
+			if (IsDirectBinding) {
+				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setCustomTargeting:"), value.GetHandle ());
+			} else {
+				Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setCustomTargeting:"), value.GetHandle ());
+			}
+		}
 	}
 
 	/// <summary>The pubilsher provided ID.</summary>
@@ -47,7 +57,11 @@ public class GAMRequest : Request
 		set {
 			IntPtr nsvalue = NSString.CreateNative (value);
 			try {
-				Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setPublisherProvidedID:"), nsvalue);
+				if (IsDirectBinding) {
+					Messaging.void_objc_msgSend_IntPtr (this.Handle, Selector.GetHandle ("setPublisherProvidedID:"), nsvalue);
+				} else {
+					Messaging.void_objc_msgSendSuper_IntPtr (this.SuperHandle, Selector.GetHandle ("setPublisherProvidedID:"), nsvalue);
+				}
 			} finally {
 				NSString.ReleaseNative (nsvalue);
 			}

@@ -42,7 +42,7 @@ namespace CALVINEX.Gestures
         /// <summary>
         /// Pairs with DownCommand and holds the parameter passed with that command.
         /// </summary>
-        public static readonly BindableProperty DownCommandParameterProperty = Down_PropWPRRegister(); 
+        public static readonly BindableProperty DownCommandParameterProperty = Down_ParameterPropRegister(); 
         public object DownCommandParameter { set{ SetValue(DownCommandParameterProperty, value); } }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace CALVINEX.Gestures
         public event EventHandler<DownUpEventArgs> Up { add {gestureHandler.Up+=value;} remove{ GestureHandler.Up -= value; } }
         public static readonly BindableProperty UpCommandProperty = Up_PropRegister<ImageButton>(); 
         public ICommand UpCommand { set{ SetValue(UpCommandProperty, value); } }
-        public static readonly BindableProperty UpCommandParameterProperty = Up_PropWPRRegister(); 
+        public static readonly BindableProperty UpCommandParameterProperty = Up_ParameterPropRegister(); 
         public object UpCommandParameter { set{ SetValue(UpCommandParameterProperty, value); } }
 
         /// <summary>
@@ -62,19 +62,19 @@ namespace CALVINEX.Gestures
         public event EventHandler<TapEventArgs> Tapping { add {gestureHandler.Tapping+=value;} remove{ GestureHandler.Tapping -= value; } }
         public static readonly BindableProperty TappingCommandProperty = Tapping_PropRegister<ImageButton>(); 
         public ICommand TappingCommand { set{ SetValue(TappingCommandProperty, value); } }
-        public static readonly BindableProperty TappingCommandParameterProperty = Tapping_PropWPRRegister(); 
+        public static readonly BindableProperty TappingCommandParameterProperty = Tapping_ParameterPropRegister(); 
         public object TappingCommandParameter { set{ SetValue(TappingCommandParameterProperty, value); } }
 
         public event EventHandler<TapEventArgs> Tapped { add {gestureHandler.Tapped+=value;} remove{ GestureHandler.Tapped -= value; } }
         public static readonly BindableProperty TappedCommandProperty = Tapped_PropRegister<ImageButton>(); 
         public ICommand TappedCommand { set{ SetValue(TappedCommandProperty, value); } }
-        public static readonly BindableProperty TappedCommandParameterProperty = Tapped_PropWPRRegister(); 
+        public static readonly BindableProperty TappedCommandParameterProperty = Tapped_ParameterPropRegister(); 
         public object TappedCommandParameter { set{ SetValue(TappedCommandParameterProperty, value); } }
 
         public event EventHandler<TapEventArgs> DoubleTapped { add {gestureHandler.DoubleTapped+=value;} remove{ GestureHandler.DoubleTapped -= value; } }
         public static readonly BindableProperty DoubleTappedCommandProperty = DoubleTapped_PropRegister<ImageButton>(); 
         public ICommand DoubleTappedCommand { set{ SetValue(DoubleTappedCommandProperty, value); } }
-        public static readonly BindableProperty DoubleTappedCommandParameterProperty = DoubleTapped_PropWPRRegister(); 
+        public static readonly BindableProperty DoubleTappedCommandParameterProperty = DoubleTapped_ParameterPropRegister(); 
         public object DoubleTappedCommandParameter { set{ SetValue(DoubleTappedCommandParameterProperty, value); } }
 
         /// <summary>
@@ -84,55 +84,55 @@ namespace CALVINEX.Gestures
         public event EventHandler<LongPressEventArgs> LongPressing { add {gestureHandler.LongPressing+=value;} remove{ GestureHandler.LongPressing -= value; } }
         public static readonly BindableProperty LongPressingCommandProperty = LongPressing_PropRegister<ImageButton>(); 
         public ICommand LongPressingCommand { set{ SetValue(LongPressingCommandProperty, value); } }
-        public static readonly BindableProperty LongPressingCommandParameterProperty = LongPressing_PropWPRRegister(); 
+        public static readonly BindableProperty LongPressingCommandParameterProperty = LongPressing_ParameterPropRegister(); 
         public object LongPressingCommandParameter { set{ SetValue(LongPressingCommandParameterProperty, value); } }
 
         public event EventHandler<LongPressEventArgs> LongPressed { add {gestureHandler.LongPressed+=value;} remove{ GestureHandler.LongPressed -= value; } }
         public static readonly BindableProperty LongPressedCommandProperty = LongPressed_PropRegister<ImageButton>(); 
         public ICommand LongPressedCommand { set{ SetValue(LongPressedCommandProperty, value); } }
-        public static readonly BindableProperty LongPressedCommandParameterProperty = LongPressed_PropWPRRegister(); 
+        public static readonly BindableProperty LongPressedCommandParameterProperty = LongPressed_ParameterPropRegister(); 
         public object LongPressedCommandParameter { set{ SetValue(LongPressedCommandParameterProperty, value); } }
 
         public event EventHandler<PinchEventArgs> Pinching { add {gestureHandler.Pinching+=value;} remove{ GestureHandler.Pinching -= value; } }
         public static readonly BindableProperty PinchingCommandProperty = Pinching_PropRegister<ImageButton>(); 
         public ICommand PinchingCommand { set{ SetValue(PinchingCommandProperty, value); } }
-        public static readonly BindableProperty PinchingCommandParameterProperty = Pinching_PropWPRRegister(); 
+        public static readonly BindableProperty PinchingCommandParameterProperty = Pinching_ParameterPropRegister(); 
         public object PinchingCommandParameter { set{ SetValue(PinchingCommandParameterProperty, value); } }
 
         public event EventHandler<PinchEventArgs> Pinched { add {gestureHandler.Pinched+=value;} remove{ GestureHandler.Pinched -= value; } }
         public static readonly BindableProperty PinchedCommandProperty = Pinched_PropRegister<ImageButton>(); 
         public ICommand PinchedCommand { set{ SetValue(PinchedCommandProperty, value); } }
-        public static readonly BindableProperty PinchedCommandParameterProperty = Pinched_PropWPRRegister(); 
+        public static readonly BindableProperty PinchedCommandParameterProperty = Pinched_ParameterPropRegister(); 
         public object PinchedCommandParameter { set{ SetValue(PinchedCommandParameterProperty, value); } }
 
         public event EventHandler<PanEventArgs> Panning { add {gestureHandler.Panning+=value;} remove{ GestureHandler.Panning -= value; } }
         public static readonly BindableProperty PanningCommandProperty = Panning_PropRegister<ImageButton>(); 
         public ICommand PanningCommand { set{ SetValue(PanningCommandProperty, value); } }
-        public static readonly BindableProperty PanningCommandParameterProperty = Panning_PropWPRRegister(); 
+        public static readonly BindableProperty PanningCommandParameterProperty = Panning_ParameterPropRegister(); 
         public object PanningCommandParameter { set{ SetValue(PanningCommandParameterProperty, value); } }
 
         public event EventHandler<PanEventArgs> Panned { add {gestureHandler.Panned+=value;} remove{ GestureHandler.Panned -= value; } }
         public static readonly BindableProperty PannedCommandProperty = Panned_PropRegister<ImageButton>(); 
         public ICommand PannedCommand { set{ SetValue(PannedCommandProperty, value); } }
-        public static readonly BindableProperty PannedCommandParameterProperty = Panned_PropWPRRegister(); 
+        public static readonly BindableProperty PannedCommandParameterProperty = Panned_ParameterPropRegister(); 
         public object PannedCommandParameter { set{ SetValue(PannedCommandParameterProperty, value); } }
 
         public event EventHandler<SwipeEventArgs> Swiped { add {gestureHandler.Swiped+=value;} remove{ GestureHandler.Swiped -= value; } }
         public static readonly BindableProperty SwipedCommandProperty = Swiped_PropRegister<ImageButton>(); 
         public ICommand SwipedCommand { set{ SetValue(SwipedCommandProperty, value); } }
-        public static readonly BindableProperty SwipedCommandParameterProperty = Swiped_PropWPRRegister(); 
+        public static readonly BindableProperty SwipedCommandParameterProperty = Swiped_ParameterPropRegister(); 
         public object SwipedCommandParameter { set{ SetValue(SwipedCommandParameterProperty, value); } }
 
         public event EventHandler<RotateEventArgs> Rotating { add {gestureHandler.Rotating+=value;} remove{ GestureHandler.Rotating -= value; } }
         public static readonly BindableProperty RotatingCommandProperty = Rotating_PropRegister<ImageButton>(); 
         public ICommand RotatingCommand { set{ SetValue(RotatingCommandProperty, value); } }
-        public static readonly BindableProperty RotatingCommandParameterProperty = Rotating_PropWPRRegister(); 
+        public static readonly BindableProperty RotatingCommandParameterProperty = Rotating_ParameterPropRegister(); 
         public object RotatingCommandParameter { set{ SetValue(RotatingCommandParameterProperty, value); } }
 
         public event EventHandler<RotateEventArgs> Rotated { add {gestureHandler.Rotated+=value;} remove{ GestureHandler.Rotated -= value; } }
         public static readonly BindableProperty RotatedCommandProperty = Rotated_PropRegister<ImageButton>(); 
         public ICommand RotatedCommand { set{ SetValue(RotatedCommandProperty, value); } }
-        public static readonly BindableProperty RotatedCommandParameterProperty = Rotated_PropWPRRegister(); 
+        public static readonly BindableProperty RotatedCommandParameterProperty = Rotated_ParameterPropRegister(); 
         public object RotatedCommandParameter { set{ SetValue(RotatedCommandParameterProperty, value); } }
 
         /// <summary>
@@ -142,19 +142,19 @@ namespace CALVINEX.Gestures
         public event EventHandler<MouseEventArgs> MouseEntered { add {gestureHandler.MouseEntered+=value;} remove{ GestureHandler.MouseEntered -= value; } }
         public static readonly BindableProperty MouseEnteredCommandProperty = MouseEntered_PropRegister<ImageButton>(); 
         public ICommand MouseEnteredCommand { set{ SetValue(MouseEnteredCommandProperty, value); } }
-        public static readonly BindableProperty MouseEnteredCommandParameterProperty = MouseEntered_PropWPRRegister(); 
+        public static readonly BindableProperty MouseEnteredCommandParameterProperty = MouseEntered_ParameterPropRegister(); 
         public object MouseEnteredCommandParameter { set{ SetValue(MouseEnteredCommandParameterProperty, value); } }
 
         public event EventHandler<MouseEventArgs> MouseMoved { add {gestureHandler.MouseMoved+=value;} remove{ GestureHandler.MouseMoved -= value; } }
         public static readonly BindableProperty MouseMovedCommandProperty = MouseMoved_PropRegister<ImageButton>(); 
         public ICommand MouseMovedCommand { set{ SetValue(MouseMovedCommandProperty, value); } }
-        public static readonly BindableProperty MouseMovedCommandParameterProperty = MouseMoved_PropWPRRegister(); 
+        public static readonly BindableProperty MouseMovedCommandParameterProperty = MouseMoved_ParameterPropRegister(); 
         public object MouseMovedCommandParameter { set{ SetValue(MouseMovedCommandParameterProperty, value); } }
 
         public event EventHandler<MouseEventArgs> MouseExited { add {gestureHandler.MouseExited+=value;} remove{ GestureHandler.MouseExited -= value; } }
         public static readonly BindableProperty MouseExitedCommandProperty = MouseExited_PropRegister<ImageButton>(); 
         public ICommand MouseExitedCommand { set{ SetValue(MouseExitedCommandProperty, value); } }
-        public static readonly BindableProperty MouseExitedCommandParameterProperty = MouseExited_PropWPRRegister(); 
+        public static readonly BindableProperty MouseExitedCommandParameterProperty = MouseExited_ParameterPropRegister(); 
         public object MouseExitedCommandParameter { set{ SetValue(MouseExitedCommandParameterProperty, value); } }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace CALVINEX.Gestures
         public event EventHandler<ScrollWheelEventArgs> ScrollWheelChanged { add {gestureHandler.ScrollWheelChanged+=value;} remove{ GestureHandler.ScrollWheelChanged -= value; } }
         public static readonly BindableProperty ScrollWheelChangedCommandProperty = ScrollWheelChanged_PropRegister<ImageButton>(); 
         public ICommand ScrollWheelChangedCommand { set{ SetValue(ScrollWheelChangedCommandProperty, value); } }
-        public static readonly BindableProperty ScrollWheelChangedCommandParameterProperty = ScrollWheelChanged_PropWPRRegister(); 
+        public static readonly BindableProperty ScrollWheelChangedCommandParameterProperty = ScrollWheelChanged_ParameterPropRegister(); 
         public object ScrollWheelChangedCommandParameter { set{ SetValue(ScrollWheelChangedCommandParameterProperty, value); } }
 
     }

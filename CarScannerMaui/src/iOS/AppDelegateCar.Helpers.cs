@@ -199,7 +199,7 @@ public partial class AppDelegateCar
 		DoneWait();
 	});
 
-	async Task PregnantDelay(int milliseconds, Action action)
+	async Task RunOnMainThreadAfter(int milliseconds, Action action)
 	{
 		await Task.Delay(milliseconds);
 		MainSearchHelper.DoInMainThread(action);

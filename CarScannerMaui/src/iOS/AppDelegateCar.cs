@@ -991,7 +991,7 @@ namespace CarScannerMaui.iOS
                     {
                         // When not at root, waits 1800 ms, then pops to root and pushes the
                         // connection page.
-                        _ = PregnantDelay(1800, () =>
+                        _ = RunOnMainThreadAfter(1800, () =>
                         {
                             CarPlayDashboardExceptionHelpers.InvokeWithExceptionHandling(static instance =>
                             {
@@ -1110,7 +1110,7 @@ namespace CarScannerMaui.iOS
             {
                 // After 5.4 s the tab bar is replaced by one holding only the connection page.
                 // This happens only when the controller reports pages.
-                _ = PregnantDelay(5400, () =>
+                _ = RunOnMainThreadAfter(5400, () =>
                 {
                     _ = Task.Run(() =>
                     {

@@ -363,6 +363,12 @@ public class CPInterfaceController : NSObject
 	public void PresentTemplate(CPTemplate templateToPresent, bool animated, Action<bool, NSError?>? completion)
 	{
 		ArgumentNullException.ThrowIfNull(templateToPresent);
+		// One presented template at a time: the car refuses another until it is dismissed.
+		if (PresentedTemplate != null)
+		{
+			completion?.Invoke(false, new NSError(new NSString("CPErrorDomain"), 4));
+			return;
+		}
 		PresentedTemplate = templateToPresent;
 		Show("alert", templateToPresent);
 		completion?.Invoke(true, null);

@@ -206,8 +206,8 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
 
     async void ShowCommandsAlert(CPTemplate newTemplate)
     {
-        // Only one command alert may be open at a time. The field is cleared only by the
-        // Dashboard, Acceleration and Restart OBD actions.
+        // Only one command alert may be open at a time. The field is cleared as one of its
+        // actions closes it.
         if (_nonDismissableAlert != null)
         {
             return;
@@ -220,6 +220,9 @@ public partial class AppDelegateCar : CPTemplateApplicationSceneDelegate, ICarPl
              new CPAlertAction("Acceleration", CPAlertActionStyle.Default, (btn) => OnAlertActionSelected(btn)),
              new CPAlertAction("Cleanup", CPAlertActionStyle.Default, async (btn) =>
             {
+                // The car shows one alert at a time, so this one closes before the confirmation.
+                await _interfaceController.DismissTemplateAsync(true);
+                _nonDismissableAlert = null;
                 var result = await ShowConfirmation(new string[] {
                     "This action will clear Car's fuel mixture adaptation table.",
                     "You will need to start this again after every DTC clear.",

@@ -61,12 +61,23 @@ public class DispatchQueue
 	public static void ServeMainQueue(CancellationToken token)
 	{
 		mainThreadId = Environment.CurrentManagedThreadId;
+		SynchronizationContext.SetSynchronizationContext(new MainQueueContext());
 		try
 		{
 			foreach (var work in mainWork.GetConsumingEnumerable(token))
 				work();
 		}
 		catch (OperationCanceledException) { }
+	}
+
+	/// <summary>The main thread's context, as UIKit's: what is awaited there resumes on the main queue.</summary>
+	sealed class MainQueueContext : SynchronizationContext
+	{
+		public override void Post(SendOrPostCallback d, object? state) => MainQueue.DispatchAsync(() => d(state));
+
+		public override void Send(SendOrPostCallback d, object? state) => MainQueue.DispatchSync(() => d(state));
+
+		public override SynchronizationContext CreateCopy() => this;
 	}
 }
 

@@ -770,8 +770,9 @@ namespace CarScannerMaui.iOS
             MainSearchHelper.DoInMainThread(() =>
             {
                 MainPage? mainPage = null;
-                // With no current Shell, nothing in the continuation runs.
-                _ = Microsoft.Maui.Controls.Shell.Current?.Navigation.PopToRootAsync().ContinueWith(async _ =>
+                // With no current Shell, nothing in the continuation runs. It runs on the main
+                // thread, where the page is built and navigated.
+                _ = Microsoft.Maui.Controls.Shell.Current?.Navigation.PopToRootAsync().ContinueWith(_ => MainSearchHelper.DoInMainThread(async () =>
                 {
                     // The 1200 ms wait runs before a new MainPage is built on top of the popped
                     // root.
@@ -809,7 +810,7 @@ namespace CarScannerMaui.iOS
                     // Reached only on a restore while the app is in the background.
                     if (restoreHostNavigation)
                         mainPage.ReadUserPages();
-                });
+                }));
             });
         }
 

@@ -1013,11 +1013,11 @@ namespace CarScannerMaui.iOS
         {
             AssertIsInitialized();
             // The placeholder root goes in without animation. The new template is then set as root
-            // from a pool thread, and the helper handles any exception.
+            // on the main thread, and the helper handles any exception.
             _interfaceController?.SetRootTemplate(
                 new CPListTemplate("", [new CPListSection([new CPListItem(Strings.Strings.AlertTitleTryingToConnect, null)])]), false, null
             );
-            _ = Task.Run(() => CarPlayDashboardExceptionHelpers.InvokeWithExceptionHandling(instance =>
+            MainSearchHelper.DoInMainThread(() => CarPlayDashboardExceptionHelpers.InvokeWithExceptionHandling(instance =>
             {
                 _ = instance._interfaceController!.SetRootTemplateAsync(newTemplate, true);
             }, this));
@@ -1054,22 +1054,20 @@ namespace CarScannerMaui.iOS
                                     {
                                         if (t.IsCompleted && t.Result == false)
                                         {
-                                            _ = Task.Run(async delegate
+                                            _ = RunOnMainThreadAfter(400, () =>
                                             {
-                                                await Task.Delay(400);
                                                 _ = interfaceController?.PopToRootTemplateAsync(false);
                                             });
                                         }
                                     });
                             }
                         });
-                        // After 6.3 s, if the top template is neither the non-dismissable alert
-                        // nor a tab of the captured tab bar, the root is reset to the placeholder
-                        // and then to that tab bar.
-                        _ = Task.Run(async delegate
+                        // After 6.3 s, if the same controller's top template is neither the
+                        // non-dismissable alert nor a tab of the captured tab bar, the root is
+                        // reset to the placeholder and then to that tab bar, on the main thread.
+                        _ = RunOnMainThreadAfter(6300, () =>
                         {
-                            await Task.Delay(6300);
-                            if (!IsInitialized)
+                            if (!IsInitialized || interfaceController != _interfaceController)
                             {
                                 return;
                             }

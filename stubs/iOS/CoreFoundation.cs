@@ -74,10 +74,6 @@ public class DispatchQueue
 	sealed class MainQueueContext : SynchronizationContext
 	{
 		public override void Post(SendOrPostCallback d, object? state) => MainQueue.DispatchAsync(() => d(state));
-
-		public override void Send(SendOrPostCallback d, object? state) => MainQueue.DispatchSync(() => d(state));
-
-		public override SynchronizationContext CreateCopy() => this;
 	}
 }
 
